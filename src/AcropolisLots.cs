@@ -1,0 +1,188 @@
+using UnityEngine;
+using System.Collections;
+/// <summary>
+/// Collects one housing district's plots by scene name when the scene starts, in a fixed order: the
+/// main plot at index 0, numbered plots 1 to 46 at indexes 1 to 46, and the main plot again at
+/// index 47 as the empty slot.
+/// </summary>
+public class AcropolisLots : MonoBehaviour{
+	public int index;
+	public GameObject LotMain;
+	public GameObject Lot1;
+	public GameObject Lot2;
+	public GameObject Lot3;
+	public GameObject Lot4;
+	public GameObject Lot5;
+	public GameObject Lot6;
+	public GameObject Lot7;
+	public GameObject Lot8;
+	public GameObject Lot9;
+	public GameObject Lot10;
+	public GameObject Lot11;
+	public GameObject Lot12;
+	public GameObject Lot13;
+	public GameObject Lot14;
+	public GameObject Lot15;
+	public GameObject Lot16;
+	public GameObject Lot17;
+	public GameObject Lot18;
+	public GameObject Lot19;
+	public GameObject Lot20;
+	public GameObject Lot21;
+	public GameObject Lot22;
+	public GameObject Lot23;
+	public GameObject Lot24;
+	public GameObject Lot25;
+	public GameObject Lot26;
+	public GameObject Lot27;
+	public GameObject Lot28;
+	public GameObject Lot29;
+	public GameObject Lot30;
+	public GameObject Lot31;
+	public GameObject Lot32;
+	public GameObject Lot33;
+	public GameObject Lot34;
+	public GameObject Lot35;
+	public GameObject Lot36;
+	public GameObject Lot37;
+	public GameObject Lot38;
+	public GameObject Lot39;
+	public GameObject Lot40;
+	public GameObject Lot41;
+	public GameObject Lot42;
+	public GameObject Lot43;
+	public GameObject Lot44;
+	public GameObject Lot45;
+	public GameObject Lot46;
+	public GameObject emptyLot;
+	/// <summary>
+	/// Starts empty, but every call to GetLots appends 48 more entries and never clears, so a
+	/// second call leaves the main plot at index 48 as well and shifts nothing back.
+	/// </summary>
+	public System.Collections.ArrayList lots = new System.Collections.ArrayList(); 
+	
+	public Vector3 Lot1Pos = new Vector3();
+	public Quaternion Lot1Rot = new Quaternion();
+		
+	/// <summary>
+	/// Lookups run in Start rather than Awake, so the named plots must already be active in the
+	/// scene by the first frame this component runs.
+	/// </summary>
+	void Start(){
+		GetLots();
+	}
+	
+	/// <summary>
+	/// GameObject.Find matches the exact name and skips inactive objects; a renamed, missing or
+	/// disabled plot leaves its field null, and that null is still added, so list positions stay
+	/// fixed.
+	/// </summary>
+	public void GetLots(){
+		LotMain = GameObject.Find ("Acropolis Main Lot");
+		Lot1 = GameObject.Find ("Acropolis Lot 1");
+		Lot2 = GameObject.Find ("Acropolis Lot 2");
+		Lot3 = GameObject.Find ("Acropolis Lot 3");
+		Lot4 = GameObject.Find ("Acropolis Lot 4");
+		Lot5 = GameObject.Find ("Acropolis Lot 5");
+		Lot6 = GameObject.Find ("Acropolis Lot 6");
+		Lot7 = GameObject.Find ("Acropolis Lot 7");
+		Lot8 = GameObject.Find ("Acropolis Lot 8");
+		Lot9 = GameObject.Find ("Acropolis Lot 9");
+		Lot10 = GameObject.Find ("Acropolis Lot 10");
+		Lot11 = GameObject.Find ("Acropolis Lot 11");
+		Lot12 = GameObject.Find ("Acropolis Lot 12");
+		Lot13 = GameObject.Find ("Acropolis Lot 13");
+		Lot14 = GameObject.Find ("Acropolis Lot 14");
+		Lot15 = GameObject.Find ("Acropolis Lot 15");
+		Lot16 = GameObject.Find ("Acropolis Lot 16");
+		Lot17 = GameObject.Find ("Acropolis Lot 17");
+		Lot18 = GameObject.Find ("Acropolis Lot 18");
+		Lot19 = GameObject.Find ("Acropolis Lot 19");
+		Lot20 = GameObject.Find ("Acropolis Lot 20");
+		Lot21 = GameObject.Find ("Acropolis Lot 21");
+		Lot22 = GameObject.Find ("Acropolis Lot 22");
+		Lot23 = GameObject.Find ("Acropolis Lot 23");
+		Lot24 = GameObject.Find ("Acropolis Lot 24");
+		Lot25 = GameObject.Find ("Acropolis Lot 25");
+		Lot26 = GameObject.Find ("Acropolis Lot 26");
+		Lot27 = GameObject.Find ("Acropolis Lot 27");
+		Lot28 = GameObject.Find ("Acropolis Lot 28");
+		Lot29 = GameObject.Find ("Acropolis Lot 29");
+		Lot30 = GameObject.Find ("Acropolis Lot 30");
+		Lot31 = GameObject.Find ("Acropolis Lot 31");
+		Lot32 = GameObject.Find ("Acropolis Lot 32");
+		Lot33 = GameObject.Find ("Acropolis Lot 33");
+		Lot34 = GameObject.Find ("Acropolis Lot 34");
+		Lot35 = GameObject.Find ("Acropolis Lot 35");
+		Lot36 = GameObject.Find ("Acropolis Lot 36");
+		Lot37 = GameObject.Find ("Acropolis Lot 37");
+		Lot38 = GameObject.Find ("Acropolis Lot 38");
+		Lot39 = GameObject.Find ("Acropolis Lot 39");
+		Lot40 = GameObject.Find ("Acropolis Lot 40");
+		Lot41 = GameObject.Find ("Acropolis Lot 41");
+		Lot42 = GameObject.Find ("Acropolis Lot 42");
+		Lot43 = GameObject.Find ("Acropolis Lot 43");
+		Lot44 = GameObject.Find ("Acropolis Lot 44");
+		Lot45 = GameObject.Find ("Acropolis Lot 45");
+		Lot46 = GameObject.Find ("Acropolis Lot 46");
+		// Looks up the same name as LotMain, so emptyLot and LotMain refer to the same object and
+		// the list holds that object twice.
+		emptyLot = GameObject.Find ("Acropolis Main Lot");
+
+
+	
+		// Order matters: a plot's number equals its index here, for example Lot 7 sits at index 7,
+		// and the empty slot lands at index 47.
+		lots.Add(LotMain);
+		lots.Add(Lot1);
+		lots.Add(Lot2);
+		lots.Add(Lot3);
+		lots.Add(Lot4);
+		lots.Add(Lot5);
+		lots.Add(Lot6);
+		lots.Add(Lot7);
+		lots.Add(Lot8);
+		lots.Add(Lot9);
+		lots.Add(Lot10);
+		lots.Add(Lot11);
+		lots.Add(Lot12);
+		lots.Add(Lot13);
+		lots.Add(Lot14);
+		lots.Add(Lot15);
+		lots.Add(Lot16);
+		lots.Add(Lot17);
+		lots.Add(Lot18);
+		lots.Add(Lot19);
+		lots.Add(Lot20);
+		lots.Add(Lot21);
+		lots.Add(Lot22);
+		lots.Add(Lot23);
+		lots.Add(Lot24);
+		lots.Add(Lot25);
+		lots.Add(Lot26);
+		lots.Add(Lot27);
+		lots.Add(Lot28);
+		lots.Add(Lot29);
+		lots.Add(Lot30);
+		lots.Add(Lot31);
+		lots.Add(Lot32);
+		lots.Add(Lot33);
+		lots.Add(Lot34);
+		lots.Add(Lot35);
+		lots.Add(Lot36);
+		lots.Add(Lot37);
+		lots.Add(Lot38);
+		lots.Add(Lot39);
+		lots.Add(Lot40);
+		lots.Add(Lot41);
+		lots.Add(Lot42);
+		lots.Add(Lot43);
+		lots.Add(Lot44);
+		lots.Add(Lot45);
+		lots.Add(Lot46);
+		lots.Add (emptyLot);
+		// Passing the ArrayList itself logs its type name rather than the plot names.
+		Debug.Log (lots);
+	}
+	
+}

@@ -1,0 +1,195 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Same pattern as the other districts with 49 numbered plots: main plot at index 0, plots 1 to 49
+/// at indexes 1 to 49, and the main plot again at index 50 as the empty slot, giving 51 entries.
+/// </summary>
+public class AveHillLots : MonoBehaviour{
+	public int index;
+	public GameObject LotMain;
+	public GameObject Lot1;
+	public GameObject Lot2;
+	public GameObject Lot3;
+	public GameObject Lot4;
+	public GameObject Lot5;
+	public GameObject Lot6;
+	public GameObject Lot7;
+	public GameObject Lot8;
+	public GameObject Lot9;
+	public GameObject Lot10;
+	public GameObject Lot11;
+	public GameObject Lot12;
+	public GameObject Lot13;
+	public GameObject Lot14;
+	public GameObject Lot15;
+	public GameObject Lot16;
+	public GameObject Lot17;
+	public GameObject Lot18;
+	public GameObject Lot19;
+	public GameObject Lot20;
+	public GameObject Lot21;
+	public GameObject Lot22;
+	public GameObject Lot23;
+	public GameObject Lot24;
+	public GameObject Lot25;
+	public GameObject Lot26;
+	public GameObject Lot27;
+	public GameObject Lot28;
+	public GameObject Lot29;
+	public GameObject Lot30;
+	public GameObject Lot31;
+	public GameObject Lot32;
+	public GameObject Lot33;
+	public GameObject Lot34;
+	public GameObject Lot35;
+	public GameObject Lot36;
+	public GameObject Lot37;
+	public GameObject Lot38;
+	public GameObject Lot39;
+	public GameObject Lot40;
+	public GameObject Lot41;
+	public GameObject Lot42;
+	public GameObject Lot43;
+	public GameObject Lot44;
+	public GameObject Lot45;
+	public GameObject Lot46;
+	public GameObject Lot47;
+	public GameObject Lot48;
+	public GameObject Lot49;
+	public GameObject emptyLot;
+	/// <summary>
+	/// Never cleared; a second call to GetLots appends another 51 entries, for 102 in all, and
+	/// anything reading by index still sees only the first set.
+	/// </summary>
+	public System.Collections.ArrayList lots = new System.Collections.ArrayList(); 
+	
+	public Vector3 Lot1Pos = new Vector3();
+	public Quaternion Lot1Rot = new Quaternion();
+		
+	/// <summary>
+	/// Finds happen on the first frame this component runs, so the named plots need to be active in
+	/// the scene by then.
+	/// </summary>
+	void Start(){
+		GetLots();
+	}
+	
+	/// <summary>
+	/// Each GameObject.Find scans the scene by exact name and returns null for a missing or
+	/// inactive plot; that null is kept in the list so later plots do not shift down.
+	/// </summary>
+	public void GetLots(){
+		LotMain = GameObject.Find ("AveHill Main Lot");
+		Lot1 = GameObject.Find ("AveHill Lot 1");
+		Lot2 = GameObject.Find ("AveHill Lot 2");
+		Lot3 = GameObject.Find ("AveHill Lot 3");
+		Lot4 = GameObject.Find ("AveHill Lot 4");
+		Lot5 = GameObject.Find ("AveHill Lot 5");
+		Lot6 = GameObject.Find ("AveHill Lot 6");
+		Lot7 = GameObject.Find ("AveHill Lot 7");
+		Lot8 = GameObject.Find ("AveHill Lot 8");
+		Lot9 = GameObject.Find ("AveHill Lot 9");
+		Lot10 = GameObject.Find ("AveHill Lot 10");
+		Lot11 = GameObject.Find ("AveHill Lot 11");
+		Lot12 = GameObject.Find ("AveHill Lot 12");
+		Lot13 = GameObject.Find ("AveHill Lot 13");
+		Lot14 = GameObject.Find ("AveHill Lot 14");
+		Lot15 = GameObject.Find ("AveHill Lot 15");
+		Lot16 = GameObject.Find ("AveHill Lot 16");
+		Lot17 = GameObject.Find ("AveHill Lot 17");
+		Lot18 = GameObject.Find ("AveHill Lot 18");
+		Lot19 = GameObject.Find ("AveHill Lot 19");
+		Lot20 = GameObject.Find ("AveHill Lot 20");
+		Lot21 = GameObject.Find ("AveHill Lot 21");
+		Lot22 = GameObject.Find ("AveHill Lot 22");
+		Lot23 = GameObject.Find ("AveHill Lot 23");
+		Lot24 = GameObject.Find ("AveHill Lot 24");
+		Lot25 = GameObject.Find ("AveHill Lot 25");
+		Lot26 = GameObject.Find ("AveHill Lot 26");
+		Lot27 = GameObject.Find ("AveHill Lot 27");
+		Lot28 = GameObject.Find ("AveHill Lot 28");
+		Lot29 = GameObject.Find ("AveHill Lot 29");
+		Lot30 = GameObject.Find ("AveHill Lot 30");
+		Lot31 = GameObject.Find ("AveHill Lot 31");
+		Lot32 = GameObject.Find ("AveHill Lot 32");
+		Lot33 = GameObject.Find ("AveHill Lot 33");
+		Lot34 = GameObject.Find ("AveHill Lot 34");
+		Lot35 = GameObject.Find ("AveHill Lot 35");
+		Lot36 = GameObject.Find ("AveHill Lot 36");
+		Lot37 = GameObject.Find ("AveHill Lot 37");
+		Lot38 = GameObject.Find ("AveHill Lot 38");
+		Lot39 = GameObject.Find ("AveHill Lot 39");
+		Lot40 = GameObject.Find ("AveHill Lot 40");
+		Lot41 = GameObject.Find ("AveHill Lot 41");
+		Lot42 = GameObject.Find ("AveHill Lot 42");
+		Lot43 = GameObject.Find ("AveHill Lot 43");
+		Lot44 = GameObject.Find ("AveHill Lot 44");
+		Lot45 = GameObject.Find ("AveHill Lot 45");
+		Lot46 = GameObject.Find ("AveHill Lot 46");
+		Lot47 = GameObject.Find ("AveHill Lot 47");
+		Lot48 = GameObject.Find ("AveHill Lot 48");
+		Lot49 = GameObject.Find ("AveHill Lot 49");
+		// Same name as LotMain, so emptyLot is the main plot itself.
+		emptyLot = GameObject.Find ("AveHill Main Lot");
+
+
+	
+		// Adding the main plot first makes each plot number equal its index; for example Lot 49 is
+		// at index 49 and the empty slot lands at 50.
+		lots.Add(LotMain);
+		lots.Add(Lot1);
+		lots.Add(Lot2);
+		lots.Add(Lot3);
+		lots.Add(Lot4);
+		lots.Add(Lot5);
+		lots.Add(Lot6);
+		lots.Add(Lot7);
+		lots.Add(Lot8);
+		lots.Add(Lot9);
+		lots.Add(Lot10);
+		lots.Add(Lot11);
+		lots.Add(Lot12);
+		lots.Add(Lot13);
+		lots.Add(Lot14);
+		lots.Add(Lot15);
+		lots.Add(Lot16);
+		lots.Add(Lot17);
+		lots.Add(Lot18);
+		lots.Add(Lot19);
+		lots.Add(Lot20);
+		lots.Add(Lot21);
+		lots.Add(Lot22);
+		lots.Add(Lot23);
+		lots.Add(Lot24);
+		lots.Add(Lot25);
+		lots.Add(Lot26);
+		lots.Add(Lot27);
+		lots.Add(Lot28);
+		lots.Add(Lot29);
+		lots.Add(Lot30);
+		lots.Add(Lot31);
+		lots.Add(Lot32);
+		lots.Add(Lot33);
+		lots.Add(Lot34);
+		lots.Add(Lot35);
+		lots.Add(Lot36);
+		lots.Add(Lot37);
+		lots.Add(Lot38);
+		lots.Add(Lot39);
+		lots.Add(Lot40);
+		lots.Add(Lot41);
+		lots.Add(Lot42);
+		lots.Add(Lot43);
+		lots.Add(Lot44);
+		lots.Add(Lot45);
+		lots.Add(Lot46);
+		lots.Add(Lot47);
+		lots.Add(Lot48);
+		lots.Add(Lot49);
+		lots.Add (emptyLot);
+		// Logs the ArrayList's type name rather than the plot names.
+		Debug.Log (lots);
+	}
+	
+}

@@ -1,0 +1,178 @@
+using System.Collections;
+using UnityEngine;
+
+/// <summary>
+/// Collects one district's plots into lots at scene start. The layout is fixed: index 0 is the main
+/// lot, indices 1 to 43 are numbered lots 1 to 43, and index 44 is emptyLot. That gives 45 entries,
+/// so the number in a plot's name equals its list index.
+/// </summary>
+public class CatacombsLots : MonoBehaviour
+{
+    public int index;
+    public GameObject LotMain;
+    public GameObject Lot1;
+    public GameObject Lot2;
+    public GameObject Lot3;
+    public GameObject Lot4;
+    public GameObject Lot5;
+    public GameObject Lot6;
+    public GameObject Lot7;
+    public GameObject Lot8;
+    public GameObject Lot9;
+    public GameObject Lot10;
+    public GameObject Lot11;
+    public GameObject Lot12;
+    public GameObject Lot13;
+    public GameObject Lot14;
+    public GameObject Lot15;
+    public GameObject Lot16;
+    public GameObject Lot17;
+    public GameObject Lot18;
+    public GameObject Lot19;
+    public GameObject Lot20;
+    public GameObject Lot21;
+    public GameObject Lot22;
+    public GameObject Lot23;
+    public GameObject Lot24;
+    public GameObject Lot25;
+    public GameObject Lot26;
+    public GameObject Lot27;
+    public GameObject Lot28;
+    public GameObject Lot29;
+    public GameObject Lot30;
+    public GameObject Lot31;
+    public GameObject Lot32;
+    public GameObject Lot33;
+    public GameObject Lot34;
+    public GameObject Lot35;
+    public GameObject Lot36;
+    public GameObject Lot37;
+    public GameObject Lot38;
+    public GameObject Lot39;
+    public GameObject Lot40;
+    public GameObject Lot41;
+    public GameObject Lot42;
+    public GameObject Lot43;
+    public GameObject emptyLot;
+    public ArrayList lots = new ArrayList();
+    public Vector3 Lot1Pos;
+    public Quaternion Lot1Rot;
+
+    /// <summary>
+    /// Start runs once, after every Awake in the scene, so plots spawned or enabled later in the
+    /// scene are not seen here.
+    /// </summary>
+    void Start()
+    {
+        GetLots();
+    }
+
+    /// <summary>
+    /// Lookups match exact names, so renaming a scene object breaks its slot. GameObject.Find only
+    /// finds active objects and gives null when none match. With duplicate names it returns one
+    /// match, and which one is not fixed.
+    /// </summary>
+    public void GetLots()
+    {
+        LotMain = GameObject.Find("Catacombs Main Lot");
+
+        Lot1 = GameObject.Find("Catacombs Lot 1");
+        Lot2 = GameObject.Find("Catacombs Lot 2");
+        Lot3 = GameObject.Find("Catacombs Lot 3");
+        Lot4 = GameObject.Find("Catacombs Lot 4");
+        Lot5 = GameObject.Find("Catacombs Lot 5");
+        Lot6 = GameObject.Find("Catacombs Lot 6");
+        Lot7 = GameObject.Find("Catacombs Lot 7");
+        Lot8 = GameObject.Find("Catacombs Lot 8");
+        Lot9 = GameObject.Find("Catacombs Lot 9");
+        Lot10 = GameObject.Find("Catacombs Lot 10");
+        Lot11 = GameObject.Find("Catacombs Lot 11");
+        Lot12 = GameObject.Find("Catacombs Lot 12");
+        Lot13 = GameObject.Find("Catacombs Lot 13");
+        Lot14 = GameObject.Find("Catacombs Lot 14");
+        Lot15 = GameObject.Find("Catacombs Lot 15");
+        Lot16 = GameObject.Find("Catacombs Lot 16");
+        Lot17 = GameObject.Find("Catacombs Lot 17");
+        Lot18 = GameObject.Find("Catacombs Lot 18");
+        Lot19 = GameObject.Find("Catacombs Lot 19");
+        Lot20 = GameObject.Find("Catacombs Lot 20");
+        Lot21 = GameObject.Find("Catacombs Lot 21");
+        Lot22 = GameObject.Find("Catacombs Lot 22");
+        Lot23 = GameObject.Find("Catacombs Lot 23");
+        Lot24 = GameObject.Find("Catacombs Lot 24");
+        Lot25 = GameObject.Find("Catacombs Lot 25");
+        Lot26 = GameObject.Find("Catacombs Lot 26");
+        Lot27 = GameObject.Find("Catacombs Lot 27");
+        Lot28 = GameObject.Find("Catacombs Lot 28");
+        Lot29 = GameObject.Find("Catacombs Lot 29");
+        Lot30 = GameObject.Find("Catacombs Lot 30");
+        Lot31 = GameObject.Find("Catacombs Lot 31");
+        Lot32 = GameObject.Find("Catacombs Lot 32");
+        Lot33 = GameObject.Find("Catacombs Lot 33");
+        Lot34 = GameObject.Find("Catacombs Lot 34");
+        Lot35 = GameObject.Find("Catacombs Lot 35");
+        Lot36 = GameObject.Find("Catacombs Lot 36");
+        Lot37 = GameObject.Find("Catacombs Lot 37");
+        Lot38 = GameObject.Find("Catacombs Lot 38");
+        Lot39 = GameObject.Find("Catacombs Lot 39");
+        Lot40 = GameObject.Find("Catacombs Lot 40");
+        Lot41 = GameObject.Find("Catacombs Lot 41");
+        Lot42 = GameObject.Find("Catacombs Lot 42");
+        Lot43 = GameObject.Find("Catacombs Lot 43");
+        // This looks up the same name as LotMain, so the last slot holds the main lot object
+        // again.
+        emptyLot = GameObject.Find("Catacombs Main Lot");
+       
+        // Each Add runs even when a lookup gave null, so every plot keeps its index. Lots is never
+        // cleared, so a second GetLots call appends another 45 entries: 90 in all, with the first
+        // entry of the second set at index 45.
+        lots.Add(LotMain);
+        lots.Add(Lot1);
+        lots.Add(Lot2);
+        lots.Add(Lot3);
+        lots.Add(Lot4);
+        lots.Add(Lot5);
+        lots.Add(Lot6);
+        lots.Add(Lot7);
+        lots.Add(Lot8);
+        lots.Add(Lot9);
+        lots.Add(Lot10);
+        lots.Add(Lot11);
+        lots.Add(Lot12);
+        lots.Add(Lot13);
+        lots.Add(Lot14);
+        lots.Add(Lot15);
+        lots.Add(Lot16);
+        lots.Add(Lot17);
+        lots.Add(Lot18);
+        lots.Add(Lot19);
+        lots.Add(Lot20);
+        lots.Add(Lot21);
+        lots.Add(Lot22);
+        lots.Add(Lot23);
+        lots.Add(Lot24);
+        lots.Add(Lot25);
+        lots.Add(Lot26);
+        lots.Add(Lot27);
+        lots.Add(Lot28);
+        lots.Add(Lot29);
+        lots.Add(Lot30);
+        lots.Add(Lot31);
+        lots.Add(Lot32);
+        lots.Add(Lot33);
+        lots.Add(Lot34);
+        lots.Add(Lot35);
+        lots.Add(Lot36);
+        lots.Add(Lot37);
+        lots.Add(Lot38);
+        lots.Add(Lot39);
+        lots.Add(Lot40);
+        lots.Add(Lot41);
+        lots.Add(Lot42);
+        lots.Add(Lot43);
+        lots.Add(emptyLot);
+
+        // ArrayList does not override ToString, so this logs the type name rather than the plots.
+        Debug.Log(lots);
+    }
+}

@@ -1,0 +1,181 @@
+using System.Collections;
+using UnityEngine;
+
+/// <summary>
+/// Collects one district's plots into lots at scene start. Index 0 is the main lot, indices 1 to 44
+/// are numbered lots 1 to 44, and index 45 is emptyLot. That gives 46 entries, so the number in a
+/// plot's name equals its list index.
+/// </summary>
+public class CommercialLots : MonoBehaviour
+{
+    public int index;
+    public GameObject LotMain;
+    public GameObject Lot1;
+    public GameObject Lot2;
+    public GameObject Lot3;
+    public GameObject Lot4;
+    public GameObject Lot5;
+    public GameObject Lot6;
+    public GameObject Lot7;
+    public GameObject Lot8;
+    public GameObject Lot9;
+    public GameObject Lot10;
+    public GameObject Lot11;
+    public GameObject Lot12;
+    public GameObject Lot13;
+    public GameObject Lot14;
+    public GameObject Lot15;
+    public GameObject Lot16;
+    public GameObject Lot17;
+    public GameObject Lot18;
+    public GameObject Lot19;
+    public GameObject Lot20;
+    public GameObject Lot21;
+    public GameObject Lot22;
+    public GameObject Lot23;
+    public GameObject Lot24;
+    public GameObject Lot25;
+    public GameObject Lot26;
+    public GameObject Lot27;
+    public GameObject Lot28;
+    public GameObject Lot29;
+    public GameObject Lot30;
+    public GameObject Lot31;
+    public GameObject Lot32;
+    public GameObject Lot33;
+    public GameObject Lot34;
+    public GameObject Lot35;
+    public GameObject Lot36;
+    public GameObject Lot37;
+    public GameObject Lot38;
+    public GameObject Lot39;
+    public GameObject Lot40;
+    public GameObject Lot41;
+    public GameObject Lot42;
+    public GameObject Lot43;
+    public GameObject Lot44;
+    public GameObject emptyLot;
+    public ArrayList lots = new ArrayList();
+    public Vector3 Lot1Pos;
+    public Quaternion Lot1Rot;
+
+    /// <summary>
+    /// Start runs once, after every Awake in the scene, so plots spawned or enabled later in the
+    /// scene are not collected.
+    /// </summary>
+    void Start()
+    {
+        GetLots();
+    }
+
+    /// <summary>
+    /// Lookups match exact names and only find active objects, giving null when nothing matches.
+    /// Renaming a scene object empties its slot without any error. With duplicate names, which
+    /// match is returned is not fixed.
+    /// </summary>
+    public void GetLots()
+    {
+        LotMain = GameObject.Find("Commercial Main Lot");
+
+        Lot1 = GameObject.Find("Commercial Lot 1");
+        Lot2 = GameObject.Find("Commercial Lot 2");
+        Lot3 = GameObject.Find("Commercial Lot 3");
+        Lot4 = GameObject.Find("Commercial Lot 4");
+        Lot5 = GameObject.Find("Commercial Lot 5");
+        Lot6 = GameObject.Find("Commercial Lot 6");
+        Lot7 = GameObject.Find("Commercial Lot 7");
+        Lot8 = GameObject.Find("Commercial Lot 8");
+        Lot9 = GameObject.Find("Commercial Lot 9");
+        Lot10 = GameObject.Find("Commercial Lot 10");
+        Lot11 = GameObject.Find("Commercial Lot 11");
+        Lot12 = GameObject.Find("Commercial Lot 12");
+        Lot13 = GameObject.Find("Commercial Lot 13");
+        Lot14 = GameObject.Find("Commercial Lot 14");
+        Lot15 = GameObject.Find("Commercial Lot 15");
+        Lot16 = GameObject.Find("Commercial Lot 16");
+        Lot17 = GameObject.Find("Commercial Lot 17");
+        Lot18 = GameObject.Find("Commercial Lot 18");
+        Lot19 = GameObject.Find("Commercial Lot 19");
+        Lot20 = GameObject.Find("Commercial Lot 20");
+        Lot21 = GameObject.Find("Commercial Lot 21");
+        Lot22 = GameObject.Find("Commercial Lot 22");
+        Lot23 = GameObject.Find("Commercial Lot 23");
+        Lot24 = GameObject.Find("Commercial Lot 24");
+        Lot25 = GameObject.Find("Commercial Lot 25");
+        Lot26 = GameObject.Find("Commercial Lot 26");
+        Lot27 = GameObject.Find("Commercial Lot 27");
+        Lot28 = GameObject.Find("Commercial Lot 28");
+        Lot29 = GameObject.Find("Commercial Lot 29");
+        Lot30 = GameObject.Find("Commercial Lot 30");
+        Lot31 = GameObject.Find("Commercial Lot 31");
+        Lot32 = GameObject.Find("Commercial Lot 32");
+        Lot33 = GameObject.Find("Commercial Lot 33");
+        Lot34 = GameObject.Find("Commercial Lot 34");
+        Lot35 = GameObject.Find("Commercial Lot 35");
+        Lot36 = GameObject.Find("Commercial Lot 36");
+        Lot37 = GameObject.Find("Commercial Lot 37");
+        Lot38 = GameObject.Find("Commercial Lot 38");
+        Lot39 = GameObject.Find("Commercial Lot 39");
+        Lot40 = GameObject.Find("Commercial Lot 40");
+        Lot41 = GameObject.Find("Commercial Lot 41");
+        Lot42 = GameObject.Find("Commercial Lot 42");
+        Lot43 = GameObject.Find("Commercial Lot 43");
+        Lot44 = GameObject.Find("Commercial Lot 44");
+        // This looks up the same name as LotMain, so the last slot holds the main lot object a
+        // second time.
+        emptyLot = GameObject.Find("Commercial Main Lot");
+       
+        // Each Add runs even for a null lookup, so numbered lots keep their indices. Lots is never
+        // cleared, so a second GetLots call appends another 46 entries: 92 in all, with the second
+        // main lot at index 46.
+        lots.Add(LotMain);
+        lots.Add(Lot1);
+        lots.Add(Lot2);
+        lots.Add(Lot3);
+        lots.Add(Lot4);
+        lots.Add(Lot5);
+        lots.Add(Lot6);
+        lots.Add(Lot7);
+        lots.Add(Lot8);
+        lots.Add(Lot9);
+        lots.Add(Lot10);
+        lots.Add(Lot11);
+        lots.Add(Lot12);
+        lots.Add(Lot13);
+        lots.Add(Lot14);
+        lots.Add(Lot15);
+        lots.Add(Lot16);
+        lots.Add(Lot17);
+        lots.Add(Lot18);
+        lots.Add(Lot19);
+        lots.Add(Lot20);
+        lots.Add(Lot21);
+        lots.Add(Lot22);
+        lots.Add(Lot23);
+        lots.Add(Lot24);
+        lots.Add(Lot25);
+        lots.Add(Lot26);
+        lots.Add(Lot27);
+        lots.Add(Lot28);
+        lots.Add(Lot29);
+        lots.Add(Lot30);
+        lots.Add(Lot31);
+        lots.Add(Lot32);
+        lots.Add(Lot33);
+        lots.Add(Lot34);
+        lots.Add(Lot35);
+        lots.Add(Lot36);
+        lots.Add(Lot37);
+        lots.Add(Lot38);
+        lots.Add(Lot39);
+        lots.Add(Lot40);
+        lots.Add(Lot41);
+        lots.Add(Lot42);
+        lots.Add(Lot43);
+        lots.Add(Lot44);
+        lots.Add(emptyLot);
+
+        // ArrayList does not override ToString, so this logs the type name rather than the plots.
+        Debug.Log(lots);
+    }
+}

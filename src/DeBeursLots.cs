@@ -1,0 +1,193 @@
+using System.Collections;
+using Atavism;
+using Coherent.UI.Binding;
+using Coherent.UI;
+using UnityEngine.UI;
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+/// <summary>
+/// Collects one district's building plots by scene object name, so other code can reach a plot by
+/// its list position instead of by name.
+/// </summary>
+public class DeBeursLots : MonoBehaviour
+{
+    public int index;
+    public GameObject LotMain;
+    public GameObject Lot1;
+    public GameObject Lot2;
+    public GameObject Lot3;
+    public GameObject Lot4;
+    public GameObject Lot5;
+    public GameObject Lot6;
+    public GameObject Lot7;
+    public GameObject Lot8;
+    public GameObject Lot9;
+    public GameObject Lot10;
+    public GameObject Lot11;
+    public GameObject Lot12;
+    public GameObject Lot13;
+    public GameObject Lot14;
+    public GameObject Lot15;
+    public GameObject Lot16;
+    public GameObject Lot17;
+    public GameObject Lot18;
+    public GameObject Lot19;
+    public GameObject Lot20;
+    public GameObject Lot21;
+    public GameObject Lot22;
+    public GameObject Lot23;
+    public GameObject Lot24;
+    public GameObject Lot25;
+    public GameObject Lot26;
+    public GameObject Lot27;
+    public GameObject Lot28;
+    public GameObject Lot29;
+    public GameObject Lot30;
+    public GameObject Lot31;
+    public GameObject Lot32;
+    public GameObject Lot33;
+    public GameObject Lot34;
+    public GameObject Lot35;
+    public GameObject Lot36;
+    public GameObject Lot37;
+    public GameObject Lot38;
+    public GameObject Lot39;
+    public GameObject Lot40;
+    public GameObject Lot41;
+    public GameObject Lot42;
+    public GameObject Lot43;
+    public GameObject Lot44;
+    public GameObject Lot45;
+    public GameObject Lot46;
+    public GameObject emptyLot;
+    /// <summary>
+    /// After one GetLots call the layout is fixed: index 0 is LotMain, index n is Lot n for n from
+    /// 1 to 46, and index 47 is emptyLot, 48 entries in all. Code that reads by position depends on
+    /// this order.
+    /// </summary>
+    public ArrayList lots = new ArrayList();
+    public Vector3 Lot1Pos = new Vector3();
+    public Quaternion Lot1Rot = new Quaternion();
+
+    /// <summary>
+    /// Runs once when the component starts, so only plots that are active in the scene at that
+    /// moment are picked up.
+    /// </summary>
+    private void Start()
+    {
+        GetLots();
+    }
+
+    /// <summary>
+    /// Each call appends to the list without clearing it, so a second call adds another 48 entries
+    /// after the first 48.
+    /// </summary>
+    public void GetLots()
+    {
+        // GameObject.Find matches the full name exactly and returns only active objects. A plot
+        // that is missing, inactive or renamed becomes null.
+        LotMain = GameObject.Find("DeBeurs Main Lot");
+        Lot1 = GameObject.Find("DeBeurs Lot 1");
+        Lot2 = GameObject.Find("DeBeurs Lot 2");
+        Lot3 = GameObject.Find("DeBeurs Lot 3");
+        Lot4 = GameObject.Find("DeBeurs Lot 4");
+        Lot5 = GameObject.Find("DeBeurs Lot 5");
+        Lot6 = GameObject.Find("DeBeurs Lot 6");
+        Lot7 = GameObject.Find("DeBeurs Lot 7");
+        Lot8 = GameObject.Find("DeBeurs Lot 8");
+        Lot9 = GameObject.Find("DeBeurs Lot 9");
+        Lot10 = GameObject.Find("DeBeurs Lot 10");
+        Lot11 = GameObject.Find("DeBeurs Lot 11");
+        Lot12 = GameObject.Find("DeBeurs Lot 12");
+        Lot13 = GameObject.Find("DeBeurs Lot 13");
+        Lot14 = GameObject.Find("DeBeurs Lot 14");
+        Lot15 = GameObject.Find("DeBeurs Lot 15");
+        Lot16 = GameObject.Find("DeBeurs Lot 16");
+        Lot17 = GameObject.Find("DeBeurs Lot 17");
+        Lot18 = GameObject.Find("DeBeurs Lot 18");
+        Lot19 = GameObject.Find("DeBeurs Lot 19");
+        Lot20 = GameObject.Find("DeBeurs Lot 20");
+        Lot21 = GameObject.Find("DeBeurs Lot 21");
+        Lot22 = GameObject.Find("DeBeurs Lot 22");
+        Lot23 = GameObject.Find("DeBeurs Lot 23");
+        Lot24 = GameObject.Find("DeBeurs Lot 24");
+        Lot25 = GameObject.Find("DeBeurs Lot 25");
+        Lot26 = GameObject.Find("DeBeurs Lot 26");
+        Lot27 = GameObject.Find("DeBeurs Lot 27");
+        Lot28 = GameObject.Find("DeBeurs Lot 28");
+        Lot29 = GameObject.Find("DeBeurs Lot 29");
+        Lot30 = GameObject.Find("DeBeurs Lot 30");
+        Lot31 = GameObject.Find("DeBeurs Lot 31");
+        Lot32 = GameObject.Find("DeBeurs Lot 32");
+        Lot33 = GameObject.Find("DeBeurs Lot 33");
+        Lot34 = GameObject.Find("DeBeurs Lot 34");
+        Lot35 = GameObject.Find("DeBeurs Lot 35");
+        Lot36 = GameObject.Find("DeBeurs Lot 36");
+        Lot37 = GameObject.Find("DeBeurs Lot 37");
+        Lot38 = GameObject.Find("DeBeurs Lot 38");
+        Lot39 = GameObject.Find("DeBeurs Lot 39");
+        Lot40 = GameObject.Find("DeBeurs Lot 40");
+        Lot41 = GameObject.Find("DeBeurs Lot 41");
+        Lot42 = GameObject.Find("DeBeurs Lot 42");
+        Lot43 = GameObject.Find("DeBeurs Lot 43");
+        Lot44 = GameObject.Find("DeBeurs Lot 44");
+        Lot45 = GameObject.Find("DeBeurs Lot 45");
+        Lot46 = GameObject.Find("DeBeurs Lot 46");
+        // Looks up the same name as LotMain, so both ends of the list refer to the same object.
+        emptyLot = GameObject.Find("DeBeurs Main Lot");
+
+        // Null results are still added, so every plot keeps its position even when its lookup
+        // fails.
+        lots.Add(LotMain);
+        lots.Add(Lot1);
+        lots.Add(Lot2);
+        lots.Add(Lot3);
+        lots.Add(Lot4);
+        lots.Add(Lot5);
+        lots.Add(Lot6);
+        lots.Add(Lot7);
+        lots.Add(Lot8);
+        lots.Add(Lot9);
+        lots.Add(Lot10);
+        lots.Add(Lot11);
+        lots.Add(Lot12);
+        lots.Add(Lot13);
+        lots.Add(Lot14);
+        lots.Add(Lot15);
+        lots.Add(Lot16);
+        lots.Add(Lot17);
+        lots.Add(Lot18);
+        lots.Add(Lot19);
+        lots.Add(Lot20);
+        lots.Add(Lot21);
+        lots.Add(Lot22);
+        lots.Add(Lot23);
+        lots.Add(Lot24);
+        lots.Add(Lot25);
+        lots.Add(Lot26);
+        lots.Add(Lot27);
+        lots.Add(Lot28);
+        lots.Add(Lot29);
+        lots.Add(Lot30);
+        lots.Add(Lot31);
+        lots.Add(Lot32);
+        lots.Add(Lot33);
+        lots.Add(Lot34);
+        lots.Add(Lot35);
+        lots.Add(Lot36);
+        lots.Add(Lot37);
+        lots.Add(Lot38);
+        lots.Add(Lot39);
+        lots.Add(Lot40);
+        lots.Add(Lot41);
+        lots.Add(Lot42);
+        lots.Add(Lot43);
+        lots.Add(Lot44);
+        lots.Add(Lot45);
+        lots.Add(Lot46);
+        lots.Add(emptyLot);
+
+        Debug.Log(lots);
+    }
+}

@@ -1,0 +1,171 @@
+using System.Collections;
+using Atavism;
+using Coherent.UI.Binding;
+using Coherent.UI;
+using UnityEngine.UI;
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+/// <summary>
+/// Positional list of 40 numbered plots plus the main plot and a trailing entry. It uses the same
+/// layout as the named districts.
+/// </summary>
+public class DistrictLots : MonoBehaviour
+{
+    public int index;
+    public GameObject LotMain;
+    public GameObject Lot1;
+    public GameObject Lot2;
+    public GameObject Lot3;
+    public GameObject Lot4;
+    public GameObject Lot5;
+    public GameObject Lot6;
+    public GameObject Lot7;
+    public GameObject Lot8;
+    public GameObject Lot9;
+    public GameObject Lot10;
+    public GameObject Lot11;
+    public GameObject Lot12;
+    public GameObject Lot13;
+    public GameObject Lot14;
+    public GameObject Lot15;
+    public GameObject Lot16;
+    public GameObject Lot17;
+    public GameObject Lot18;
+    public GameObject Lot19;
+    public GameObject Lot20;
+    public GameObject Lot21;
+    public GameObject Lot22;
+    public GameObject Lot23;
+    public GameObject Lot24;
+    public GameObject Lot25;
+    public GameObject Lot26;
+    public GameObject Lot27;
+    public GameObject Lot28;
+    public GameObject Lot29;
+    public GameObject Lot30;
+    public GameObject Lot31;
+    public GameObject Lot32;
+    public GameObject Lot33;
+    public GameObject Lot34;
+    public GameObject Lot35;
+    public GameObject Lot36;
+    public GameObject Lot37;
+    public GameObject Lot38;
+    public GameObject Lot39;
+    public GameObject Lot40;
+    public GameObject emptyLot;
+    /// <summary>
+    /// Layout after one GetLots call: index 0 is LotMain, index n is Lot n for n from 1 to 40, and
+    /// index 41 is emptyLot, 42 entries in all.
+    /// </summary>
+    public ArrayList lots = new ArrayList();
+    public Vector3 Lot1Pos = new Vector3();
+    public Quaternion Lot1Rot = new Quaternion();
+
+    /// <summary>
+    /// Runs once on start, so plots activated later are not found.
+    /// </summary>
+    private void Start()
+    {
+        GetLots();
+    }
+
+    /// <summary>
+    /// Appends on every call. Two calls give 84 entries, and the second set starts at index 42.
+    /// </summary>
+    public void GetLots()
+    {
+        // These names start with a space and no district word, and Find matches the whole name
+        // exactly. The scene objects must carry exactly these names, or the result is null.
+        LotMain = GameObject.Find(" Main Lot");
+        Lot1 = GameObject.Find(" Lot 1");
+        Lot2 = GameObject.Find(" Lot 2");
+        Lot3 = GameObject.Find(" Lot 3");
+        Lot4 = GameObject.Find(" Lot 4");
+        Lot5 = GameObject.Find(" Lot 5");
+        Lot6 = GameObject.Find(" Lot 6");
+        Lot7 = GameObject.Find(" Lot 7");
+        Lot8 = GameObject.Find(" Lot 8");
+        Lot9 = GameObject.Find(" Lot 9");
+        Lot10 = GameObject.Find(" Lot 10");
+        Lot11 = GameObject.Find(" Lot 11");
+        Lot12 = GameObject.Find(" Lot 12");
+        Lot13 = GameObject.Find(" Lot 13");
+        Lot14 = GameObject.Find(" Lot 14");
+        Lot15 = GameObject.Find(" Lot 15");
+        Lot16 = GameObject.Find(" Lot 16");
+        Lot17 = GameObject.Find(" Lot 17");
+        Lot18 = GameObject.Find(" Lot 18");
+        Lot19 = GameObject.Find(" Lot 19");
+        Lot20 = GameObject.Find(" Lot 20");
+        Lot21 = GameObject.Find(" Lot 21");
+        Lot22 = GameObject.Find(" Lot 22");
+        Lot23 = GameObject.Find(" Lot 23");
+        Lot24 = GameObject.Find(" Lot 24");
+        Lot25 = GameObject.Find(" Lot 25");
+        Lot26 = GameObject.Find(" Lot 26");
+        Lot27 = GameObject.Find(" Lot 27");
+        Lot28 = GameObject.Find(" Lot 28");
+        Lot29 = GameObject.Find(" Lot 29");
+        Lot30 = GameObject.Find(" Lot 30");
+        Lot31 = GameObject.Find(" Lot 31");
+        Lot32 = GameObject.Find(" Lot 32");
+        Lot33 = GameObject.Find(" Lot 33");
+        Lot34 = GameObject.Find(" Lot 34");
+        Lot35 = GameObject.Find(" Lot 35");
+        Lot36 = GameObject.Find(" Lot 36");
+        Lot37 = GameObject.Find(" Lot 37");
+        Lot38 = GameObject.Find(" Lot 38");
+        Lot39 = GameObject.Find(" Lot 39");
+        Lot40 = GameObject.Find(" Lot 40");
+        // Same name as LotMain, so index 0 and index 41 hold the same object.
+        emptyLot = GameObject.Find(" Main Lot");
+
+        // Null results are still added, so positions stay fixed even when lookups fail.
+        lots.Add(LotMain);
+        lots.Add(Lot1);
+        lots.Add(Lot2);
+        lots.Add(Lot3);
+        lots.Add(Lot4);
+        lots.Add(Lot5);
+        lots.Add(Lot6);
+        lots.Add(Lot7);
+        lots.Add(Lot8);
+        lots.Add(Lot9);
+        lots.Add(Lot10);
+        lots.Add(Lot11);
+        lots.Add(Lot12);
+        lots.Add(Lot13);
+        lots.Add(Lot14);
+        lots.Add(Lot15);
+        lots.Add(Lot16);
+        lots.Add(Lot17);
+        lots.Add(Lot18);
+        lots.Add(Lot19);
+        lots.Add(Lot20);
+        lots.Add(Lot21);
+        lots.Add(Lot22);
+        lots.Add(Lot23);
+        lots.Add(Lot24);
+        lots.Add(Lot25);
+        lots.Add(Lot26);
+        lots.Add(Lot27);
+        lots.Add(Lot28);
+        lots.Add(Lot29);
+        lots.Add(Lot30);
+        lots.Add(Lot31);
+        lots.Add(Lot32);
+        lots.Add(Lot33);
+        lots.Add(Lot34);
+        lots.Add(Lot35);
+        lots.Add(Lot36);
+        lots.Add(Lot37);
+        lots.Add(Lot38);
+        lots.Add(Lot39);
+        lots.Add(Lot40);
+        lots.Add(emptyLot);
+
+        Debug.Log(lots);
+    }
+}

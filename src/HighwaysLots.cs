@@ -1,0 +1,200 @@
+using System.Collections;
+using UnityEngine;
+
+/// <summary>
+/// Gathers the highway strip's lots by scene object name when the scene starts. Index 0 is the main
+/// lot, index N (1 to 47) is "Highways Lot N", and index 48 is emptyLot. That makes 49 entries,
+/// which is one fewer lot than the promenade, so per-district code must not assume one shared
+/// count.
+/// </summary>
+public class HighwaysLots : MonoBehaviour
+{
+    public int index;
+    public GameObject LotMain;
+    public GameObject Lot1;
+    public GameObject Lot2;
+    public GameObject Lot3;
+    public GameObject Lot4;
+    public GameObject Lot5;
+    public GameObject Lot6;
+    public GameObject Lot7;
+    public GameObject Lot8;
+    public GameObject Lot9;
+    public GameObject Lot10;
+    public GameObject Lot11;
+    public GameObject Lot12;
+    public GameObject Lot13;
+    public GameObject Lot14;
+    public GameObject Lot15;
+    public GameObject Lot16;
+    public GameObject Lot17;
+    public GameObject Lot18;
+    public GameObject Lot19;
+    public GameObject Lot20;
+    public GameObject Lot21;
+    public GameObject Lot22;
+    public GameObject Lot23;
+    public GameObject Lot24;
+    public GameObject Lot25;
+    public GameObject Lot26;
+    public GameObject Lot27;
+    public GameObject Lot28;
+    public GameObject Lot29;
+    public GameObject Lot30;
+    public GameObject Lot31;
+    public GameObject Lot32;
+    public GameObject Lot33;
+    public GameObject Lot34;
+    public GameObject Lot35;
+    public GameObject Lot36;
+    public GameObject Lot37;
+    public GameObject Lot38;
+    public GameObject Lot39;
+    public GameObject Lot40;
+    public GameObject Lot41;
+    public GameObject Lot42;
+    public GameObject Lot43;
+    public GameObject Lot44;
+    public GameObject Lot45;
+    public GameObject Lot46;
+    public GameObject Lot47;
+    public GameObject emptyLot;
+    /// <summary>
+    /// Holds nothing until Start has called GetLots. Code that reads it during Awake will find it
+    /// empty.
+    /// </summary>
+    public ArrayList lots = new ArrayList();
+    public Vector3 Lot1Pos = new Vector3();
+    public Quaternion Lot1Rot = new Quaternion();
+
+
+    public HighwaysLots()
+    {
+
+    }
+
+    // Use this for initialization
+    void Start()
+    {
+
+        // Called once by Unity before the first Update of this object.
+        GetLots();
+
+    }
+
+    /// <summary>
+    /// The list is not cleared first, so each call adds another 49 entries. After two calls the
+    /// count is 98, and lot N appears at both N and N + 49.
+    /// </summary>
+    public void GetLots()
+    {
+        // GameObject.Find returns only an active object with exactly this name, or null if there
+        // is none. With duplicate names, it returns one match.
+        LotMain = GameObject.Find("Highways Main Lot");
+        Lot1 = GameObject.Find("Highways Lot 1");
+        Lot2 = GameObject.Find("Highways Lot 2");
+        Lot3 = GameObject.Find("Highways Lot 3");
+        Lot4 = GameObject.Find("Highways Lot 4");
+        Lot5 = GameObject.Find("Highways Lot 5");
+        Lot6 = GameObject.Find("Highways Lot 6");
+        Lot7 = GameObject.Find("Highways Lot 7");
+        Lot8 = GameObject.Find("Highways Lot 8");
+        Lot9 = GameObject.Find("Highways Lot 9");
+        Lot10 = GameObject.Find("Highways Lot 10");
+        Lot11 = GameObject.Find("Highways Lot 11");
+        Lot12 = GameObject.Find("Highways Lot 12");
+        Lot13 = GameObject.Find("Highways Lot 13");
+        Lot14 = GameObject.Find("Highways Lot 14");
+        Lot15 = GameObject.Find("Highways Lot 15");
+        Lot16 = GameObject.Find("Highways Lot 16");
+        Lot17 = GameObject.Find("Highways Lot 17");
+        Lot18 = GameObject.Find("Highways Lot 18");
+        Lot19 = GameObject.Find("Highways Lot 19");
+        Lot20 = GameObject.Find("Highways Lot 20");
+        Lot21 = GameObject.Find("Highways Lot 21");
+        Lot22 = GameObject.Find("Highways Lot 22");
+        Lot23 = GameObject.Find("Highways Lot 23");
+        Lot24 = GameObject.Find("Highways Lot 24");
+        Lot25 = GameObject.Find("Highways Lot 25");
+        Lot26 = GameObject.Find("Highways Lot 26");
+        Lot27 = GameObject.Find("Highways Lot 27");
+        Lot28 = GameObject.Find("Highways Lot 28");
+        Lot29 = GameObject.Find("Highways Lot 29");
+        Lot30 = GameObject.Find("Highways Lot 30");
+        Lot31 = GameObject.Find("Highways Lot 31");
+        Lot32 = GameObject.Find("Highways Lot 32");
+        Lot33 = GameObject.Find("Highways Lot 33");
+        Lot34 = GameObject.Find("Highways Lot 34");
+        Lot35 = GameObject.Find("Highways Lot 35");
+        Lot36 = GameObject.Find("Highways Lot 36");
+        Lot37 = GameObject.Find("Highways Lot 37");
+        Lot38 = GameObject.Find("Highways Lot 38");
+        Lot39 = GameObject.Find("Highways Lot 39");
+        Lot40 = GameObject.Find("Highways Lot 40");
+        Lot41 = GameObject.Find("Highways Lot 41");
+        Lot42 = GameObject.Find("Highways Lot 42");
+        Lot43 = GameObject.Find("Highways Lot 43");
+        Lot44 = GameObject.Find("Highways Lot 44");
+        Lot45 = GameObject.Find("Highways Lot 45");
+        Lot46 = GameObject.Find("Highways Lot 46");
+        Lot47 = GameObject.Find("Highways Lot 47");
+        // Same name as LotMain, so the last entry repeats the main lot rather than holding a
+        // separate object.
+        emptyLot = GameObject.Find("Highways Main Lot");
+
+        // Added even when null, so that a lot's position in the list always equals its number.
+        lots.Add(LotMain);
+        lots.Add(Lot1);
+        lots.Add(Lot2);
+        lots.Add(Lot3);
+        lots.Add(Lot4);
+        lots.Add(Lot5);
+        lots.Add(Lot6);
+        lots.Add(Lot7);
+        lots.Add(Lot8);
+        lots.Add(Lot9);
+        lots.Add(Lot10);
+        lots.Add(Lot11);
+        lots.Add(Lot12);
+        lots.Add(Lot13);
+        lots.Add(Lot14);
+        lots.Add(Lot15);
+        lots.Add(Lot16);
+        lots.Add(Lot17);
+        lots.Add(Lot18);
+        lots.Add(Lot19);
+        lots.Add(Lot20);
+        lots.Add(Lot21);
+        lots.Add(Lot22);
+        lots.Add(Lot23);
+        lots.Add(Lot24);
+        lots.Add(Lot25);
+        lots.Add(Lot26);
+        lots.Add(Lot27);
+        lots.Add(Lot28);
+        lots.Add(Lot29);
+        lots.Add(Lot30);
+        lots.Add(Lot31);
+        lots.Add(Lot32);
+        lots.Add(Lot33);
+        lots.Add(Lot34);
+        lots.Add(Lot35);
+        lots.Add(Lot36);
+        lots.Add(Lot37);
+        lots.Add(Lot38);
+        lots.Add(Lot39);
+        lots.Add(Lot40);
+        lots.Add(Lot41);
+        lots.Add(Lot42);
+        lots.Add(Lot43);
+        lots.Add(Lot44);
+        lots.Add(Lot45);
+        lots.Add(Lot46);
+        lots.Add(Lot47);
+        lots.Add(emptyLot);
+
+        Debug.Log(lots);
+
+    }
+
+}

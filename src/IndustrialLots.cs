@@ -1,0 +1,188 @@
+using System.Collections;
+using UnityEngine;
+
+/// <summary>
+/// Gathers the industrial zone's lots by scene object name when the scene starts. Index 0 is the
+/// main lot, index N (1 to 44) is "Industrial Lot N", and index 45 is emptyLot. That is 46 entries;
+/// the other districts hold 50, 40 and 49.
+/// </summary>
+public class IndustrialLots : MonoBehaviour
+{
+    public int index;
+    public GameObject LotMain;
+    public GameObject Lot1;
+    public GameObject Lot2;
+    public GameObject Lot3;
+    public GameObject Lot4;
+    public GameObject Lot5;
+    public GameObject Lot6;
+    public GameObject Lot7;
+    public GameObject Lot8;
+    public GameObject Lot9;
+    public GameObject Lot10;
+    public GameObject Lot11;
+    public GameObject Lot12;
+    public GameObject Lot13;
+    public GameObject Lot14;
+    public GameObject Lot15;
+    public GameObject Lot16;
+    public GameObject Lot17;
+    public GameObject Lot18;
+    public GameObject Lot19;
+    public GameObject Lot20;
+    public GameObject Lot21;
+    public GameObject Lot22;
+    public GameObject Lot23;
+    public GameObject Lot24;
+    public GameObject Lot25;
+    public GameObject Lot26;
+    public GameObject Lot27;
+    public GameObject Lot28;
+    public GameObject Lot29;
+    public GameObject Lot30;
+    public GameObject Lot31;
+    public GameObject Lot32;
+    public GameObject Lot33;
+    public GameObject Lot34;
+    public GameObject Lot35;
+    public GameObject Lot36;
+    public GameObject Lot37;
+    public GameObject Lot38;
+    public GameObject Lot39;
+    public GameObject Lot40;
+    public GameObject Lot41;
+    public GameObject Lot42;
+    public GameObject Lot43;
+    public GameObject Lot44;
+    public GameObject emptyLot;
+    /// <summary>
+    /// Filled only by GetLots, so it is empty before Start.
+    /// </summary>
+    public ArrayList lots = new ArrayList();
+    public Vector3 Lot1Pos = new Vector3();
+    public Quaternion Lot1Rot = new Quaternion();
+
+
+    public IndustrialLots()
+    {
+
+    }
+
+    // Use this for initialization
+    void Start()
+    {
+
+        // Unity runs Start once, before this object's first Update.
+        GetLots();
+
+    }
+
+    /// <summary>
+    /// Appends 46 entries on every call, with no clearing. A second call leaves 92 entries, with
+    /// the main lot at 0, 45, 46 and 91.
+    /// </summary>
+    public void GetLots()
+    {
+        // Finds only active objects with this exact name. Lots that are missing or inactive come
+        // back null, and duplicate names yield one object.
+        LotMain = GameObject.Find("Industrial Main Lot");
+        Lot1 = GameObject.Find("Industrial Lot 1");
+        Lot2 = GameObject.Find("Industrial Lot 2");
+        Lot3 = GameObject.Find("Industrial Lot 3");
+        Lot4 = GameObject.Find("Industrial Lot 4");
+        Lot5 = GameObject.Find("Industrial Lot 5");
+        Lot6 = GameObject.Find("Industrial Lot 6");
+        Lot7 = GameObject.Find("Industrial Lot 7");
+        Lot8 = GameObject.Find("Industrial Lot 8");
+        Lot9 = GameObject.Find("Industrial Lot 9");
+        Lot10 = GameObject.Find("Industrial Lot 10");
+        Lot11 = GameObject.Find("Industrial Lot 11");
+        Lot12 = GameObject.Find("Industrial Lot 12");
+        Lot13 = GameObject.Find("Industrial Lot 13");
+        Lot14 = GameObject.Find("Industrial Lot 14");
+        Lot15 = GameObject.Find("Industrial Lot 15");
+        Lot16 = GameObject.Find("Industrial Lot 16");
+        Lot17 = GameObject.Find("Industrial Lot 17");
+        Lot18 = GameObject.Find("Industrial Lot 18");
+        Lot19 = GameObject.Find("Industrial Lot 19");
+        Lot20 = GameObject.Find("Industrial Lot 20");
+        Lot21 = GameObject.Find("Industrial Lot 21");
+        Lot22 = GameObject.Find("Industrial Lot 22");
+        Lot23 = GameObject.Find("Industrial Lot 23");
+        Lot24 = GameObject.Find("Industrial Lot 24");
+        Lot25 = GameObject.Find("Industrial Lot 25");
+        Lot26 = GameObject.Find("Industrial Lot 26");
+        Lot27 = GameObject.Find("Industrial Lot 27");
+        Lot28 = GameObject.Find("Industrial Lot 28");
+        Lot29 = GameObject.Find("Industrial Lot 29");
+        Lot30 = GameObject.Find("Industrial Lot 30");
+        Lot31 = GameObject.Find("Industrial Lot 31");
+        Lot32 = GameObject.Find("Industrial Lot 32");
+        Lot33 = GameObject.Find("Industrial Lot 33");
+        Lot34 = GameObject.Find("Industrial Lot 34");
+        Lot35 = GameObject.Find("Industrial Lot 35");
+        Lot36 = GameObject.Find("Industrial Lot 36");
+        Lot37 = GameObject.Find("Industrial Lot 37");
+        Lot38 = GameObject.Find("Industrial Lot 38");
+        Lot39 = GameObject.Find("Industrial Lot 39");
+        Lot40 = GameObject.Find("Industrial Lot 40");
+        Lot41 = GameObject.Find("Industrial Lot 41");
+        Lot42 = GameObject.Find("Industrial Lot 42");
+        Lot43 = GameObject.Find("Industrial Lot 43");
+        Lot44 = GameObject.Find("Industrial Lot 44");
+        // Repeats the main lot's name, so the first and last entries hold the same object.
+        emptyLot = GameObject.Find("Industrial Main Lot");
+
+        // Null results are added too, so that list positions stay tied to lot numbers.
+        lots.Add(LotMain);
+        lots.Add(Lot1);
+        lots.Add(Lot2);
+        lots.Add(Lot3);
+        lots.Add(Lot4);
+        lots.Add(Lot5);
+        lots.Add(Lot6);
+        lots.Add(Lot7);
+        lots.Add(Lot8);
+        lots.Add(Lot9);
+        lots.Add(Lot10);
+        lots.Add(Lot11);
+        lots.Add(Lot12);
+        lots.Add(Lot13);
+        lots.Add(Lot14);
+        lots.Add(Lot15);
+        lots.Add(Lot16);
+        lots.Add(Lot17);
+        lots.Add(Lot18);
+        lots.Add(Lot19);
+        lots.Add(Lot20);
+        lots.Add(Lot21);
+        lots.Add(Lot22);
+        lots.Add(Lot23);
+        lots.Add(Lot24);
+        lots.Add(Lot25);
+        lots.Add(Lot26);
+        lots.Add(Lot27);
+        lots.Add(Lot28);
+        lots.Add(Lot29);
+        lots.Add(Lot30);
+        lots.Add(Lot31);
+        lots.Add(Lot32);
+        lots.Add(Lot33);
+        lots.Add(Lot34);
+        lots.Add(Lot35);
+        lots.Add(Lot36);
+        lots.Add(Lot37);
+        lots.Add(Lot38);
+        lots.Add(Lot39);
+        lots.Add(Lot40);
+        lots.Add(Lot41);
+        lots.Add(Lot42);
+        lots.Add(Lot43);
+        lots.Add(Lot44);
+        lots.Add(emptyLot);
+
+        Debug.Log(lots);
+
+    }
+
+}

@@ -1,0 +1,167 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Collects the Port district's lots into one ordered list when the scene starts. Each lot is found
+/// by its exact object name, so renaming a lot in the scene silently leaves its slot null.
+/// </summary>
+public class PortLots : MonoBehaviour
+{
+	public int index;
+	public GameObject LotMain;
+	public GameObject Lot1;
+	public GameObject Lot2;
+	public GameObject Lot3;
+	public GameObject Lot4;
+	public GameObject Lot5;
+	public GameObject Lot6;
+	public GameObject Lot7;
+	public GameObject Lot8;
+	public GameObject Lot9;
+	public GameObject Lot10;
+	public GameObject Lot11;
+	public GameObject Lot12;
+	public GameObject Lot13;
+	public GameObject Lot14;
+	public GameObject Lot15;
+	public GameObject Lot16;
+	public GameObject Lot17;
+	public GameObject Lot18;
+	public GameObject Lot19;
+	public GameObject Lot20;
+	public GameObject Lot21;
+	public GameObject Lot22;
+	public GameObject Lot23;
+	public GameObject Lot24;
+	public GameObject Lot25;
+	public GameObject Lot26;
+	public GameObject Lot27;
+	public GameObject Lot28;
+	public GameObject Lot29;
+	public GameObject Lot30;
+	public GameObject Lot31;
+	public GameObject Lot32;
+	public GameObject Lot33;
+	public GameObject Lot34;
+	public GameObject Lot35;
+	public GameObject Lot36;
+	public GameObject Lot37;
+	public GameObject Lot38;
+	public GameObject Lot39;
+	public GameObject Lot40;
+	public GameObject emptyLot;
+	/// <summary>
+	/// Order is fixed: slot 0 is the main lot, slots 1 to 40 match "Port Lot 1" to "Port Lot 40",
+	/// and slot 41 is the main lot again. That makes 42 entries, and a lot's number equals its
+	/// index.
+	/// </summary>
+	public ArrayList lots = new ArrayList();
+
+	public Vector3 Lot1Pos;
+	public Quaternion Lot1Rot;
+
+	/// <summary>
+	/// Runs before the first frame, so every lot must already be in the scene and active.
+	/// GameObject.Find skips inactive objects.
+	/// </summary>
+	void Start(){
+		GetLots();
+	}
+
+	/// <summary>
+	/// Each call appends to the list and never clears it. A second call adds another 42 entries, so
+	/// index 42 would be the main lot again instead of being out of range.
+	/// </summary>
+	public void GetLots(){
+		LotMain = GameObject.Find("Port Main Lot");
+		Lot1 = GameObject.Find("Port Lot 1");
+		Lot2 = GameObject.Find("Port Lot 2");
+		Lot3 = GameObject.Find("Port Lot 3");
+		Lot4 = GameObject.Find("Port Lot 4");
+		Lot5 = GameObject.Find("Port Lot 5");
+		Lot6 = GameObject.Find("Port Lot 6");
+		Lot7 = GameObject.Find("Port Lot 7");
+		Lot8 = GameObject.Find("Port Lot 8");
+		Lot9 = GameObject.Find("Port Lot 9");
+		Lot10 = GameObject.Find("Port Lot 10");
+		Lot11 = GameObject.Find("Port Lot 11");
+		Lot12 = GameObject.Find("Port Lot 12");
+		Lot13 = GameObject.Find("Port Lot 13");
+		Lot14 = GameObject.Find("Port Lot 14");
+		Lot15 = GameObject.Find("Port Lot 15");
+		Lot16 = GameObject.Find("Port Lot 16");
+		Lot17 = GameObject.Find("Port Lot 17");
+		Lot18 = GameObject.Find("Port Lot 18");
+		Lot19 = GameObject.Find("Port Lot 19");
+		Lot20 = GameObject.Find("Port Lot 20");
+		Lot21 = GameObject.Find("Port Lot 21");
+		Lot22 = GameObject.Find("Port Lot 22");
+		Lot23 = GameObject.Find("Port Lot 23");
+		Lot24 = GameObject.Find("Port Lot 24");
+		Lot25 = GameObject.Find("Port Lot 25");
+		Lot26 = GameObject.Find("Port Lot 26");
+		Lot27 = GameObject.Find("Port Lot 27");
+		Lot28 = GameObject.Find("Port Lot 28");
+		Lot29 = GameObject.Find("Port Lot 29");
+		Lot30 = GameObject.Find("Port Lot 30");
+		Lot31 = GameObject.Find("Port Lot 31");
+		Lot32 = GameObject.Find("Port Lot 32");
+		Lot33 = GameObject.Find("Port Lot 33");
+		Lot34 = GameObject.Find("Port Lot 34");
+		Lot35 = GameObject.Find("Port Lot 35");
+		Lot36 = GameObject.Find("Port Lot 36");
+		Lot37 = GameObject.Find("Port Lot 37");
+		Lot38 = GameObject.Find("Port Lot 38");
+		Lot39 = GameObject.Find("Port Lot 39");
+		Lot40 = GameObject.Find("Port Lot 40");
+		// Finds the same main lot a second time. The list therefore ends with the same object it
+		// starts with, for example lots[0] == lots[41].
+		emptyLot = GameObject.Find("Port Main Lot");
+
+		// A lot that was not found is still added as null. This keeps every later index lined up
+		// with its lot number.
+		lots.Add(LotMain);
+		lots.Add(Lot1);
+		lots.Add(Lot2);
+		lots.Add(Lot3);
+		lots.Add(Lot4);
+		lots.Add(Lot5);
+		lots.Add(Lot6);
+		lots.Add(Lot7);
+		lots.Add(Lot8);
+		lots.Add(Lot9);
+		lots.Add(Lot10);
+		lots.Add(Lot11);
+		lots.Add(Lot12);
+		lots.Add(Lot13);
+		lots.Add(Lot14);
+		lots.Add(Lot15);
+		lots.Add(Lot16);
+		lots.Add(Lot17);
+		lots.Add(Lot18);
+		lots.Add(Lot19);
+		lots.Add(Lot20);
+		lots.Add(Lot21);
+		lots.Add(Lot22);
+		lots.Add(Lot23);
+		lots.Add(Lot24);
+		lots.Add(Lot25);
+		lots.Add(Lot26);
+		lots.Add(Lot27);
+		lots.Add(Lot28);
+		lots.Add(Lot29);
+		lots.Add(Lot30);
+		lots.Add(Lot31);
+		lots.Add(Lot32);
+		lots.Add(Lot33);
+		lots.Add(Lot34);
+		lots.Add(Lot35);
+		lots.Add(Lot36);
+		lots.Add(Lot37);
+		lots.Add(Lot38);
+		lots.Add(Lot39);
+		lots.Add(Lot40);
+		lots.Add(emptyLot);
+		Debug.Log (lots);
+	}
+}

@@ -1,0 +1,187 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Collects the RailNet district's lots into one ordered list at scene start. Lookup is by exact
+/// name, with spacing and case as written: "RailNet Lot 7" will not match "Railnet Lot 7".
+/// </summary>
+public class RailNetLots : MonoBehaviour
+{
+	public int index;
+	public GameObject LotMain;
+	public GameObject Lot1;
+	public GameObject Lot2;
+	public GameObject Lot3;
+	public GameObject Lot4;
+	public GameObject Lot5;
+	public GameObject Lot6;
+	public GameObject Lot7;
+	public GameObject Lot8;
+	public GameObject Lot9;
+	public GameObject Lot10;
+	public GameObject Lot11;
+	public GameObject Lot12;
+	public GameObject Lot13;
+	public GameObject Lot14;
+	public GameObject Lot15;
+	public GameObject Lot16;
+	public GameObject Lot17;
+	public GameObject Lot18;
+	public GameObject Lot19;
+	public GameObject Lot20;
+	public GameObject Lot21;
+	public GameObject Lot22;
+	public GameObject Lot23;
+	public GameObject Lot24;
+	public GameObject Lot25;
+	public GameObject Lot26;
+	public GameObject Lot27;
+	public GameObject Lot28;
+	public GameObject Lot29;
+	public GameObject Lot30;
+	public GameObject Lot31;
+	public GameObject Lot32;
+	public GameObject Lot33;
+	public GameObject Lot34;
+	public GameObject Lot35;
+	public GameObject Lot36;
+	public GameObject Lot37;
+	public GameObject Lot38;
+	public GameObject Lot39;
+	public GameObject Lot40;
+	public GameObject Lot41;
+	public GameObject Lot42;
+	public GameObject Lot43;
+	public GameObject Lot44;
+	public GameObject Lot45;
+	public GameObject Lot46;
+	public GameObject Lot47;
+	public GameObject emptyLot;
+	/// <summary>
+	/// Slot 0 is the main lot, slots 1 to 47 hold "RailNet Lot 1" to "RailNet Lot 47", and slot 48
+	/// is the main lot again. The list has 49 entries, and the last valid index is 48.
+	/// </summary>
+	public ArrayList lots = new ArrayList();
+
+	public Vector3 Lot1Pos;
+	public Quaternion Lot1Rot;
+
+	/// <summary>
+	/// Fills the list before the first frame. Other scripts reading lots in their own Start may see
+	/// it empty or full, depending on script execution order.
+	/// </summary>
+	void Start(){
+		GetLots();
+	}
+
+	/// <summary>
+	/// Each call adds 49 more entries. The fields are overwritten, but the list keeps whatever
+	/// earlier calls added.
+	/// </summary>
+	public void GetLots(){
+		LotMain = GameObject.Find("RailNet Main Lot");
+		Lot1 = GameObject.Find("RailNet Lot 1");
+		Lot2 = GameObject.Find("RailNet Lot 2");
+		Lot3 = GameObject.Find("RailNet Lot 3");
+		Lot4 = GameObject.Find("RailNet Lot 4");
+		Lot5 = GameObject.Find("RailNet Lot 5");
+		Lot6 = GameObject.Find("RailNet Lot 6");
+		Lot7 = GameObject.Find("RailNet Lot 7");
+		Lot8 = GameObject.Find("RailNet Lot 8");
+		Lot9 = GameObject.Find("RailNet Lot 9");
+		Lot10 = GameObject.Find("RailNet Lot 10");
+		Lot11 = GameObject.Find("RailNet Lot 11");
+		Lot12 = GameObject.Find("RailNet Lot 12");
+		Lot13 = GameObject.Find("RailNet Lot 13");
+		Lot14 = GameObject.Find("RailNet Lot 14");
+		Lot15 = GameObject.Find("RailNet Lot 15");
+		Lot16 = GameObject.Find("RailNet Lot 16");
+		Lot17 = GameObject.Find("RailNet Lot 17");
+		Lot18 = GameObject.Find("RailNet Lot 18");
+		Lot19 = GameObject.Find("RailNet Lot 19");
+		Lot20 = GameObject.Find("RailNet Lot 20");
+		Lot21 = GameObject.Find("RailNet Lot 21");
+		Lot22 = GameObject.Find("RailNet Lot 22");
+		Lot23 = GameObject.Find("RailNet Lot 23");
+		Lot24 = GameObject.Find("RailNet Lot 24");
+		Lot25 = GameObject.Find("RailNet Lot 25");
+		Lot26 = GameObject.Find("RailNet Lot 26");
+		Lot27 = GameObject.Find("RailNet Lot 27");
+		Lot28 = GameObject.Find("RailNet Lot 28");
+		Lot29 = GameObject.Find("RailNet Lot 29");
+		Lot30 = GameObject.Find("RailNet Lot 30");
+		Lot31 = GameObject.Find("RailNet Lot 31");
+		Lot32 = GameObject.Find("RailNet Lot 32");
+		Lot33 = GameObject.Find("RailNet Lot 33");
+		Lot34 = GameObject.Find("RailNet Lot 34");
+		Lot35 = GameObject.Find("RailNet Lot 35");
+		Lot36 = GameObject.Find("RailNet Lot 36");
+		Lot37 = GameObject.Find("RailNet Lot 37");
+		Lot38 = GameObject.Find("RailNet Lot 38");
+		Lot39 = GameObject.Find("RailNet Lot 39");
+		Lot40 = GameObject.Find("RailNet Lot 40");
+		Lot41 = GameObject.Find("RailNet Lot 41");
+		Lot42 = GameObject.Find("RailNet Lot 42");
+		Lot43 = GameObject.Find("RailNet Lot 43");
+		Lot44 = GameObject.Find("RailNet Lot 44");
+		Lot45 = GameObject.Find("RailNet Lot 45");
+		Lot46 = GameObject.Find("RailNet Lot 46");
+		Lot47 = GameObject.Find("RailNet Lot 47");
+		// Same lookup as LotMain, so the closing slot holds the main lot rather than a separate
+		// object.
+		emptyLot = GameObject.Find("RailNet Main Lot");
+
+		// Add order sets each lot's index. Inserting a lot anywhere but just before emptyLot
+		// renumbers every lot after it.
+		lots.Add(LotMain);
+		lots.Add(Lot1);
+		lots.Add(Lot2);
+		lots.Add(Lot3);
+		lots.Add(Lot4);
+		lots.Add(Lot5);
+		lots.Add(Lot6);
+		lots.Add(Lot7);
+		lots.Add(Lot8);
+		lots.Add(Lot9);
+		lots.Add(Lot10);
+		lots.Add(Lot11);
+		lots.Add(Lot12);
+		lots.Add(Lot13);
+		lots.Add(Lot14);
+		lots.Add(Lot15);
+		lots.Add(Lot16);
+		lots.Add(Lot17);
+		lots.Add(Lot18);
+		lots.Add(Lot19);
+		lots.Add(Lot20);
+		lots.Add(Lot21);
+		lots.Add(Lot22);
+		lots.Add(Lot23);
+		lots.Add(Lot24);
+		lots.Add(Lot25);
+		lots.Add(Lot26);
+		lots.Add(Lot27);
+		lots.Add(Lot28);
+		lots.Add(Lot29);
+		lots.Add(Lot30);
+		lots.Add(Lot31);
+		lots.Add(Lot32);
+		lots.Add(Lot33);
+		lots.Add(Lot34);
+		lots.Add(Lot35);
+		lots.Add(Lot36);
+		lots.Add(Lot37);
+		lots.Add(Lot38);
+		lots.Add(Lot39);
+		lots.Add(Lot40);
+		lots.Add(Lot41);
+		lots.Add(Lot42);
+		lots.Add(Lot43);
+		lots.Add(Lot44);
+		lots.Add(Lot45);
+		lots.Add(Lot46);
+		lots.Add(Lot47);
+		lots.Add(emptyLot);
+		Debug.Log (lots);
+	}
+}

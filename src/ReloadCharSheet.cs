@@ -1,0 +1,56 @@
+using UnityEngine;
+
+/// <summary>
+/// Button that asks the character sheet on Sheet1 to refetch.
+/// </summary>
+public class ReloadCharSheet : MonoBehaviour {
+	
+	public GameObject CharacterSheet;
+	public CharSheetMain charScript;
+	public bool GamepadSelect;
+	private GameObject me;
+	private GameObject parent;
+	public RewiredFirstP gamepadScript;
+	public bool triggered;
+
+	// Use this for initialization
+	void Start () 
+	{
+		// Needs a scene object named Sheet1 with a CharSheetMain component.
+		CharacterSheet = GameObject.Find ("Sheet1");
+		charScript = CharacterSheet.GetComponent<CharSheetMain> ();
+		me = gameObject;
+		parent = me.transform.parent.root.gameObject;
+	}
+	
+	void OnMouseDown(){
+		Debug.Log ("Calling Character Info on" + " Click");
+		// Runs on this button, so the fetch ends if the button is disabled.
+		StartCoroutine (charScript.CallCharInfo());
+	}
+	
+	void OnTriggerStay(Collider other) {
+		if (other.transform.name == "PointCollider") {
+			triggered = true;
+		}
+	}
+	
+	void OnTriggerExit(Collider other) {
+		if (other.transform.name == "PointCollider") {
+			triggered = false;
+		}
+	}
+	
+	void Update () 
+	{
+		if (triggered == true) {
+			
+			// While GamepadSelect stays true this restarts the fetch every frame.
+			if (Input.GetMouseButtonUp (0) || GamepadSelect == true) {
+				
+				OnMouseDown();
+				
+			}
+		}
+	}
+}

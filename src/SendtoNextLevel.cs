@@ -1,0 +1,15 @@
+using UnityEngine;
+using SettText;
+
+/// <summary>
+/// Lives on as a carrier across scene loads, so the chosen settlement id reaches the next scene;
+/// the default id is 7.
+/// </summary>
+public class SendtoNextLevel : MonoBehaviour {
+    public string sett_name;
+    public int sett_ID = 7;
+
+    void Awake(){
+        DontDestroyOnLoad(gameObject);
+    }
+}

@@ -1,0 +1,210 @@
+using UnityEngine;
+using Rewired;
+
+/// <summary>
+/// One tag on the settlement map. Hovering highlights De Beurs and shows its name, the first click
+/// selects it, and a second click while still over it travels there.
+/// </summary>
+public class SettMapDeBeurs : MonoBehaviour {
+
+	//SCENE
+	public string 				thisScene;
+	
+	//MAP CONTROLS
+	public bool 				isFullMap;
+	public bool 				isSingMap;
+	public bool 				ocFullMap;
+	public bool 				ocSingMap;
+	public bool 				atFullMap;
+	public bool 				atFullOc;
+
+	//OBJECTS
+	public GameObject 			player;
+	public GameObject 			parent;
+	public GameObject 			mapSheet;
+	public GameObject 			teleObj;
+	public GameObject 			HoldingStuff;
+	public GameObject 			playAssets;
+	public GameObject 			DistrictText;
+	public GameObject 			DeptText;
+	public GameObject 			DistTriggerText;
+	public string				myDist = "De Beurs";
+	public string				myDept = "Commerce";
+	
+	//INPUT
+	public int 				playerId = 0; // The Rewired player id of this character
+	public Rewired.Player 	RWPlayer; // The Rewired Player
+	public bool				leftClick;
+	public bool				triggered;
+	public bool				selected;
+	
+	//HIGHLIGHTS
+	public string				parentName;
+	public string				hlName;
+	public GameObject			myHL;
+	public GameObject			mapScroll;
+	public bool				textMatch;
+	public bool				scrollSet;
+
+	void Awake(){
+		
+		// This runs in Awake so that RWPlayer exists before the first Update reads the Left Click
+		// button.
+		RWPlayer = ReInput.players.GetPlayer(playerId);
+
+	}
+
+	// Use this for initialization
+	void Start () {
+		//Finding the map objects
+		thisScene = Application.loadedLevelName;
+		// This assumes the tag sits under a district object, which sits under the map sheet. Any
+		// missing parent or named child throws here.
+		parent = transform.parent.gameObject;
+		mapSheet = parent.transform.parent.gameObject;
+		mapScroll = mapSheet.transform.Find("MapScroll").gameObject;
+		DistrictText = mapScroll.transform.Find("DistrictText").gameObject;
+		DeptText = mapScroll.transform.Find("DepartmentText").gameObject;
+		DistTriggerText = mapSheet.transform.Find("TriggerName").gameObject;
+		playAssets = GameObject.Find("Play Assets");
+		parentName = parent.name;
+		hlName = parentName + "_HL";
+		// GameObject.Find only returns active objects, so the "_HL" highlight must be active when
+		// the scene starts. It is hidden straight after.
+		myHL = GameObject.Find(hlName);
+		myHL.SetActive(false);
+		atFullMap = true;
+		
+		//Grabbing Player
+		Player myPlayer = ClientAPI.GetPlayerObject();
+		player = myPlayer.GameObject;
+		
+	}
+	
+	//Trigger Functions
+	void OnMouseEnter()
+	{
+		triggered = true;
+	}
+
+	void OnMouseOver()
+	{
+		triggered = true;
+	}
+
+	void OnMouseExit()
+	{
+		triggered = false;
+	}
+
+	private void OnTriggerEnter (Collider other)
+	{
+		// Only the object named PointCollider counts as hovering, so other colliders that pass
+		// through the tag are ignored.
+		if (other.transform.name == "PointCollider") {
+			triggered = true;
+		}
+	}
+
+	private void OnTriggerStay (Collider other)
+	{
+		if (other.transform.name == "PointCollider")
+		{
+			triggered = true;
+		}
+	}
+
+	private void OnTriggerExit (Collider other)
+	{
+		if (other.transform.name == "PointCollider") {
+			triggered = false;
+		}
+	}
+	
+	//GoTo Function
+	public void GoToDist() {
+		// Play Assets must have a HackTheChat receiver. The destination after /goto must match the
+		// name the travel command expects.
+		playAssets.SendMessage("HackTheChat", "/goto DeBeurs");
+		playAssets.SendMessage("locationReceiver", "DeBeurs");
+	}
+
+	//Trigger Text Function
+	public void TriggerText () {
+		DistTriggerText.GetComponent<TextMesh>().text = myDist;
+		// This latch keeps the hover text from being rewritten every frame. It is cleared once
+		// hovering stops.
+		textMatch = true;
+	}
+	
+	//Scroll Text Function
+	public void ScrollText () {
+		// The latch is set before the text is written, so the info panel is filled once per
+		// selection.
+		scrollSet = true;
+		DistrictText.GetComponent<TextMesh>().text = myDist;
+		DeptText.GetComponent<TextMesh>().text = myDept;
+	}
+
+	// Update is called once per frame
+	void Update () {
+		
+		//CHECK FOR LEFT CLICK
+		leftClick = RWPlayer.GetButtonDown("Left Click");
+
+								//HIGHLIGHT FUNCTIONALITY
+
+								//If the mouse is over tag, highlight it, and set the text on the hover tag window
+				if (triggered == true) {
+			if (myHL.activeSelf == false) {
+				myHL.SetActive (true);
+			}
+			if (textMatch == false) {
+				TriggerText();
+			}
+		}
+				else {
+			// Clearing this lets the name show again on the next hover.
+			textMatch = false;
+		}
+
+								//If the tag has been selected, keep the highlight alive, and set the map info window text
+		if (selected == true) {
+			if (myHL.activeSelf == false) {
+				myHL.SetActive (true);
+			}
+			if (scrollSet == false) {	
+				ScrollText ();
+			}
+		}
+				else {
+			scrollSet = false;
+		}
+		
+								//Stop highlighting the tag after the mouse leaves... unless it is selected
+		if (triggered == false && selected == false) {
+			if (myHL.activeSelf == true) {
+				myHL.SetActive (false);
+			}
+		}
+		
+								//MOUSE CLICK MANAGEMENT
+								//Sets selection state
+		if (Input.GetMouseButtonUp(0) || leftClick == true){
+			// A click anywhere off this tag drops the selection.
+			if (triggered == false){
+				selected = false;
+			}
+
+								//Makes the destination query and sets the location receiver for UIManager to interact with hackTheChat
+			if (selected == true && triggered == true) {
+				GoToDist ();
+			}
+
+			else if (triggered == true && selected == false) {
+				selected = true;
+				
+			}
+		}
+	}
+}

@@ -1,0 +1,162 @@
+using UnityEngine;
+using Rewired;
+
+/// <summary>
+/// Region handler for the Mines. A hover shows the name, a first click selects it and a second
+/// click sends the player.
+/// </summary>
+public class SettMapMines : MonoBehaviour
+{
+	public string thisScene;
+	public bool isFullMap;
+	public bool isSingMap;
+	public bool ocFullMap;
+	public bool ocSingMap;
+	public bool atFullMap;
+	public bool atFullOc;
+	public GameObject player;
+	public GameObject parent;
+	public GameObject mapSheet;
+	public GameObject teleObj;
+	public GameObject HoldingStuff;
+	public GameObject playAssets;
+	public GameObject DistrictText;
+	public GameObject DeptText;
+	public GameObject DistTriggerText;
+	public string myDist = "Mines";
+	public string myDept = "Education";
+	public int playerId = 0;
+	public Rewired.Player RWPlayer;
+	public bool leftClick;
+	public bool triggered;
+	public bool selected;
+	public string parentName;
+	public string hlName;
+	public GameObject myHL;
+	public GameObject mapScroll;
+	public bool textMatch;
+	public bool scrollSet;
+	
+	void Awake() {
+		RWPlayer = ReInput.players.GetPlayer(playerId);
+	}
+	
+	void Start() {
+		thisScene = Application.loadedLevelName;
+		// Start assumes region, parent and map sheet nesting, and named children MapScroll and
+		// TriggerName on the sheet.
+		parent = transform.parent.gameObject;
+		mapSheet = parent.transform.parent.gameObject;
+		mapScroll = mapSheet.transform.Find("MapScroll").gameObject;
+		DistrictText = mapScroll.transform.Find("DistrictText").gameObject;
+		DeptText = mapScroll.transform.Find("DepartmentText").gameObject;
+		DistTriggerText = mapSheet.transform.Find("TriggerName").gameObject;
+		playAssets = GameObject.Find("Play Assets");
+		
+		parentName = parent.name;
+		hlName = parentName + "_HL";
+		// Whole-scene lookup by parent name plus "_HL"; the object must be active at Start, or
+		// Find misses it.
+		myHL = GameObject.Find(hlName);
+		myHL.SetActive(false);
+						
+		atFullMap = true;
+		Player localPlayer = ClientAPI.GetPlayerObject();
+		player = localPlayer.GameObject;
+	}
+	
+	void OnMouseEnter() {
+		triggered = true;
+	}
+	
+	void OnMouseOver() {
+		triggered = true;
+	}
+	
+	void OnMouseExit() {
+		triggered = false;
+	}
+
+	void OnTriggerEnter(Collider other) {
+		if (other.transform.name == "PointCollider") {
+			triggered = true;
+		}
+	}
+	
+	void OnTriggerStay(Collider other) {
+		if (other.transform.name == "PointCollider") {
+			triggered = true;
+		}
+	}
+	
+	void OnTriggerExit(Collider other) {
+		if (other.transform.name == "PointCollider") {
+			triggered = false;
+		}
+	}
+	
+	public void GoToDist() {
+		playAssets.SendMessage("HackTheChat", "/goto Mines");
+		playAssets.SendMessage("locationReceiver", "Mines");
+	}
+	
+	public void TriggerText() {
+		DistTriggerText.GetComponent<TextMesh>().text = myDist;
+		textMatch = true;
+	}
+	
+	public void ScrollText() {
+		scrollSet = true;
+		DistrictText.GetComponent<TextMesh>().text = myDist;
+		DeptText.GetComponent<TextMesh>().text = myDept;
+	}
+	
+	void Update() {
+		leftClick = RWPlayer.GetButtonDown("Left Click");
+		if (player == null || !player.activeSelf) {
+			player = GameObject.FindGameObjectWithTag ("Player");
+		}
+		
+		
+		if (triggered) {
+			if (!myHL.activeSelf) {
+				myHL.SetActive(true);
+			}
+			if (!textMatch) {
+				TriggerText();
+			}
+		} else {
+			textMatch = false;
+		}
+		if (selected) {
+			if (!myHL.activeSelf) {
+				myHL.SetActive(true);
+			}
+			// Scroll text is written once per selection; deselecting resets scrollSet so the next
+			// selection writes it again.
+			if (!scrollSet) {
+				ScrollText();
+			}
+		} else {
+			scrollSet = false;
+		}
+		
+		// A selection keeps the highlight lit after the pointer leaves.
+		if (!triggered && !selected && myHL.activeSelf) {
+			myHL.SetActive(false);
+		}
+		
+		// A click away from the region drops the selection. The first click on it selects; a
+		// second click on it travels.
+		if ((Input.GetMouseButtonUp (0)) || leftClick) {
+			if (!triggered) {
+				selected = false;
+			} else if (selected && triggered) {
+				GoToDist();
+			} else if (triggered && !selected) {
+				selected = true;
+			}
+		}
+		
+	}
+}

@@ -1,0 +1,188 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Holds the shipyard's plots in lots, so a plot number can be used directly as a list index: 0 is
+/// the main plot, 1 to 46 are Shipyard Lot 1 to 46, and 47 is the main plot again. That makes 48
+/// entries, the most of the four districts.
+/// </summary>
+public class ShipyardLots : MonoBehaviour {
+	public int index;
+
+	public GameObject LotMain;
+	public GameObject Lot1;
+	public GameObject Lot2;
+	public GameObject Lot3;
+	public GameObject Lot4;
+	public GameObject Lot5;
+	public GameObject Lot6;
+	public GameObject Lot7;
+	public GameObject Lot8;
+	public GameObject Lot9;
+	public GameObject Lot10;
+	public GameObject Lot11;
+	public GameObject Lot12;
+	public GameObject Lot13;
+	public GameObject Lot14;
+	public GameObject Lot15;
+	public GameObject Lot16;
+	public GameObject Lot17;
+	public GameObject Lot18;
+	public GameObject Lot19;
+	public GameObject Lot20;
+	public GameObject Lot21;
+	public GameObject Lot22;
+	public GameObject Lot23;
+	public GameObject Lot24;
+	public GameObject Lot25;
+	public GameObject Lot26;
+	public GameObject Lot27;
+	public GameObject Lot28;
+	public GameObject Lot29;
+	public GameObject Lot30;
+	public GameObject Lot31;
+	public GameObject Lot32;
+	public GameObject Lot33;
+	public GameObject Lot34;
+	public GameObject Lot35;
+	public GameObject Lot36;
+	public GameObject Lot37;
+	public GameObject Lot38;
+	public GameObject Lot39;
+	public GameObject Lot40;
+	public GameObject Lot41;
+	public GameObject Lot42;
+	public GameObject Lot43;
+	public GameObject Lot44;
+	public GameObject Lot45;
+	public GameObject Lot46;
+
+	public GameObject emptyLot;
+
+	/// <summary>
+	/// Filled only by GetLots and never cleared. A second call appends another 48 entries, so the
+	/// count becomes 96 and the main plot then appears four times.
+	/// </summary>
+	public ArrayList lots = new ArrayList();
+
+	public Vector3 Lot1Pos = new Vector3 ();
+
+	public Quaternion Lot1Rot = new Quaternion ();
+
+	// Use this for initialization
+	void Start () {
+        GetLots();
+	}
+
+	public void GetLots()
+	{
+		// GameObject.Find searches the whole scene by exact name and returns null for a missing or
+		// inactive object. Each scene name must exist exactly once for the list to hold the
+		// intended plot.
+		LotMain = GameObject.Find ("Shipyard Main Lot");
+		Lot1 = GameObject.Find ("Shipyard Lot 1");
+		Lot2 = GameObject.Find ("Shipyard Lot 2");
+		Lot3 = GameObject.Find ("Shipyard Lot 3");
+		Lot4 = GameObject.Find ("Shipyard Lot 4");
+		Lot5 = GameObject.Find ("Shipyard Lot 5");
+		Lot6 = GameObject.Find ("Shipyard Lot 6");
+		Lot7 = GameObject.Find ("Shipyard Lot 7");
+		Lot8 = GameObject.Find ("Shipyard Lot 8");
+		Lot9 = GameObject.Find ("Shipyard Lot 9");
+		Lot10 = GameObject.Find ("Shipyard Lot 10");
+		Lot11 = GameObject.Find ("Shipyard Lot 11");
+		Lot12 = GameObject.Find ("Shipyard Lot 12");
+		Lot13 = GameObject.Find ("Shipyard Lot 13");
+		Lot14 = GameObject.Find ("Shipyard Lot 14");
+		Lot15 = GameObject.Find ("Shipyard Lot 15");
+		Lot16 = GameObject.Find ("Shipyard Lot 16");
+		Lot17 = GameObject.Find ("Shipyard Lot 17");
+		Lot18 = GameObject.Find ("Shipyard Lot 18");
+		Lot19 = GameObject.Find ("Shipyard Lot 19");
+		Lot20 = GameObject.Find ("Shipyard Lot 20");
+		Lot21 = GameObject.Find ("Shipyard Lot 21");
+		Lot22 = GameObject.Find ("Shipyard Lot 22");
+		Lot23 = GameObject.Find ("Shipyard Lot 23");
+		Lot24 = GameObject.Find ("Shipyard Lot 24");
+		Lot25 = GameObject.Find ("Shipyard Lot 25");
+		Lot26 = GameObject.Find ("Shipyard Lot 26");
+		Lot27 = GameObject.Find ("Shipyard Lot 27");
+		Lot28 = GameObject.Find ("Shipyard Lot 28");
+		Lot29 = GameObject.Find ("Shipyard Lot 29");
+		Lot30 = GameObject.Find ("Shipyard Lot 30");
+		Lot31 = GameObject.Find ("Shipyard Lot 31");
+		Lot32 = GameObject.Find ("Shipyard Lot 32");
+		Lot33 = GameObject.Find ("Shipyard Lot 33");
+		Lot34 = GameObject.Find ("Shipyard Lot 34");
+		Lot35 = GameObject.Find ("Shipyard Lot 35");
+		Lot36 = GameObject.Find ("Shipyard Lot 36");
+		Lot37 = GameObject.Find ("Shipyard Lot 37");
+		Lot38 = GameObject.Find ("Shipyard Lot 38");
+		Lot39 = GameObject.Find ("Shipyard Lot 39");
+		Lot40 = GameObject.Find ("Shipyard Lot 40");
+		Lot41 = GameObject.Find ("Shipyard Lot 41");
+		Lot42 = GameObject.Find ("Shipyard Lot 42");
+		Lot43 = GameObject.Find ("Shipyard Lot 43");
+		Lot44 = GameObject.Find ("Shipyard Lot 44");
+		Lot45 = GameObject.Find ("Shipyard Lot 45");
+		Lot46 = GameObject.Find ("Shipyard Lot 46");
+
+		// The same name as LotMain, so index 47 refers to the same object as index 0.
+		emptyLot = GameObject.Find ("Shipyard Main Lot");
+
+		// The order of these Add calls defines the plot numbering. ArrayList.Add accepts null, so
+		// a missing plot still holds its slot and later numbers stay aligned.
+		lots.Add (LotMain);
+		lots.Add (Lot1);
+		lots.Add (Lot2);
+		lots.Add (Lot3);
+		lots.Add (Lot4);
+		lots.Add (Lot5);	
+		lots.Add (Lot6);	
+		lots.Add (Lot7);
+		lots.Add (Lot8);
+		lots.Add (Lot9);
+		lots.Add (Lot10);
+		lots.Add (Lot11);
+		lots.Add (Lot12);
+		lots.Add (Lot13);
+		lots.Add (Lot14);
+		lots.Add (Lot15);
+		lots.Add (Lot16);
+		lots.Add (Lot17);
+		lots.Add (Lot18);
+		lots.Add (Lot19);
+		lots.Add (Lot20);
+		lots.Add (Lot21);
+		lots.Add (Lot22);
+		lots.Add (Lot23);
+		lots.Add (Lot24);
+		lots.Add (Lot25);
+		lots.Add (Lot26);
+		lots.Add (Lot27);
+		lots.Add (Lot28);
+		lots.Add (Lot29);
+		lots.Add (Lot30);
+		lots.Add (Lot31);
+		lots.Add (Lot32);
+		lots.Add (Lot33);
+		lots.Add (Lot34);
+		lots.Add (Lot35);
+		lots.Add (Lot36);
+		lots.Add (Lot37);
+		lots.Add (Lot38);
+		lots.Add (Lot39);
+		lots.Add (Lot40);
+		lots.Add (Lot41);
+		lots.Add (Lot42);
+		lots.Add (Lot43);
+		lots.Add (Lot44);
+		lots.Add (Lot45);
+		lots.Add (Lot46);
+		lots.Add (emptyLot);
+		// ArrayList does not override ToString, so this logs the type name rather than the plot
+		// objects.
+		Debug.Log(lots);
+	}
+
+}

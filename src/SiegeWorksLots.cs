@@ -1,0 +1,179 @@
+using System.Collections;
+using UnityEngine;
+
+/// <summary>
+/// Collects the SiegeWorks plots by scene name into one ordered list: main plot, plots 1 to 42,
+/// then the main plot again.
+/// </summary>
+public class SiegeWorksLots : MonoBehaviour
+{
+    public int index;
+    public GameObject LotMain;
+    public GameObject Lot1;
+    public GameObject Lot2;
+    public GameObject Lot3;
+    public GameObject Lot4;
+    public GameObject Lot5;
+    public GameObject Lot6;
+    public GameObject Lot7;
+    public GameObject Lot8;
+    public GameObject Lot9;
+    public GameObject Lot10;
+    public GameObject Lot11;
+    public GameObject Lot12;
+    public GameObject Lot13;
+    public GameObject Lot14;
+    public GameObject Lot15;
+    public GameObject Lot16;
+    public GameObject Lot17;
+    public GameObject Lot18;
+    public GameObject Lot19;
+    public GameObject Lot20;
+    public GameObject Lot21;
+    public GameObject Lot22;
+    public GameObject Lot23;
+    public GameObject Lot24;
+    public GameObject Lot25;
+    public GameObject Lot26;
+    public GameObject Lot27;
+    public GameObject Lot28;
+    public GameObject Lot29;
+    public GameObject Lot30;
+    public GameObject Lot31;
+    public GameObject Lot32;
+    public GameObject Lot33;
+    public GameObject Lot34;
+    public GameObject Lot35;
+    public GameObject Lot36;
+    public GameObject Lot37;
+    public GameObject Lot38;
+    public GameObject Lot39;
+    public GameObject Lot40;
+    public GameObject Lot41;
+    public GameObject Lot42;
+    public GameObject emptyLot;
+    /// <summary>
+    /// Holds 44 entries after one GetLots call. Index 0 and index 43 are the main plot, and index n
+    /// (1 to 42) is plot n. Code that reads by index depends on this order.
+    /// </summary>
+    public ArrayList lots = new ArrayList();
+    public Vector3 Lot1Pos = new Vector3();
+    public Quaternion Lot1Rot = new Quaternion();
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        // Runs once when play begins. It only finds objects that are already in the loaded scene
+        // and active at that moment.
+        GetLots();
+
+    }
+
+    /// <summary>
+    /// Each call appends to lots and never clears it. A second call leaves 88 entries, and the
+    /// second pass starts at index 44.
+    /// </summary>
+    public void GetLots()
+    {
+        // GameObject.Find matches by exact name among active objects and returns null when nothing
+        // matches. Renaming a plot in the scene silently gives null here.
+        LotMain = GameObject.Find("SiegeWorks Main Lot");
+        Lot1 = GameObject.Find("SiegeWorks Lot 1");
+        Lot2 = GameObject.Find("SiegeWorks Lot 2");
+        Lot3 = GameObject.Find("SiegeWorks Lot 3");
+        Lot4 = GameObject.Find("SiegeWorks Lot 4");
+        Lot5 = GameObject.Find("SiegeWorks Lot 5");
+        Lot6 = GameObject.Find("SiegeWorks Lot 6");
+        Lot7 = GameObject.Find("SiegeWorks Lot 7");
+        Lot8 = GameObject.Find("SiegeWorks Lot 8");
+        Lot9 = GameObject.Find("SiegeWorks Lot 9");
+        Lot10 = GameObject.Find("SiegeWorks Lot 10");
+        Lot11 = GameObject.Find("SiegeWorks Lot 11");
+        Lot12 = GameObject.Find("SiegeWorks Lot 12");
+        Lot13 = GameObject.Find("SiegeWorks Lot 13");
+        Lot14 = GameObject.Find("SiegeWorks Lot 14");
+        Lot15 = GameObject.Find("SiegeWorks Lot 15");
+        Lot16 = GameObject.Find("SiegeWorks Lot 16");
+        Lot17 = GameObject.Find("SiegeWorks Lot 17");
+        Lot18 = GameObject.Find("SiegeWorks Lot 18");
+        Lot19 = GameObject.Find("SiegeWorks Lot 19");
+        Lot20 = GameObject.Find("SiegeWorks Lot 20");
+        Lot21 = GameObject.Find("SiegeWorks Lot 21");
+        Lot22 = GameObject.Find("SiegeWorks Lot 22");
+        Lot23 = GameObject.Find("SiegeWorks Lot 23");
+        Lot24 = GameObject.Find("SiegeWorks Lot 24");
+        Lot25 = GameObject.Find("SiegeWorks Lot 25");
+        Lot26 = GameObject.Find("SiegeWorks Lot 26");
+        Lot27 = GameObject.Find("SiegeWorks Lot 27");
+        Lot28 = GameObject.Find("SiegeWorks Lot 28");
+        Lot29 = GameObject.Find("SiegeWorks Lot 29");
+        Lot30 = GameObject.Find("SiegeWorks Lot 30");
+        Lot31 = GameObject.Find("SiegeWorks Lot 31");
+        Lot32 = GameObject.Find("SiegeWorks Lot 32");
+        Lot33 = GameObject.Find("SiegeWorks Lot 33");
+        Lot34 = GameObject.Find("SiegeWorks Lot 34");
+        Lot35 = GameObject.Find("SiegeWorks Lot 35");
+        Lot36 = GameObject.Find("SiegeWorks Lot 36");
+        Lot37 = GameObject.Find("SiegeWorks Lot 37");
+        Lot38 = GameObject.Find("SiegeWork sLot 38");
+        Lot39 = GameObject.Find("SiegeWorks Lot 39");
+        Lot40 = GameObject.Find("SiegeWorks Lot 40");
+        Lot41 = GameObject.Find("SiegeWorks Lot 41");
+        Lot42 = GameObject.Find("SiegeWorks Lot 42");
+        // Looked up by the main plot's name, so the closing entry is the same object as LotMain,
+        // or null if LotMain is null.
+        emptyLot = GameObject.Find("SiegeWorks Main Lot");
+
+        // Null results are still added, so a missing plot keeps its slot and later indices do not
+        // shift.
+        lots.Add(LotMain);
+        lots.Add(Lot1);
+        lots.Add(Lot2);
+        lots.Add(Lot3);
+        lots.Add(Lot4);
+        lots.Add(Lot5);
+        lots.Add(Lot6);
+        lots.Add(Lot7);
+        lots.Add(Lot8);
+        lots.Add(Lot9);
+        lots.Add(Lot10);
+        lots.Add(Lot11);
+        lots.Add(Lot12);
+        lots.Add(Lot13);
+        lots.Add(Lot14);
+        lots.Add(Lot15);
+        lots.Add(Lot16);
+        lots.Add(Lot17);
+        lots.Add(Lot18);
+        lots.Add(Lot19);
+        lots.Add(Lot20);
+        lots.Add(Lot21);
+        lots.Add(Lot22);
+        lots.Add(Lot23);
+        lots.Add(Lot24);
+        lots.Add(Lot25);
+        lots.Add(Lot26);
+        lots.Add(Lot27);
+        lots.Add(Lot28);
+        lots.Add(Lot29);
+        lots.Add(Lot30);
+        lots.Add(Lot31);
+        lots.Add(Lot32);
+        lots.Add(Lot33);
+        lots.Add(Lot34);
+        lots.Add(Lot35);
+        lots.Add(Lot36);
+        lots.Add(Lot37);
+        lots.Add(Lot38);
+        lots.Add(Lot39);
+        lots.Add(Lot40);
+        lots.Add(Lot41);
+        lots.Add(Lot42);
+        lots.Add(emptyLot);
+		// Logs the list object once per call.
+		Debug.Log(lots);
+    }
+
+
+
+}

@@ -1,0 +1,157 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Finds the stockyard district's plots by scene name at startup. Each list position matches a plot
+/// number.
+/// </summary>
+public class StockydLots : MonoBehaviour {
+	public int index;
+
+	public GameObject LotMain;
+
+	public GameObject Lot1;
+	public GameObject Lot2;
+	public GameObject Lot3;
+	public GameObject Lot4;
+	public GameObject Lot5;
+	public GameObject Lot6;
+	public GameObject Lot7;
+	public GameObject Lot8;
+	public GameObject Lot9;
+	public GameObject Lot10;
+	public GameObject Lot11;
+	public GameObject Lot12;
+	public GameObject Lot13;
+	public GameObject Lot14;
+	public GameObject Lot15;
+	public GameObject Lot16;
+	public GameObject Lot17;
+	public GameObject Lot18;
+	public GameObject Lot19;
+	public GameObject Lot20;
+	public GameObject Lot21;
+	public GameObject Lot22;
+	public GameObject Lot23;
+	public GameObject Lot24;
+	public GameObject Lot25;
+	public GameObject Lot26;
+	public GameObject Lot27;
+	public GameObject Lot28;
+	public GameObject Lot29;
+	public GameObject Lot30;
+	public GameObject Lot31;
+	public GameObject Lot32;
+	public GameObject Lot33;
+	public GameObject Lot34;
+	public GameObject Lot35;
+	public GameObject Lot36;
+	public GameObject Lot37;
+	public GameObject Lot38;
+	public GameObject emptyLot;
+	public ArrayList lots = new ArrayList();
+	public Vector3 Lot1Pos = new Vector3();
+	public Quaternion Lot1Rot = new Quaternion();
+
+	private void Start()
+	{
+		GetLots();
+	}
+
+	/// <summary>
+	/// lots is never cleared, so each call appends all 40 entries again, and earlier entries keep
+	/// their indices.
+	/// </summary>
+	public void GetLots()
+	{
+		// The main plot name starts with "Stockyd" while the numbered plots start with "StkYd".
+		// Renaming scene objects must keep both forms.
+		LotMain = GameObject.Find("Stockyd Main Lot");
+		Lot1 = GameObject.Find("StkYd Lot 1");
+		Lot2 = GameObject.Find("StkYd Lot 2");
+		Lot3 = GameObject.Find("StkYd Lot 3");
+		Lot4 = GameObject.Find("StkYd Lot 4");
+		Lot5 = GameObject.Find("StkYd Lot 5");
+		Lot6 = GameObject.Find("StkYd Lot 6");
+		Lot7 = GameObject.Find("StkYd Lot 7");
+		Lot8 = GameObject.Find("StkYd Lot 8");
+		Lot9 = GameObject.Find("StkYd Lot 9");
+		Lot10 = GameObject.Find("StkYd Lot 10");
+		Lot11 = GameObject.Find("StkYd Lot 11");
+		Lot12 = GameObject.Find("StkYd Lot 12");
+		Lot13 = GameObject.Find("StkYd Lot 13");
+		Lot14 = GameObject.Find("StkYd Lot 14");
+		Lot15 = GameObject.Find("StkYd Lot 15");
+		Lot16 = GameObject.Find("StkYd Lot 16");
+		Lot17 = GameObject.Find("StkYd Lot 17");
+		Lot18 = GameObject.Find("StkYd Lot 18");
+		Lot19 = GameObject.Find("StkYd Lot 19");
+		Lot20 = GameObject.Find("StkYd Lot 20");
+		Lot21 = GameObject.Find("StkYd Lot 21");
+		Lot22 = GameObject.Find("StkYd Lot 22");
+		Lot23 = GameObject.Find("StkYd Lot 23");
+		Lot24 = GameObject.Find("StkYd Lot 24");
+		Lot25 = GameObject.Find("StkYd Lot 25");
+		Lot26 = GameObject.Find("StkYd Lot 26");
+		Lot27 = GameObject.Find("StkYd Lot 27");
+		Lot28 = GameObject.Find("StkYd Lot 28");
+		Lot29 = GameObject.Find("StkYd Lot 29");
+		Lot30 = GameObject.Find("StkYd Lot 30");
+		Lot31 = GameObject.Find("StkYd Lot 31");
+		Lot32 = GameObject.Find("StkYd Lot 32");
+		Lot33 = GameObject.Find("StkYd Lot 33");
+		Lot34 = GameObject.Find("StkYd Lot 34");
+		Lot35 = GameObject.Find("StkYd Lot 35");
+		Lot36 = GameObject.Find("StkYd Lot 36");
+		Lot37 = GameObject.Find("StkYd Lot 37");
+		// Only an object with exactly this name is found here. If none matches, Lot38 is null and
+		// slot 38 holds null.
+		Lot38 = GameObject.Find("StkYd sLot 38");
+		emptyLot = GameObject.Find("Stockyd Main Lot");
+		
+		// LotMain is at index 0, Lot1 to Lot38 are at 1 to 38, and emptyLot, the main plot again,
+		// is at 39. Null results still take their slot, so the count is always 40 per call.
+		lots.Add(LotMain);
+		lots.Add(Lot1);
+		lots.Add(Lot2);
+		lots.Add(Lot3);
+		lots.Add(Lot4);
+		lots.Add(Lot5);
+		lots.Add(Lot6);
+		lots.Add(Lot7);
+		lots.Add(Lot8);
+		lots.Add(Lot9);
+		lots.Add(Lot10);
+		lots.Add(Lot11);
+		lots.Add(Lot12);
+		lots.Add(Lot13);
+		lots.Add(Lot14);
+		lots.Add(Lot15);
+		lots.Add(Lot16);
+		lots.Add(Lot17);
+		lots.Add(Lot18);
+		lots.Add(Lot19);
+		lots.Add(Lot20);
+		lots.Add(Lot21);
+		lots.Add(Lot22);
+		lots.Add(Lot23);
+		lots.Add(Lot24);
+		lots.Add(Lot25);
+		lots.Add(Lot26);
+		lots.Add(Lot27);
+		lots.Add(Lot28);
+		lots.Add(Lot29);
+		lots.Add(Lot30);
+		lots.Add(Lot31);
+		lots.Add(Lot32);
+		lots.Add(Lot33);
+		lots.Add(Lot34);
+		lots.Add(Lot35);
+		lots.Add(Lot36);
+		lots.Add(Lot37);
+		lots.Add(Lot38);
+		lots.Add(emptyLot);
+
+		Debug.Log(lots);
+	}
+}

@@ -1,0 +1,133 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Tab that opens the management sheet at the relations page.
+/// </summary>
+public class TabToRelations : MonoBehaviour 
+{
+	
+	public GameObject tabToManage;
+	public GameObject Tabs;
+	public GameObject CharControl;
+	public bool GamepadSelect;
+	GameObject me;
+	GameObject parent;
+
+	public int playerId = 0;
+	public Rewired.Player RWPlayer;
+	public bool leftClick;
+
+	void Start () 
+	{
+		tabToManage = gameObject;
+		// The tab must be two levels below the character panel for these lookups to work.
+		Tabs = tabToManage.transform.parent.gameObject;
+		CharControl = Tabs.transform.parent.gameObject;
+		Sheet1 = CharControl.transform.Find("Sheet1").gameObject;
+		AttributesSheet = CharControl.transform.Find("AttributesSheet").gameObject;
+		ManageSheet = CharControl.transform.Find("ManageSheet").gameObject;
+		MapSheet = CharControl.transform.Find("MapSheet").gameObject;
+		DistActSheet = CharControl.transform.Find("DistrictActionsSheet").gameObject;
+		RankMenu = DistActSheet.transform.Find("RankMenu").gameObject;
+		ActionMenu = DistActSheet.transform.Find("ActionsMenu").gameObject;
+		
+		thisPage = gameObject;
+		// Shares the management sheet's web view with the other management tabs.
+		view = ManageSheet;
+		CoUiView = view.GetComponent<CoherentUIView>();
+		// Relations page loaded on selection.
+		callMe = "http://portal.example/relate";
+		onlyOnce = true;
+		me = gameObject;
+		parent = me.transform.parent.root.gameObject;
+	}
+
+	void Awake() 
+	{
+		RWPlayer = Rewired.ReInput.players.GetPlayer(playerId);
+	}
+
+
+
+	public bool onlyOnce;
+	public GameObject thisPage;
+	public GameObject view;
+	public CoherentUIView CoUiView;
+	public string callMe;
+
+	public GameObject Sheet1;
+	public GameObject GearSheet;
+	public GameObject PropertySheet;
+	public GameObject UnitsSheet;
+	public GameObject ActionsSheet;
+	public GameObject AttributesSheet;
+	public GameObject AbilitiesSheet;
+	public GameObject BondsSheet;
+	public GameObject PledgesSheet;
+	public GameObject ManageSheet;
+	public GameObject MapSheet;
+	public GameObject DistActSheet;
+	public GameObject StorageSheet;
+	public GameObject RankMenu;
+	public GameObject ActionMenu;
+	public GameObject GenGearSheet;
+	public GameObject ClassGearSheet;
+	public GameObject SecClassGearSheet;
+
+	void OnMouseDown () 
+	{
+		Sheet1.SetActive(false);
+		AttributesSheet.SetActive(false);
+		ManageSheet.SetActive(true);
+		MapSheet.SetActive(false);
+		DistActSheet.SetActive(false);
+		// The load waits a quarter second so it runs after the sheet is active again.
+		StartCoroutine(NewAddress());
+	}
+
+	public IEnumerator NewAddress()
+	{
+		yield return new WaitForSeconds(.25f);
+		CoUiView.View.Load(callMe);
+	}
+
+	public bool triggered;
+	//whenever the mouse cursor hits any collider, run this function
+	void OnTriggerStay (Collider other)
+	{
+		//check the colliders name to make sure you hit the right one.
+		//NOTE: THE PLANE AND THE SCRIPT ITSELF MUST BE ON DIFFERENT GAMEOBJECTS AND THE NAMES MUST BE DIFFERENT AS WELL.
+		if (other.transform.name == "PointCollider")
+		{
+			//turns bool true if it hits the right collider
+			triggered = true;
+		}	
+	}
+	
+	void OnTriggerExit (Collider other)
+	{
+		//check the colliders name to make sure you hit the right one.
+		//NOTE: THE PLANE AND THE SCRIPT ITSELF MUST BE ON DIFFERENT GAMEOBJECTS AND THE NAMES MUST BE DIFFERENT AS WELL.
+		if (other.transform.name == "PointCollider")
+		{
+			triggered = false;
+		}	
+	}
+	
+	void Update()
+	{
+		// Press edge only, so one button press selects once.
+		leftClick = RWPlayer.GetButtonDown("Left Click");
+
+		if(triggered)
+		{
+			//check to see if there is a mouseclick, and check to make sure the mouse is over the plane
+			if(Input.GetMouseButtonUp(0) || leftClick)
+			{
+				OnMouseDown();
+			}
+		}
+	}
+	
+}
