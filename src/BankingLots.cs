@@ -1,8 +1,6 @@
 using System.Collections;
-using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 using UnityEngine;
-using Launchie;
 
 /// <summary>
 /// Collects one district's lots from the loaded scene into a list that other systems can read.

@@ -1,8 +1,6 @@
 using System.Collections;
-using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 using UnityEngine;
-using Launchie;
 
 /// <summary>
 /// Collects the Blvd district's lots by exact scene name. This district has 43 numbered lots, so

@@ -1,8 +1,6 @@
 using System.Collections;
-using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 using UnityEngine;
-using Launchie;
 
 /// <summary>
 /// Collects the Canal district's lots by exact scene name. With 39 numbered lots, this district has

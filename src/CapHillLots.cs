@@ -1,8 +1,6 @@
 using System.Collections;
-using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 using UnityEngine;
-using Launchie;
 
 /// <summary>
 /// Collects the CapHill district's lots by exact scene name. With 48 numbered lots, this district

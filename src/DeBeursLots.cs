@@ -1,10 +1,5 @@
 using System.Collections;
-using Atavism;
-using Coherent.UI.Binding;
-using Coherent.UI;
-using UnityEngine.UI;
 using UnityEngine;
-using UnityEngine.EventSystems;
 
 /// <summary>
 /// Collects one district's building plots by scene object name, so other code can reach a plot by

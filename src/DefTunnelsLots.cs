@@ -1,10 +1,5 @@
 using System.Collections;
-using Atavism;
-using Coherent.UI.Binding;
-using Coherent.UI;
-using UnityEngine.UI;
 using UnityEngine;
-using UnityEngine.EventSystems;
 
 /// <summary>
 /// Collects the DefTunnels plots by scene object name into one positional list. This district has

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using UnityEngine.UI;
 
 /// <summary>
 /// Shows or hides one district's children and buildings by the player's distance, and fetches the

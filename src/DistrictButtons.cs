@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 
 /// <summary>
 /// One of three near-identical buttons on the district actions sheet. Each maps the

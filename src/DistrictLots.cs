@@ -1,10 +1,5 @@
 using System.Collections;
-using Atavism;
-using Coherent.UI.Binding;
-using Coherent.UI;
-using UnityEngine.UI;
 using UnityEngine;
-using UnityEngine.EventSystems;
 
 /// <summary>
 /// Positional list of 40 numbered plots plus the main plot and a trailing entry. It uses the same

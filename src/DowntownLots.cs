@@ -1,10 +1,5 @@
 using System.Collections;
-using Atavism;
-using Coherent.UI.Binding;
-using Coherent.UI;
-using UnityEngine.UI;
 using UnityEngine;
-using UnityEngine.EventSystems;
 
 /// <summary>
 /// Collects the Downtown plots by scene object name into one positional list, with 44 numbered

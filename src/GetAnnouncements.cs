@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections;
-using MiniJSON;
 
 public class GetAnnouncements : MonoBehaviour {
 	

@@ -1,7 +1,5 @@
 using UnityEngine;
-using UnityEngine.EventSystems;
 
-using UnityEngine.UI;
 
 public class NoTriggers : MonoBehaviour {
 

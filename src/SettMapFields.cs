@@ -1,7 +1,5 @@
 using UnityEngine;
-using UnityEngine.UI;
 using Rewired;
-using Launchie;
 
 /// <summary>
 /// Each district on the settlement map carries one of these; it highlights when pointed at, selects

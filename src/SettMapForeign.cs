@@ -1,7 +1,5 @@
 using UnityEngine;
-using UnityEngine.UI;
 using Rewired;
-using Launchie;
 
 /// <summary>
 /// Foreign District; same hover, select and travel behaviour as the other districts.

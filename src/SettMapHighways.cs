@@ -1,7 +1,5 @@
 using UnityEngine;
-using UnityEngine.UI;
 using Rewired;
-using Launchie;
 
 /// <summary>
 /// Highways district; same hover, select and travel rules as its siblings.

@@ -1,10 +1,6 @@
 using UnityEngine;
 using System.Timers;
-using UnityStandardAssets.ImageEffects;
 using Rewired;
-using CoherentUI;
-using UILib;
-using UnityEngine.UI;
 
 
 /// <summary>

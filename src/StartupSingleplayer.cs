@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 
 using SettText;
-using UnityEngine.UI;
 
 /// <summary>
 /// The help overlay opens on load and closes by itself after 10 seconds.

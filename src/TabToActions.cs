@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Launchtenburg.Interaction;
 using Rewired;
 
 
@@ -19,7 +18,7 @@ public class TabToActions : MonoBehaviour {
     public bool GamepadSelect;
 
     public int playerId = 0;
-    public Player RWPlayer;
+    public Rewired.Player RWPlayer;
     public bool leftClick;
     public bool onlyOnce;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Launchtenburg.Interaction;
 using Rewired;
 
 /// <summary>
@@ -29,7 +28,7 @@ public class TabToAttributes : MonoBehaviour {
     private GameObject parent;
 
     public int playerId = 0;
-    public Player RWPlayer;
+    public Rewired.Player RWPlayer;
     public bool leftClick;
 
     public GameObject RankMenu;

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Launchtenburg.Interaction;
 using Rewired;
 
 /// <summary>
@@ -31,7 +30,7 @@ public class TabToCharacter : MonoBehaviour {
     private GameObject parent;
 
     public int playerId = 0;
-    public Player RWPlayer;
+    public Rewired.Player RWPlayer;
     public bool leftClick;
 
     public GameObject RankMenu;

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Launchtenburg.Interaction;
 using Rewired;
 
 /// <summary>

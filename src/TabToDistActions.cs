@@ -30,7 +30,7 @@ public class TabToDistActions : MonoBehaviour {
     private GameObject parent;
 
     public int playerId = 0;
-    public Player RWPlayer;
+    public Rewired.Player RWPlayer;
     public bool leftClick;
 
     public GameObject RankMenu;

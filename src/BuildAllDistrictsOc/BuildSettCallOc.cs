@@ -3,8 +3,6 @@ using System.Collections;
 using MiniJSON2;
 using System;
 using System.Collections.Generic;
-using Launchie;
-using AtavismClient;
 using BuildAllDist;
 
 

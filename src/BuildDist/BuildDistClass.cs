@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Random = UnityEngine.Random;
 using System.Security.Cryptography.X509Certificates;
 using System.Collections;
-using Coherent.UI.Binding;
 using NoUnusedDistricts;
 using Building_Data;
 

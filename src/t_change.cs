@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Marks the main camera for TimeOfDay, which looks it up there.
+/// </summary>
+public class t_change : MonoBehaviour {
+}
