@@ -1,5 +1,6 @@
 // Stand-in for the game's web server: a small HTTP server on 127.0.0.1 (a free port) that answers
-// GET /<path> with the file at <data folder>/<path> (404 when absent) and records each POSTed form.
+// GET /<path> with the file at <data folder>/<path> (404 when absent) and records each POSTed form
+// (URL-encoded, as WWWForm sends it).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -73,15 +74,15 @@ namespace Stubs {
 				string file = FileFor(path);
 				if (ctx.Request.HttpMethod == "POST") {
 					Record(ctx.Request, path);
-					Send(ctx.Response, 200, file == null ? new byte[0] : File.ReadAllBytes(file), file);
+					Send(ctx.Response, 200, file == null ? new byte[0] : File.ReadAllBytes(file));
 				} else if (ctx.Request.HttpMethod == "GET") {
 					if (file == null) {
-						Send(ctx.Response, 404, Encoding.UTF8.GetBytes("Not Found"), null);
+						Send(ctx.Response, 404, Encoding.UTF8.GetBytes("Not Found"));
 					} else {
-						Send(ctx.Response, 200, File.ReadAllBytes(file), file);
+						Send(ctx.Response, 200, File.ReadAllBytes(file));
 					}
 				} else {
-					Send(ctx.Response, 405, new byte[0], null);
+					Send(ctx.Response, 405, new byte[0]);
 				}
 			} catch (Exception) {
 				try { ctx.Response.Abort(); } catch (Exception) {}
@@ -99,38 +100,18 @@ namespace Stubs {
 			}
 		}
 
-		static void Send(HttpListenerResponse response, int status, byte[] body, string file) {
+		static void Send(HttpListenerResponse response, int status, byte[] body) {
 			response.StatusCode = status;
-			response.ContentType = ContentType(file);
 			response.ContentLength64 = body.Length;
 			response.OutputStream.Write(body, 0, body.Length);
 			response.Close();
-		}
-
-		static string ContentType(string file) {
-			switch (file == null ? "" : Path.GetExtension(file).ToLowerInvariant()) {
-				case ".json": return "application/json";
-				case ".png": return "image/png";
-				case ".jpg":
-				case ".jpeg": return "image/jpeg";
-				case ".html":
-				case ".htm": return "text/html; charset=utf-8";
-				case "": return "text/plain; charset=utf-8";
-				case ".txt": return "text/plain; charset=utf-8";
-				default: return "application/octet-stream";
-			}
 		}
 
 		void Record(HttpListenerRequest request, string path) {
 			MemoryStream body = new MemoryStream();
 			request.InputStream.CopyTo(body);
 			PostedForm form = new PostedForm { Path = path };
-			string type = request.ContentType ?? "";
-			if (type.StartsWith("multipart/form-data", StringComparison.OrdinalIgnoreCase)) {
-				ReadMultipart(body.ToArray(), Boundary(type), form.Fields);
-			} else {
-				ReadUrlEncoded(Encoding.UTF8.GetString(body.ToArray()), form.Fields);
-			}
+			ReadUrlEncoded(Encoding.UTF8.GetString(body.ToArray()), form.Fields);
 			lock (posts) { posts.Add(form); }
 		}
 
@@ -142,50 +123,6 @@ namespace Stubs {
 				string value = eq < 0 ? "" : pair.Substring(eq + 1);
 				fields[WebUtility.UrlDecode(name)] = WebUtility.UrlDecode(value);
 			}
-		}
-
-		static string Boundary(string contentType) {
-			foreach (string part in contentType.Split(';')) {
-				string p = part.Trim();
-				if (p.StartsWith("boundary=", StringComparison.OrdinalIgnoreCase)) {
-					return p.Substring("boundary=".Length).Trim('"');
-				}
-			}
-			return null;
-		}
-
-		// Each part's name and its text (UTF-8); a file part's content is kept as text too.
-		static void ReadMultipart(byte[] body, string boundary, Dictionary<string, string> fields) {
-			if (string.IsNullOrEmpty(boundary)) return;
-			string text = Encoding.Latin1.GetString(body); // one char per byte
-			foreach (string segment in text.Split("--" + boundary)) {
-				if (segment.StartsWith("--")) break; // the closing delimiter
-				int headEnd = segment.IndexOf("\r\n\r\n", StringComparison.Ordinal);
-				if (headEnd < 0) continue;
-				string head = segment.Substring(0, headEnd);
-				string name = Parameter(head, "name");
-				if (name == null) continue;
-				string value = segment.Substring(headEnd + 4);
-				if (value.EndsWith("\r\n")) value = value.Substring(0, value.Length - 2);
-				fields[Utf8(name)] = Utf8(value);
-			}
-		}
-
-		static string Parameter(string head, string key) {
-			foreach (string line in head.Split("\r\n")) {
-				if (!line.StartsWith("Content-Disposition", StringComparison.OrdinalIgnoreCase)) continue;
-				foreach (string part in line.Split(';')) {
-					string p = part.Trim();
-					if (p.StartsWith(key + "=", StringComparison.OrdinalIgnoreCase)) {
-						return p.Substring(key.Length + 1).Trim('"');
-					}
-				}
-			}
-			return null;
-		}
-
-		static string Utf8(string latin1) {
-			return Encoding.UTF8.GetString(Encoding.Latin1.GetBytes(latin1));
 		}
 
 		public void Dispose() {
