@@ -425,6 +425,7 @@ public class BuildDistrict : MonoBehaviour {
 			DeBeursLots getScript = JsonStuff.GetComponent ("DeBeursLots") as DeBeursLots;
 			getScriptUS.deBeurs = true;
 			lots = getScript.lots;
+			buildTag = "DeBeurs";
 			getScriptTempSave.deBeurs = distID;
 		} else if (distName == "Esquiline Hill") {
 			EsqHillLots getScript = JsonStuff.GetComponent ("EsqHillLots") as EsqHillLots;

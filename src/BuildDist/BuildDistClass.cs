@@ -446,7 +446,7 @@ namespace BuildDist
                     ArtTowLots atL = (ArtTowLots)findObj.GetComponent("ArtTowLots");
                     oud.artTow = true;
                     list = atL.lots;
-                }else if(district == "Grande Promenade")
+                }else if(district == "Grand Promenade")
                 {
                     GrandPromLots gpL = (GrandPromLots)findObj.GetComponent("GrandPromLots");
                     oud.grandProm = true;
