@@ -327,6 +327,17 @@ namespace UnityEngine {
 			}
 		}
 
+		// A component in a scene has its public strings, arrays and lists filled by Unity's serializer:
+		// empty, never null.
+		internal static void Serialized(Component c) {
+			foreach (FieldInfo f in PublicFields(c.GetType())) {
+				if (f.GetValue(c) != null) continue;
+				if (f.FieldType == typeof(string)) f.SetValue(c, "");
+				else if (f.FieldType.IsArray) f.SetValue(c, Array.CreateInstance(f.FieldType.GetElementType(), 0));
+				else if (f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(c, Activator.CreateInstance(f.FieldType));
+			}
+		}
+
 		static object Remap(object value, Dictionary<Object, Object> map) {
 			Object o = value as Object;
 			if (o != null) {

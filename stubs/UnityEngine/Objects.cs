@@ -83,6 +83,7 @@ namespace UnityEngine {
 		public Component AddComponent(Type type) {
 			Component c = (Component)Activator.CreateInstance(type, true);
 			c.go = this;
+			Host.Serialized(c);
 			components.Add(c);
 			if (activeInHierarchy) Host.Activate(c);
 			return c;
