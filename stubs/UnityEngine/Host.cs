@@ -89,11 +89,7 @@ namespace UnityEngine {
 				if (Input.GetMouseButtonDown(0)) Deliver(hovered, "OnMouseDown", null);
 				if (Input.GetMouseButtonUp(0)) Deliver(hovered, "OnMouseUp", null);
 			}
-			foreach (MonoBehaviour b in Live()) {
-				if (b.started || !Runs(b)) continue;
-				b.started = true;
-				Call(b, "Start");
-			}
+			StartNew();
 			foreach (MonoBehaviour b in Live()) if (b.started && Runs(b)) Call(b, "Update");
 			StepRoutines();
 			foreach (MonoBehaviour b in Live()) if (b.started && Runs(b)) Call(b, "LateUpdate");
@@ -108,6 +104,14 @@ namespace UnityEngine {
 			Input.EndFrame();
 		}
 
+		static void StartNew() {
+			foreach (MonoBehaviour b in Live()) {
+				if (b.started || !Runs(b)) continue;
+				b.started = true;
+				Call(b, "Start");
+			}
+		}
+
 		static List<MonoBehaviour> Live() {
 			return objects.ToList().SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
 		}
@@ -117,6 +121,8 @@ namespace UnityEngine {
 		static void LoadScene() {
 			string scene = pendingScene;
 			pendingScene = null;
+			// Objects made during the frame still get their Start (Unity runs it within that frame) before the old scene goes.
+			StartNew();
 			foreach (GameObject go in objects.Where(g => g.transform.parent == null && !g.keepOnLoad).ToList()) DestroyNow(go);
 			Scene = scene;
 			LoadedScenes.Add(scene);

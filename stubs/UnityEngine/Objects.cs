@@ -303,6 +303,8 @@ namespace UnityEngine {
 	public class Texture2D : Texture {
 		internal byte[] bytes;
 		public Texture2D(int width, int height) { }
+		// The bytes of the image loaded into it, for the host to read.
+		public byte[] EncodeToPNG() { return bytes; }
 	}
 	public class RenderTexture : Texture { }
 	public class TextAsset : Object { }
