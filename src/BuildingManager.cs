@@ -35,7 +35,7 @@ public class BuildingManager : MonoBehaviour
 		cloneChoppy = false;
 		
 		//All the string manipulation gets done by stuff. Start() then calls WaitThenUpgrade()
-		StartCoroutine( "StringStuff" );
+		StringStuff();
 	}
 
 	/// <summary>
