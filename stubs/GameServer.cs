@@ -1,5 +1,6 @@
 // Stand-in for the game's web server: a small HTTP server on 127.0.0.1 (a free port) that answers
-// GET /<path> with the file at <data folder>/<path> (404 when absent) and records each POSTed form.
+// GET /<path> with the file at <data folder>/<path> (404 when absent), and records each GET path and
+// each POSTed form.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -19,12 +20,18 @@ namespace Stubs {
 		readonly HttpListener listener;
 		readonly Thread loop;
 		readonly List<PostedForm> posts = new List<PostedForm>();
+		readonly List<string> gets = new List<string>();
 
 		public string Url { get; private set; }
 
 		// Every POST received so far, in order (a copy).
 		public List<PostedForm> Posts {
 			get { lock (posts) { return new List<PostedForm>(posts); } }
+		}
+
+		// The path of every GET received so far, in order (a copy).
+		public List<string> Gets {
+			get { lock (gets) { return new List<string>(gets); } }
 		}
 
 		public GameServer(string dataFolder) {
@@ -75,6 +82,7 @@ namespace Stubs {
 					Record(ctx.Request, path);
 					Send(ctx.Response, 200, file == null ? new byte[0] : File.ReadAllBytes(file), file);
 				} else if (ctx.Request.HttpMethod == "GET") {
+					lock (gets) { gets.Add(path); }
 					if (file == null) {
 						Send(ctx.Response, 404, Encoding.UTF8.GetBytes("Not Found"), null);
 					} else {
