@@ -490,15 +490,13 @@ public class BuildingSaver : MonoBehaviour {
 
         else if (distName == "Aventine Hill")
         {
-            // This branch and the next look up the same tag as "Fields". Their lists therefore
-            // receive whatever objects are tagged "Fields".
-            distTag = "Fields";
+            distTag = "AveHill";
             aveHillThings = new List<GameObject>(GameObject.FindGameObjectsWithTag(distTag));
         }
 
         else if (distName == "Piazza della Signoria")
         {
-            distTag = "Fields";
+            distTag = "PiazSig";
             piazSigThings = new List<GameObject>(GameObject.FindGameObjectsWithTag(distTag));
         }
 

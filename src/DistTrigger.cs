@@ -401,8 +401,7 @@ public class DistTrigger : MonoBehaviour {
         if (myName == "Printing District")
         {
             myTag = "Printing";
-            // This block takes its dID from saveScript.university, not from a printing field.
-            dID = saveScript.university;
+            dID = saveScript.printing;
             PrintingLots lots = jsonInst.GetComponent("PrintingLots") as PrintingLots;
             { if (LotsPlease) { lots.GetLots(); } }
         }
@@ -658,17 +657,6 @@ public class DistTrigger : MonoBehaviour {
                     TurnOffDist();
 
                 }
-            }
-            
-            // While the district is on but has no buildings yet, TurnOnDist runs again each frame
-            // and can start another getBuildings coroutine every frame.
-            if (myBuildings.Count == 0 && districtOn)
-            {
-
-                Debug.Log("Trying for " + myName + " buildings again");
-
-                TurnOnDist();
-
             }
 
         }

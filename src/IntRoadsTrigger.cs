@@ -58,6 +58,12 @@ public class IntRoadsTrigger : MonoBehaviour {
 		
 	}
 	
+	public void GetDID (int distID) {
+		
+		dID = distID;
+		
+	}
+	
 	/// <summary>
 	/// The first wait gives OffUnusedDistricts time to decide; the extra second comes before the
 	/// roads are hidden.

@@ -101,8 +101,7 @@ public class RailNetTrigger : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// A dID of zero sets notActive, which nothing here clears, so Update stops for good once that
-	/// happens.
+	/// A dID of zero sets notActive until Update finds a nonzero ID in the save script.
 	/// </summary>
 	public void TurnOnDist (){
 		
@@ -155,6 +154,11 @@ public class RailNetTrigger : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
 	{
+		
+		if (notActive) {
+			FindMyTag (false);
+			notActive = dID == 0;
+		}
 		
 		if (!notActive) {
 			

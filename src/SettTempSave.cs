@@ -204,7 +204,7 @@ public class SettTempSave : MonoBehaviour
             s = "Spotting";
             spottingThings = new List<GameObject>(GameObject.FindGameObjectsWithTag(s));
         }
-        else if (distName == "Canal District")
+        else if (distName == "Canal")
         {
             s = "Canal";
             canalThings = new List<GameObject>(GameObject.FindGameObjectsWithTag(s));
@@ -224,7 +224,7 @@ public class SettTempSave : MonoBehaviour
             s = "InnCourt";
             innCourtThings = new List<GameObject>(GameObject.FindGameObjectsWithTag(s));
         }
-        else if (distName == "Military Port")
+        else if (distName == "MilPort District")
         {
             s = "MilPort";
             milPortThings = new List<GameObject>(GameObject.FindGameObjectsWithTag(s));
@@ -457,14 +457,12 @@ public class SettTempSave : MonoBehaviour
         }
         else if (distName == "Aventine Hill")
         {
-            // This branch searches the tag held in s and stores the result in aveHillThings.
-            s = "Fields";
+            s = "AveHill";
             aveHillThings = new List<GameObject>(GameObject.FindGameObjectsWithTag(s));
         }
         else if (distName == "Piazza della Signoria")
         {
-            // This branch searches the tag held in s and stores the result in piazSigThings.
-            s = "Fields";
+            s = "PiazSig";
             piazSigThings = new List<GameObject>(GameObject.FindGameObjectsWithTag(s));
         }
         else if (distName == "Star Fortifications")

@@ -3,9 +3,9 @@ using System.Collections;
 using System.Collections.Generic;
 
 /// <summary>
-/// Wall and tower version of RoadsTrigger. Only seven object names get a tag and ID. Unlike
-/// RoadsTrigger, Update does not re-read IDs from the save script, so once notActive is set it
-/// stays set.
+/// Wall and tower version of RoadsTrigger. Only seven object names get a tag and ID. As in
+/// RoadsTrigger, Update re-reads the ID from the save script while notActive is set, and clears it
+/// once the ID is known.
 /// </summary>
 public class WallTrigger : MonoBehaviour {
 
@@ -142,7 +142,7 @@ public class WallTrigger : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// A zero ID sets notActive permanently here, since nothing in this class clears it.
+	/// A zero ID sets notActive until Update finds a nonzero ID in the save script.
 	/// </summary>
 	public void TurnOnDist() {
 		if (dID == 0) {
@@ -180,6 +180,10 @@ public class WallTrigger : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
+		if (notActive) {
+			FindMyTag (false);
+			notActive = dID == 0;
+		}
 		if (!notActive) {
 			if (dID == 0) { //if null, find it
 				FindMyTag (false);

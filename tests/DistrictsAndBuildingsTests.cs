@@ -1,5 +1,8 @@
+using System;
+using System.Linq;
 using System.Text;
 using Building_Data;
+using NoUnusedDistricts;
 using UnityEngine;
 using Xunit;
 
@@ -22,6 +25,159 @@ public class DistrictsAndBuildingsTests : GameTest {
 		Material m = flag.GetComponent<MeshRenderer>().material;
 		Texture2D image = m.mainTexture as Texture2D;
 		return image == null ? m.name : Encoding.ASCII.GetString(image.EncodeToPNG());
+	}
+
+	// The settlement scene with district streaming: the holder from the login (settlement 7, whose
+	// district list is empty: districts fetch their buildings as the player comes near), "Play
+	// Assets", "Json Instructions" with the save keeper, the lots of the given districts and the builders.
+	SettTempSave StreamingScene(params Type[] lots) {
+		Serve("districts");
+		Host.Reset("FieldsStartScene");
+		Make("Saver", typeof(LoginSaver));
+		Make("HoldingtheID", typeof(GetCharID), typeof(GimmeURL.URLtoSettID));
+		Make("Play Assets", typeof(OffUnusedDistricts), typeof(BuildingSaver));
+		return Make("Json Instructions", new[] { typeof(SettTempSave), typeof(DistrictIndex) }.Concat(lots)
+			.Concat(new[] { typeof(BuildDistrict), typeof(BuildComplete) }).ToArray()).GetComponent<SettTempSave>();
+	}
+
+	// A district object at a place, with its main lot and lot 1 ("<prefix> Main Lot") and its trigger.
+	static GameObject District(string name, string prefix, Vector3 at, params Type[] components) {
+		GameObject district = Make(name);
+		district.transform.position = at;
+		Make(name + "/" + prefix + " Main Lot", typeof(MeshRenderer));
+		Make(name + "/" + prefix + " Lot 1", typeof(MeshRenderer)).transform.localPosition = new Vector3(20, 0, 0);
+		foreach (Type t in components) district.AddComponent(t);
+		return district;
+	}
+
+	// Job 7.
+	[Fact]
+	public void DistrictNearThePlayerFetchesItsBuildingsOnceAndHidesThemFarAway() {
+		SettTempSave save = StreamingScene(typeof(MktPlaceLots));
+		save.mktPlc = 12;
+		District("Marketplace", "Mkt", Vector3.zero, typeof(DistTrigger));
+		GameObject player = TaggedPlayer(new Vector3(0, 0, 1000));
+		Host.Frames(10);
+		Assert.Empty(GameObject.FindGameObjectsWithTag("MktPlc"));
+
+		player.transform.position = new Vector3(0, 0, 100);
+		Host.RunFor(5);
+		Assert.Equal(new[] { "General Store 0", "Granary 1" }, GameObject.FindGameObjectsWithTag("MktPlc").Select(g => g.name));
+		Assert.Equal(new Vector3(20, .45f, 0), GameObject.Find("Granary 1").transform.position);
+		Assert.Equal(2, save.mktPlcThings.Count);
+		Assert.Single(server.Gets, "/unity/district_buildings/12");
+
+		player.transform.position = new Vector3(0, 0, 400);
+		Host.Frame();
+		Assert.Empty(GameObject.FindGameObjectsWithTag("MktPlc"));
+		Assert.Null(GameObject.Find("Marketplace/Mkt Lot 1"));
+		player.transform.position = new Vector3(0, 0, 100);
+		Host.RunFor(5);
+		Assert.Equal(new[] { "General Store 0", "Granary 1" }, GameObject.FindGameObjectsWithTag("MktPlc").Select(g => g.name));
+		Assert.NotNull(GameObject.Find("Marketplace/Mkt Lot 1"));
+		Assert.Single(server.Gets, "/unity/district_buildings/12");
+	}
+
+	[Fact]
+	public void DistrictsWhoseSceneNameDiffersFromTheServersKeepTheirOwnBuildings() {
+		SettTempSave save = StreamingScene(typeof(CanalLots), typeof(MilPortLots), typeof(PrintingLots), typeof(AveHillLots));
+		(save.canal, save.milPort, save.printing, save.aveHill) = (13, 15, 14, 16);
+		District("Canal", "Canal", new Vector3(0, 0, 0), typeof(DistTrigger));
+		District("MilPort District", "MilPort", new Vector3(100, 0, 0), typeof(DistTrigger));
+		District("Printing District", "Printing", new Vector3(0, 0, 100), typeof(DistTrigger));
+		District("Aventine Hill", "AveHill", new Vector3(100, 0, 100), typeof(DistTrigger));
+		Make("Fields Farm").tag = "Fields";
+		TaggedPlayer(new Vector3(50, 0, 50));
+		Host.RunFor(5);
+		Assert.Equal(new[] { "Canal Infrustructure 0" }, save.canalThings.Select(g => g.name));
+		Assert.Equal(new[] { "Harbor 0" }, save.milPortThings.Select(g => g.name));
+		Assert.Equal(new[] { "Courthouse 0" }, save.printingThings.Select(g => g.name));
+		Assert.Equal(new[] { "Forum 0" }, save.aveHillThings.Select(g => g.name));
+	}
+
+	[Fact]
+	public void BuildingSaverKeepsTheBuildingsOfTheNamedDistrictAfterItsWait() {
+		StreamingScene();
+		Make("Fields Farm").tag = "Fields";
+		Make("Loggia 0").tag = "PiazSig";
+		Make("Piazza della Signoria", typeof(GetMyBuildings));
+		BuildingSaver saver = GameObject.Find("Play Assets").GetComponent<BuildingSaver>();
+		Host.RunFor(19.9f);
+		Assert.Empty(saver.piazSigThings);
+		Host.RunFor(0.2f);
+		Assert.Equal(new[] { "Loggia 0" }, saver.piazSigThings.Select(g => g.name));
+	}
+
+	[Fact]
+	public void WallsAndRailNetworkEnteredBeforeTheirIdIsKnownTurnOnOnceItIs() {
+		SettTempSave save = StreamingScene(typeof(PalisadeLots), typeof(RailNetLots));
+		District("Palisade", "Palisade", Vector3.zero, typeof(WallTrigger)).tag = "WallsTowers";
+		District("Rail Network", "RailNet", new Vector3(0, 0, 2000), typeof(RailNetTrigger));
+		GameObject walls = Make("Wall Collider", typeof(WallColliderTrigger));
+		GameObject station = Make("Station Collider", typeof(RailNetColTrigger));
+		Collider body = Make("Player", typeof(Collider)).GetComponent<Collider>();
+		body.tag = "Player";
+		Host.Frame();
+		Host.Deliver(walls, "OnTriggerEnter", body);
+		Host.Deliver(station, "OnTriggerEnter", body);
+		Host.Frames(5);
+		Assert.Empty(GameObject.FindGameObjectsWithTag("Palsd"));
+
+		// The settlement's load has now given the districts their ids.
+		(save.palsd, save.railNet) = (17, 18);
+		Host.RunFor(5);
+		Assert.Equal(new[] { "Palisade Line 0" }, GameObject.FindGameObjectsWithTag("Palsd").Select(g => g.name));
+		Assert.Equal(new[] { "Sorting Station 0" }, GameObject.FindGameObjectsWithTag("RailNet").Select(g => g.name));
+
+		Host.Deliver(walls, "OnTriggerExit", body);
+		Host.Deliver(station, "OnTriggerExit", body);
+		Host.Frames(3);
+		Assert.Empty(GameObject.FindGameObjectsWithTag("Palsd"));
+		Assert.Empty(GameObject.FindGameObjectsWithTag("RailNet"));
+	}
+
+	[Fact]
+	public void RoadsShowWhileThePlayerIsOutsideTheInnerColliderAndInternalRoadsLearnTheirId() {
+		SettTempSave save = StreamingScene(typeof(ExtRoadsLots), typeof(IntRoadsLots));
+		save.extRoads = 20;
+		District("External Roads", "ExtRoads", Vector3.zero, typeof(RoadsTrigger)).tag = "Roads";
+		IntRoadsTrigger internalRoads = District("Internal Roads", "IntRoads", new Vector3(0, 0, 50), typeof(IntRoadsTrigger)).GetComponent<IntRoadsTrigger>();
+		GameObject inner = Make("Inner Collider", typeof(InternalColTrigger));
+		Collider body = Make("Player", typeof(Collider)).GetComponent<Collider>();
+		body.tag = "Player";
+		Host.RunFor(5);
+		Assert.Equal(new[] { "Boat Launch 0" }, GameObject.FindGameObjectsWithTag("ExtRoads").Select(g => g.name));
+
+		Host.Deliver(inner, "OnTriggerEnter", body);
+		Host.Frames(3);
+		Assert.Empty(GameObject.FindGameObjectsWithTag("ExtRoads"));
+		Assert.Null(GameObject.Find("External Roads/ExtRoads Lot 1"));
+
+		// Internal roads placed by the builder are told their district's id, and stay shown.
+		GameObject.Find("Json Instructions").GetComponent<BuildComplete>().StartCoroutine("GetBuildingData", 19);
+		Host.RunFor(12);
+		Assert.Equal(19, internalRoads.dID);
+		Assert.DoesNotContain(Host.Errors, e => e.Contains("GetDID"));
+		Assert.NotNull(GameObject.Find("Internal Roads/IntRoads Lot 1"));
+		Assert.Equal(new[] { "Central Fountain 0" }, save.intRoadsThings.Select(g => g.name));
+	}
+
+	[Fact]
+	public void BuildingShowsWholeNearASilhouetteFartherAndNothingFarAway() {
+		GameObject player = TaggedPlayer(new Vector3(0, 0, 100));
+		ClientAPI.SetPlayerObject(player);
+		Make("Granary 0", typeof(TestLOD));
+		foreach (string part in new[] { "BuildingSilhouette", "BuildingOutline", "BuildingHighlight", "Walls" }) Make("Granary 0/" + part);
+		Host.Frame();
+		Assert.NotNull(GameObject.Find("Granary 0/Walls"));
+		Assert.Null(GameObject.Find("Granary 0/BuildingSilhouette"));
+		player.transform.position = new Vector3(0, 0, 200);
+		Host.Frame();
+		Assert.Null(GameObject.Find("Granary 0/Walls"));
+		Assert.NotNull(GameObject.Find("Granary 0/BuildingSilhouette"));
+		player.transform.position = new Vector3(0, 0, 300);
+		Host.Frame();
+		Assert.All(new[] { "BuildingSilhouette", "BuildingOutline", "BuildingHighlight", "Walls" }, part => Assert.Null(GameObject.Find("Granary 0/" + part)));
 	}
 
 	// Job 8.
