@@ -179,7 +179,7 @@ namespace UnityEngine {
 
 		public Coroutine StartCoroutine(string method, object value) {
 			MethodInfo m = Host.FindMethod(GetType(), method, value != null);
-			if (m == null) {
+			if (m == null || m.ReturnType != typeof(IEnumerator)) {
 				Debug.LogError("Coroutine '" + method + "' couldn't be started!");
 				return null;
 			}
