@@ -83,6 +83,12 @@ namespace UnityEngine {
 		public Component AddComponent(Type type) {
 			Component c = (Component)Activator.CreateInstance(type, true);
 			c.go = this;
+			// Unity serializes a script's public string fields: they start empty, never null.
+			if (c is MonoBehaviour) {
+				foreach (FieldInfo f in type.GetFields(BindingFlags.Instance | BindingFlags.Public)) {
+					if (f.FieldType == typeof(string) && !f.IsInitOnly && f.GetValue(c) == null) f.SetValue(c, "");
+				}
+			}
 			components.Add(c);
 			if (activeInHierarchy) Host.Activate(c);
 			return c;
