@@ -75,7 +75,7 @@ using System.Collections;
 			// starts elsewhere and ends here also counts.
 			if (Input.GetMouseButtonUp (0))
 			{
-				Application.LoadLevel ("");
+				Application.LoadLevel ("Single Player");
 			}
 		}
 	}

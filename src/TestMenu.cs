@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 public class TestMenu : MonoBehaviour {
 
@@ -46,6 +47,12 @@ public class TestMenu : MonoBehaviour {
 		highlight.GetComponent<Renderer>().enabled = true; //Set the Highlight on
         label.SetActive(true); //Show the label
 		label = GameObject.Find("buildingText"); //text move to position
+    }
+
+    public IEnumerator offLabel()
+    {
+        yield return new WaitForSeconds(2);
+        label.SetActive(false); //Hide the label until hovered
     }
 
 	
