@@ -29,7 +29,7 @@ public class NowWeWait : MonoBehaviour {
 	}
 
 	void Send() {
-		holding.GetComponent<GimmeURL.URLtoSettID>().PickSettID(2);
+		StartCoroutine(holding.GetComponent<GimmeURL.URLtoSettID>().PickSettID(2));
 
 		sent = true;
 	}

@@ -115,11 +115,11 @@ namespace GimmeURL
 
         public IEnumerator WaitaBitBefore()
         {
-            // Set true after the load so any later call skips both RecordLogin and the scene
-            // change.
+            // Set true before the wait so any later call, even one made during it, skips both
+            // RecordLogin and the scene change.
             if (loadOnce == false)
             {
-
+                loadOnce = true;
 
                 yield return new WaitForSeconds(1);
                 loginSaver.RecordLogin();
@@ -143,7 +143,6 @@ namespace GimmeURL
                 }
 
 
-                loadOnce = true;
             }
 
 
