@@ -2,8 +2,9 @@ using UnityEngine;
 using SettText;
 
 /// <summary>
-/// Lives on as a carrier across scene loads, so the chosen settlement id reaches the next scene;
-/// the default id is 7.
+/// Lives on as a carrier across scene loads, so the chosen settlement id reaches the next scene,
+/// where it hands it to the URLtoSettID_Oc beside it that the settlement builder reads; the
+/// default id is 7.
 /// </summary>
 public class SendtoNextLevel : MonoBehaviour {
     public string sett_name;
@@ -11,5 +12,9 @@ public class SendtoNextLevel : MonoBehaviour {
 
     void Awake(){
         DontDestroyOnLoad(gameObject);
+    }
+
+    void OnLevelWasLoaded(){
+        GetComponent<URLtoSettID_Oc>().sett_ID = sett_ID;
     }
 }

@@ -153,7 +153,7 @@ namespace SettText {
 					Debug.Log (settID);
 					newSettID = settID;
 					Debug.Log (newSettID);
-					nameSett = newNameSett;
+					newNameSett = nameSett;
 					nameSet = true;
 				}
 
