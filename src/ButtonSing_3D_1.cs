@@ -59,6 +59,7 @@ public class ButtonSing_3D_1 : MonoBehaviour {
 
 
 	void Update(){
+		GamepadeSelect = Rewired.ReInput.players.GetPlayer (0).GetButtonDown ("Left Click");
 
 
 		// This only raises B1_triggered and never clears it. masterScript is not looked up here,

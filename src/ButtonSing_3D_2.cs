@@ -59,6 +59,7 @@ public class ButtonSing_3D_2 : MonoBehaviour {
 
 
 	void Update(){
+		GamepadeSelect = Rewired.ReInput.players.GetPlayer (0).GetButtonDown ("Left Click");
 
 
 		// This only raises B2_triggered and never clears it. masterScript is not looked up here,

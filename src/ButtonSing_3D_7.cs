@@ -59,6 +59,7 @@ public class ButtonSing_3D_7 : MonoBehaviour {
 
 
 	void Update(){
+		GamepadeSelect = Rewired.ReInput.players.GetPlayer (0).GetButtonDown ("Left Click");
 
 
 		// This only raises B7_triggered and never clears it. masterScript must be assigned in the

@@ -53,6 +53,7 @@ public class Button_3D_1 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
+		GamepadeSelect = Rewired.ReInput.players.GetPlayer (0).GetButtonDown ("Left Click");
 
 		if (triggered) {
 			// The flag is only ever set to true here, so the master menu must clear it.

@@ -53,6 +53,7 @@ public class Button_3D_3 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
+		GamepadeSelect = Rewired.ReInput.players.GetPlayer (0).GetButtonDown ("Left Click");
 
 		if (triggered) {
 			if (Input.GetMouseButtonUp (0) || GamepadeSelect) {

@@ -55,6 +55,7 @@ public class Button_3D_5 : MonoBehaviour {
 
     void Update()
     {
+        GamepadeSelect = Rewired.ReInput.players.GetPlayer(0).GetButtonDown("Left Click");
         if (triggered) 
 		{	
 	        // The flag stays set while held, so a mouse release or a set GamepadeSelect sends the

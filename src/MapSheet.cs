@@ -72,7 +72,7 @@ void Start()
             innCourt = UDScript.innCourt;
             centComm = UDScript.centComm;
             milPort = UDScript.milPort;
-            port = UDScript.milPort;
+            port = UDScript.port;
             fieldMars = UDScript.fieldMars;
             intRoads = UDScript.intRoads;
             champFaire = UDScript.champFaire;
@@ -171,6 +171,7 @@ void Start()
         esqHillMap = thisMap.transform.Find("SettMap_EsqHill").gameObject;
         shipyardMap = thisMap.transform.Find("SettMap_Shipyard").gameObject;
         universityMap = thisMap.transform.Find("SettMap_University").gameObject;
+        defTunnelsMap = thisMap.transform.Find("SettMap_DefTunnels").gameObject;
         highwaysMap = thisMap.transform.Find("SettMap_Highways").gameObject;
         printingMap = thisMap.transform.Find("SettMap_Printing").gameObject;
         railNetMap = thisMap.transform.Find("SettMap_RailNet").gameObject;
@@ -236,6 +237,7 @@ void Start()
         esqHillMap.SetActive(false);
         shipyardMap.SetActive(false);
         universityMap.SetActive(false);
+        defTunnelsMap.SetActive(false);
         highwaysMap.SetActive(false);
         printingMap.SetActive(false);
         railNetMap.SetActive(false);
@@ -287,7 +289,7 @@ void Start()
         innCourt = UDScript.innCourt;
         centComm = UDScript.centComm;
         milPort = UDScript.milPort;
-        port = UDScript.milPort;
+        port = UDScript.port;
         fieldMars = UDScript.fieldMars;
         intRoads = UDScript.intRoads;
         champFaire = UDScript.champFaire;
@@ -589,6 +591,11 @@ void Start()
         {
             universityMap.SetActive(true);
             Debug.Log("University District Added to Map");
+        }
+        if (defTunnels)
+        {
+            defTunnelsMap.SetActive(true);
+            Debug.Log("Defensive Tunnels Added to Map");
         }
         if (highways)
         {

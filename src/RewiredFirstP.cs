@@ -77,6 +77,8 @@ public class RewiredFirstP : MonoBehaviour {
         // LooksAtMap camera.
         GamepadMap.SetActive (false);
         LooksAtMap = gamePlayer.transform.Find ("LooksAtMap Cam").gameObject;
+        MapMenu = GameObject.Find("MapMasterMenu");
+        MapMenuScript = MapMenu.GetComponent<gPad_MapMasterMenu>();
     }
 
     /// <summary>
@@ -229,6 +231,7 @@ public class RewiredFirstP : MonoBehaviour {
             jumpCount++;
             Debug.Log("Toggled Gamepad Map! " + jumpCount);
         }
+        MapMenuScript.Back_MapMenu = back_MapMenu;
 
     }
 }

@@ -106,9 +106,8 @@ public class SettMapAveHill : MonoBehaviour {
 	}
 
 	public void GoToDist () {
-		// The goto command and the location name differ here: "AveHill" and "AveHil".
 		playAssets.SendMessage ("HackTheChat", "/goto AveHill");
-		playAssets.SendMessage ("locationReceiver", "AveHil");
+		playAssets.SendMessage ("locationReceiver", "AveHill");
 	}
 
 	public void TriggerText ()

@@ -122,10 +122,10 @@ public class SettMapFields : MonoBehaviour
 	}
 
 	public void GoToDist () {
-		// Travel is a chat command followed by a location message to Play Assets; both use the
-		// spawn key for this district.
+		// Travel is a chat command to the spawn point followed by the location message "Fields"
+		// to Play Assets.
 		playAssets.SendMessage ("HackTheChat", "/goto spawn");
-		playAssets.SendMessage ("locationReceiver", "spawn");
+		playAssets.SendMessage ("locationReceiver", "Fields");
 	}
 
 	public void TriggerText () {

@@ -101,10 +101,10 @@ public class SettMapPalsd : MonoBehaviour
 	}   
 	public void GoToDist ()
 	{	
-		// Travel sends a chat goto command and then a location name to "Play Assets", both with
-		// the key "Palisade".
+		// Travel sends a chat goto command with "Palisade" and then the location key "Palsd" to
+		// "Play Assets".
 		playAssets.SendMessage ("HackTheChat", "/goto Palisade");
-		playAssets.SendMessage ("locationReceiver", "Palisade");
+		playAssets.SendMessage ("locationReceiver", "Palsd");
 	}
 	public void TriggerText ()
 	{

@@ -113,7 +113,7 @@ public class SettMapRes : MonoBehaviour {
 
 		public void GoToDist(){
 			playAssets.SendMessage ("HackTheChat", "/goto Res");
-			playAssets.SendMessage ("locationReceiver", "Res");
+			playAssets.SendMessage ("locationReceiver", "Residential");
 		}
 
 		public void TriggerText(){

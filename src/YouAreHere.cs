@@ -486,9 +486,7 @@ public class YouAreHere : MonoBehaviour {
 		if (dist == "MerchQt") {
 			merchQt = true;
 		}
-		// Matches only this exact string, the same one findMeByScene accepts as a midTown scene
-		// name.
-		if (dist == "MidTownceneOc") {
+		if (dist == "MidTown") {
 			midTown = true;
 		}
 		if (dist == "MilitiaComp") {
@@ -693,7 +691,7 @@ public class YouAreHere : MonoBehaviour {
 		if (sceneName == "MerchQtScene" || sceneName == "MerchQtSceneOc") {
 			merchQt = true;
 		} 
-		if (sceneName == "MidTownScene" || sceneName == "MidTownceneOc") {
+		if (sceneName == "MidTownScene" || sceneName == "MidTownSceneOc") {
 			midTown = true;
 		} 
 		if (sceneName == "MilitiaCompScene" || sceneName == "MilitiaCompSceneOc") {

@@ -80,8 +80,8 @@ public class gPad_MapMasterMenu : MonoBehaviour {
     public bool B7_triggered;
     public bool goBack;
     /// <summary>
-    /// While true it flips the menu's visibility on every frame, because nothing in this script
-    /// ever sets it false.
+    /// Handed on each frame from RewiredFirstP's "Map Menu" button; while true it flips the menu's
+    /// visibility on every frame.
     /// </summary>
     public bool Back_MapMenu;
 

@@ -604,6 +604,18 @@ public class SettSing_MasterMenu : MonoBehaviour {
 					Application.LoadLevel ("BankingSceneOc");
 				}
 				B3_triggered = false;
+			} else if (rank10Menu == true) {
+				Debug.Log ("R10 Esquiline Hill");
+				TurnItAllOff ();
+				rank10Menu = false;
+				mainMenu = false;
+				menuOpen = false;
+				if (multiplayer == true) {
+					chatHack.HackTheChat ("/goto EsqHill");
+				} else {
+					Application.LoadLevel ("EsqHillSceneOc");
+				}
+				B3_triggered = false;
 			} else if (rank11Menu == true) {
 				Debug.Log ("R11 Printing District");
 				TurnItAllOff ();
