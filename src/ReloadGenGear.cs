@@ -11,8 +11,8 @@ public class ReloadGenGear : MonoBehaviour {
 
 	void Start ()
     {
-		// Needs an object named GearSheet.
-		GearSheet = GameObject.Find("GearSheet");
+		// Needs an object named GenGearSheet.
+		GearSheet = GameObject.Find("GenGearSheet");
 		gearScript = GearSheet.GetComponent<GearSheet>();
 	}
 	

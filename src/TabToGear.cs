@@ -45,8 +45,8 @@ public class TabToGear : MonoBehaviour
 		ManageSheet = GameObject.Find("ManageSheet");
 		MapSheet = GameObject.Find("MapSheet");
 		
-		// The gear data loader lives on the GearSheet object found above.
-		gearScript = GearSheet.GetComponent<GearSheet>();
+		// The gear data loader lives on the general gear page, as the other pages' loaders do.
+		gearScript = GenGearSheet.GetComponent<GearSheet>();
 		
 		firstPerScene = false;
 		
