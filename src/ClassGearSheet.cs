@@ -157,6 +157,7 @@ public class ClassGearSheet : MonoBehaviour {
 		object Companion = search["Companion"];
 		object Symbol = search["Symbol"];
 		object Book = search["Book"];
+		PrimSlots.Clear ();
 		if(Accessory == null){
 			Debug.Log ("no primary accessory");
 		}
@@ -169,8 +170,6 @@ public class ClassGearSheet : MonoBehaviour {
 				Debug.Log ("Calling Accessory at ID "+accessoryCall);
 				// Throws if the server sends a non-numeric value other than "none".
 				int accessoryInt = System.Convert.ToInt32(accessoryCall);
-				// PrimSlots is never cleared, so calling this again appends more IDs and those
-				// slot numbers run past 6.
 				PrimSlots.Add (accessoryInt);
 			}
 		}

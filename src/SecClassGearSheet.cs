@@ -146,8 +146,7 @@ public class SecClassGearSheet : MonoBehaviour {
 
     /// <summary>
     /// Fetches the character's secondary gear and starts one SecEqData request for each equipped
-    /// item. SecSlots is appended to, never cleared, so a second call adds duplicate IDs after the
-    /// first set.
+    /// item. SecSlots is emptied first, so a second call lists only the items of its own answer.
     /// </summary>
     public IEnumerator CallGearInfo() {
         Debug.Log("Calling Gear Info");
@@ -191,6 +190,7 @@ public class SecClassGearSheet : MonoBehaviour {
         var Companion = search["Secondary Companion"];
         var Symbol = search["Secondary Symbol"];
         var Book = search["Secondary Book"];
+        SecSlots.Clear();
 
         // A missing key and the string "none" both mean an empty slot. Any other value must parse
         // as an int, or Convert.ToInt32 throws and the coroutine stops there.
