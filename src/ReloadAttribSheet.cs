@@ -21,6 +21,7 @@ public class ReloadAttribSheet : MonoBehaviour {
         attribScript = AttribSheet.GetComponent<AttributesSheet> ();
 		me = gameObject;
 		parent = me.transform.parent.root.gameObject;
+		gamepadScript = parent.GetComponent<RewiredFirstP> ();
 	}
 	
 	void OnMouseDown(){
@@ -43,6 +44,7 @@ public class ReloadAttribSheet : MonoBehaviour {
 	
 	void Update () 
 	{
+		GamepadSelect = gamepadScript.leftClick;
 		if (triggered == true) {
 			
 			// Fires on mouse release or gamepad select while the pointer overlaps.

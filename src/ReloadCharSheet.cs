@@ -21,6 +21,7 @@ public class ReloadCharSheet : MonoBehaviour {
 		charScript = CharacterSheet.GetComponent<CharSheetMain> ();
 		me = gameObject;
 		parent = me.transform.parent.root.gameObject;
+		gamepadScript = parent.GetComponent<RewiredFirstP> ();
 	}
 	
 	void OnMouseDown(){
@@ -43,9 +44,10 @@ public class ReloadCharSheet : MonoBehaviour {
 	
 	void Update () 
 	{
+		GamepadSelect = gamepadScript.leftClick;
 		if (triggered == true) {
 			
-			// While GamepadSelect stays true this restarts the fetch every frame.
+			// A mouse release, or the gamepad's Left Click in the frame it is pressed.
 			if (Input.GetMouseButtonUp (0) || GamepadSelect == true) {
 				
 				OnMouseDown();

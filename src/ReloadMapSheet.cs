@@ -21,6 +21,7 @@ public class ReloadMapSheet : MonoBehaviour {
 		mapScript = MapSheet.GetComponent<MapSheet> ();
 		me = gameObject;
 		parent = me.transform.parent.root.gameObject;
+		gamepadScript = parent.GetComponent<RewiredFirstP> ();
 	}
 	
 	void OnMouseDown(){
@@ -42,9 +43,10 @@ public class ReloadMapSheet : MonoBehaviour {
 	
 	void Update () 
 	{
+		GamepadSelect = gamepadScript.leftClick;
 		if (triggered == true) {
 			
-			// While GamepadSelect stays true a new wait starts every frame.
+			// A mouse release, or the gamepad's Left Click in the frame it is pressed.
 			if (Input.GetMouseButtonUp (0) || GamepadSelect == true) {
 				
 				OnMouseDown();

@@ -28,6 +28,7 @@ public class ReloadStorage : MonoBehaviour {
 		onlyOnce = true;
 		me = gameObject;
 		parent = me.transform.parent.root.gameObject;
+		gamepadScript = parent.GetComponent<RewiredFirstP> ();
 	}
 	
 	void OnMouseDown(){
@@ -48,10 +49,10 @@ public class ReloadStorage : MonoBehaviour {
 	
 	void Update () 
 	{
+		GamepadSelect = gamepadScript.leftClick;
 		if (triggered == true) {
 			
-			// While GamepadSelect stays true the page reloads every frame the pointer is over the
-			// button.
+			// A mouse release, or the gamepad's Left Click in the frame it is pressed.
 			if (Input.GetMouseButtonUp (0) || GamepadSelect == true) {
 				
 				OnMouseDown();
