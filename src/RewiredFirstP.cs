@@ -97,7 +97,7 @@ public class RewiredFirstP : MonoBehaviour {
         moveLeft = player.GetButton("Move Left");
         moveRight = player.GetButton("Move Right");
         moveVector.x = player.GetAxis("Move Horizontal"); // get input by name or action id
-        moveVector.y = player.GetAxis("Move Vertical");
+        moveVector.z = player.GetAxis("Move Vertical");
 
         pointerVector.x = player.GetAxis("Mouse Horizontal");
         pointerVector.y = player.GetAxis("Mouse Vertical");
@@ -124,7 +124,7 @@ public class RewiredFirstP : MonoBehaviour {
         if (moveRight) {
             moveVector.x = 1f;
         }
-        if (moveVector.x != 0.0f || moveVector.y != 0.0f) { // if input is not zero...
+        if (moveVector.x != 0.0f || moveVector.z != 0.0f) { // if input is not zero...
             // TransformDirection makes the input relative to the player's facing, and deltaTime
             // keeps speed at moveSpeed units per second at any frame rate.
             cc.Move(gamePlayer.transform.TransformDirection(moveVector) * moveSpeed * Time.deltaTime);

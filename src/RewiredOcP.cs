@@ -85,7 +85,7 @@ public class RewiredOcP : MonoBehaviour {
         moveLeft = player.GetButton("Move Left");
         moveRight = player.GetButton("Move Right");
         moveVector.x = player.GetAxis("Move Horizontal"); // get input by name or action id
-        moveVector.y = player.GetAxis("Move Vertical");
+        moveVector.z = player.GetAxis("Move Vertical");
         select = player.GetButtonDown("Select");
 
         pointerVector.x = player.GetAxis("Mouse Horizontal");
@@ -119,7 +119,7 @@ public class RewiredOcP : MonoBehaviour {
         if (moveRight) {
             moveVector.x = 1f;
         }
-        if (moveVector.x != 0.0f || moveVector.y != 0.0f) { // if input is not zero...
+        if (moveVector.x != 0.0f || moveVector.z != 0.0f) { // if input is not zero...
             cc.Move(gamePlayer.transform.TransformDirection(moveVector) * moveSpeed * Time.deltaTime);
         }
 
