@@ -46,9 +46,9 @@ public class EmailBodyText : MonoBehaviour {
 
 	private void newLine(){
 
-		// The finished line is appended to completeMessage as it stands.
+		// The finished line is appended to completeMessage with a line break after it.
 		string firstMess = Text.GetComponent<TextMesh>().text;	//add current textMesh string to current string for full messsage
-		completeMessage = completeMessage + firstMess;
+		completeMessage = completeMessage + firstMess + "\r\n";
 
 		pos = Text.transform.position;	//get current textmesh transform position to set new position of a new text file
 		// The new line goes 0.5 units lower. Example: y 2.0 becomes 1.5.

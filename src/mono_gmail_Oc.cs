@@ -26,7 +26,7 @@ public class mono_gmail_Oc : MonoBehaviour {
 		sender = "feedback@mail.example"; 
 		receiver = "support@studio.example"; 
 		smtpPassword = "SMTP_PASSWORD"; 
-		smtpHost = "smtp.gmail.com"; 	
+		smtpHost = System.Environment.GetEnvironmentVariable ("SMTP_HOST") ?? "smtp.gmail.com"; 	
 		hasBody = GameObject.Find("TextEntry");
 		hasBodyscript = hasBody.GetComponent<EmailBodyText>();	
 		buttonScript = me.GetComponent<SendButtonOc>();
