@@ -15,7 +15,7 @@ public class GetOVR_Rotation : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		mainCamX = mainCamera.transform.rotation.y;
+		mainCamX = mainCamera.transform.rotation.x;
 		mainCamZ = mainCamera.transform.rotation.z;
 		OVRControlY = OVRControl.transform.rotation.y;
 		

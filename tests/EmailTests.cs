@@ -41,6 +41,8 @@ public class EmailTests : GameTest {
 				store.Add(X509CertificateLoader.LoadCertificate(authority.RawData));
 			}
 			trusted = true;
+			System.Threading.Thread.Sleep(1100); // .NET rereads this store at most once a second
+
 		}
 		smtp = new SmtpServer(587, certificate);
 		Environment.SetEnvironmentVariable("SMTP_HOST", "localhost");

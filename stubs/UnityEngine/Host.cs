@@ -49,6 +49,7 @@ namespace UnityEngine {
 			AudioListener.pause = false;
 			Cursor.visible = true;
 			Cursor.lockState = CursorLockMode.None;
+			Physics.RayHit = null;
 		}
 
 		public static void Frames(int count) { for (int i = 0; i < count; i++) Frame(); }
