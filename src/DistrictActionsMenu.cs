@@ -11,8 +11,8 @@ public class DistrictActionsMenu : MonoBehaviour
 {
 
     /// <summary>
-    /// Set in Start when the root of the hierarchy is the OVRCameraRig. Nothing else in this class
-    /// reads it.
+    /// Set in Start when the root of the hierarchy is "Oculus Player Sing". Nothing else in this
+    /// class reads it.
     /// </summary>
     public bool Oculus;
 
@@ -203,7 +203,7 @@ public class DistrictActionsMenu : MonoBehaviour
         GameObject RootObj = me.transform.parent.root.gameObject;
         // Every Find(...).gameObject call here throws NullReferenceException if the path is
         // missing, so the hierarchy names must match exactly.
-        if (RootObj.transform.name == "OVRCameraRig")
+        if (RootObj.transform.name == "Oculus Player Sing")
         {
             Oculus = true;
             GameObject CharSheet = GameObject.Find("Character Sheet").gameObject;
@@ -301,7 +301,7 @@ public class DistrictActionsMenu : MonoBehaviour
             innCourt = UDScript.innCourt;
             centComm = UDScript.centComm;
             milPort = UDScript.milPort;
-            port = UDScript.milPort;
+            port = UDScript.port;
             fieldMars = UDScript.fieldMars;
             intRoads = UDScript.intRoads;
             champFaire = UDScript.champFaire;
@@ -734,8 +734,6 @@ public class DistrictActionsMenu : MonoBehaviour
                 Dist4Button.SetActive(true);
             }
 
-            // This slot is gated by port, which both Start and the refresh block copy from
-            // UDScript.milPort, so it shows and hides together with slot 4.
             if (!port)
             {
                 Dist5Obj.SetActive(false);
@@ -1116,7 +1114,7 @@ public class DistrictActionsMenu : MonoBehaviour
                 Dist2Button.SetActive(true);
             }
 
-            if (!foreign)
+            if (!outWalls)
             {
                 Dist3Obj.SetActive(false);
                 Dist3Action.SetActive(false);
@@ -1129,7 +1127,7 @@ public class DistrictActionsMenu : MonoBehaviour
                 Dist3Button.SetActive(true);
             }
 
-            if (!outWalls)
+            if (!foreign)
             {
                 Dist4Obj.SetActive(false);
                 Dist4Action.SetActive(false);
@@ -1332,7 +1330,7 @@ public class DistrictActionsMenu : MonoBehaviour
             Dist4Action.GetComponent<Renderer>().material.mainTexture = ActionTextTextures[53];
             Dist5Action.GetComponent<Renderer>().material.mainTexture = ActionTextTextures[54];
 
-            if (!artTow)
+            if (!capHill)
             {
                 Dist1Obj.SetActive(false);
                 Dist1Action.SetActive(false);
@@ -1345,7 +1343,7 @@ public class DistrictActionsMenu : MonoBehaviour
                 Dist1Button.SetActive(true);
             }
 
-            if (!capHill)
+            if (!grandProm)
             {
                 Dist2Obj.SetActive(false);
                 Dist2Action.SetActive(false);
@@ -1358,7 +1356,7 @@ public class DistrictActionsMenu : MonoBehaviour
                 Dist2Button.SetActive(true);
             }
 
-            if (!grandProm)
+            if (!monument)
             {
                 Dist3Obj.SetActive(false);
                 Dist3Action.SetActive(false);
@@ -1371,7 +1369,7 @@ public class DistrictActionsMenu : MonoBehaviour
                 Dist3Button.SetActive(true);
             }
 
-            if (!monument)
+            if (!warehouse)
             {
                 Dist4Obj.SetActive(false);
                 Dist4Action.SetActive(false);
@@ -1384,7 +1382,7 @@ public class DistrictActionsMenu : MonoBehaviour
                 Dist4Button.SetActive(true);
             }
 
-            if (!warehouse)
+            if (!artTow)
             {
                 Dist5Obj.SetActive(false);
                 Dist5Action.SetActive(false);
@@ -1501,7 +1499,7 @@ public class DistrictActionsMenu : MonoBehaviour
             innCourt = UDScript.innCourt;
             centComm = UDScript.centComm;
             milPort = UDScript.milPort;
-            port = UDScript.milPort;
+            port = UDScript.port;
             fieldMars = UDScript.fieldMars;
             intRoads = UDScript.intRoads;
             champFaire = UDScript.champFaire;

@@ -147,7 +147,7 @@ public class DistrictButton4 : MonoBehaviour {
 				else if (rank10 == true){
 					animScript.actNow = true;
 					animScript.Action = 49;
-					Application.LoadLevel ("ShipydScene");
+					Application.LoadLevel ("ShipyardScene");
 				}
 				else if (rank11 == true){
 					animScript.actNow = true;
@@ -196,7 +196,7 @@ public class DistrictButton4 : MonoBehaviour {
 					Application.LoadLevel ("ForeignSceneOc");
 				}
 				else if (rank10 == true){
-					Application.LoadLevel ("ShipydSceneOc");
+					Application.LoadLevel ("ShipyardSceneOc");
 				}
 				else if (rank11 == true){
 					Application.LoadLevel ("SteamSceneOc");

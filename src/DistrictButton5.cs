@@ -126,7 +126,7 @@ public class DistrictButton5 : MonoBehaviour {
 				else if (rank8 == true){
 					animScript.actNow = true;
 					animScript.Action = 40;
-					Application.LoadLevel ("MilitaCompScene");
+					Application.LoadLevel ("MilitiaCompScene");
 				}
 				else if (rank9 == true){
 					animScript.actNow = true;
@@ -178,7 +178,7 @@ public class DistrictButton5 : MonoBehaviour {
 					Application.LoadLevel ("SewerSceneOc");
 				}
 				else if (rank8 == true){
-					Application.LoadLevel ("MilitaCompSceneOc");
+					Application.LoadLevel ("MilitiaCompSceneOc");
 				}
 				else if (rank9 == true){
 					Application.LoadLevel ("SuburbSceneOc");

@@ -166,7 +166,7 @@ public class DistrictButton1 : MonoBehaviour
                 {
                     animScript.actNow = true;
                     animScript.Action = 51;
-                    Application.LoadLevel("HighwayScene");
+                    Application.LoadLevel("HighwaysScene");
                 }
                 else if (rank12)
                 {
@@ -195,7 +195,7 @@ public class DistrictButton1 : MonoBehaviour
                 else if (rank8) Application.LoadLevel("DowntownSceneOc");
                 else if (rank9) Application.LoadLevel("ExtRoadsSceneOc");
                 else if (rank10) Application.LoadLevel("AcropolisSceneOc");
-                else if (rank11) Application.LoadLevel("HighwaySceneOc");
+                else if (rank11) Application.LoadLevel("HighwaysSceneOc");
                 else if (rank12) Application.LoadLevel("CapHillSceneOc");
                 else if (rank13) Application.LoadLevel("PalHillSceneOc");
             }
@@ -258,7 +258,7 @@ public class DistrictButton1 : MonoBehaviour
                 {
                     animScript.actNow = true;
                     animScript.Action = 41;
-                    playAssets.SendMessage("HackTheChat", "/goto ExtRaods");
+                    playAssets.SendMessage("HackTheChat", "/goto ExtRoads");
                 }
                 else if (rank10)
                 {
@@ -511,7 +511,7 @@ public class DistrictButton2 : MonoBehaviour
                 {
                     animScript.actNow = true;
                     animScript.Action = 62;
-                    Application.LoadLevel("AvenHillScene");
+                    Application.LoadLevel("AveHillScene");
                 }
             }
             else if (Oculus)
@@ -530,7 +530,7 @@ public class DistrictButton2 : MonoBehaviour
                 else if (rank10) Application.LoadLevel("DeBeursSceneOc");
                 else if (rank11) Application.LoadLevel("PrintingSceneOc");
                 else if (rank12) Application.LoadLevel("GrandPromSceneOc");
-                else if (rank13) Application.LoadLevel("AvenHillSceneOc");
+                else if (rank13) Application.LoadLevel("AveHillSceneOc");
             }
             else if (multiplayer)
             {
@@ -715,11 +715,11 @@ public class DistrictButton3 : MonoBehaviour
         myChar = me.transform.parent.root.gameObject;
 
         // check what type of char
-        if (myChar.transform.name == "OVRCameraRig")
+        if (myChar.transform.name == "Oculus Player Sing")
         {
             Oculus = true;
             // animScript is left null in VR mode, so the VR branch must not use it.
-            DA = myChar.transform.Find("RightEyeAnchor/Character Sheet/DistrictActionsSheet").gameObject;
+            DA = myChar.transform.Find("OVRPlayerController1/OVRCameraRig/RightEyeAnchor/Character Sheet/DistrictActionsSheet").gameObject;
             hasRanks = DA.GetComponent<DistrictActionsMenu>();
         }
         else if (sceneName == "FieldsStartScene_At")
@@ -784,7 +784,7 @@ public class DistrictButton3 : MonoBehaviour
                 {
                     animScript.actNow = true;
                     animScript.Action = 18;
-                    Application.LoadLevel("FieldMarscene");
+                    Application.LoadLevel("FieldMarsScene");
                 }
                 else if (rank5)
                 {
@@ -838,7 +838,7 @@ public class DistrictButton3 : MonoBehaviour
                 {
                     animScript.actNow = true;
                     animScript.Action = 63;
-                    Application.LoadLevel("PiazDelSigScene");
+                    Application.LoadLevel("PiazSigScene");
                 }
             }
             else if (Oculus)
@@ -847,7 +847,7 @@ public class DistrictButton3 : MonoBehaviour
                 if (rank1) Application.LoadLevel("ForestSceneOc");
                 else if (rank2) Application.LoadLevel("StockYdSceneOc");
                 else if (rank3) Application.LoadLevel("PlazaSceneOc");
-                else if (rank4) Application.LoadLevel("FieldMarscene");
+                else if (rank4) Application.LoadLevel("FieldMarsSceneOc");
                 else if (rank5) Application.LoadLevel("InnWallsSceneOc");
                 else if (rank6) Application.LoadLevel("MerchQtSceneOc");
                 else if (rank7) Application.LoadLevel("CatacombsSceneOc");
@@ -856,7 +856,7 @@ public class DistrictButton3 : MonoBehaviour
                 else if (rank10) Application.LoadLevel("EsqHillSceneOc");
                 else if (rank11) Application.LoadLevel("RailNetSceneOc");
                 else if (rank12) Application.LoadLevel("MonumentSceneOc");
-                else if (rank13) Application.LoadLevel("PiazDelSigSceneOc");
+                else if (rank13) Application.LoadLevel("PiazSigSceneOc");
             }
             // This is a separate if, not an else-if, so it is evaluated after the standalone and
             // VR branches. It runs only when multiplayer was set in Start.

@@ -69,7 +69,7 @@ public class TabToDistActions : MonoBehaviour {
         // is expected to have "Character Sheet" directly below it.
         if (parentRoot.transform.name== "Oculus Player Sing")
         {
-            parentSheet = parentRoot.transform.Find("OVRPlayerController1/OVRCameraController1/CameraRight/Character Sheet/DistrictActionsSheet").gameObject;
+            parentSheet = parentRoot.transform.Find("OVRPlayerController1/OVRCameraRig/RightEyeAnchor/Character Sheet/DistrictActionsSheet").gameObject;
             DAMenu = parentSheet.GetComponent<DistrictActionsMenu>();
         }
         else

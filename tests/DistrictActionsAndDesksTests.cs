@@ -1,0 +1,157 @@
+using System;
+using System.Linq;
+using Building_Data;
+using NoUnusedDistricts;
+using UnityEngine;
+using Xunit;
+
+// Jobs 23 to 25: district actions, desks and the help menu.
+public class DistrictActionsAndDesksTests : GameTest {
+	const string Rig = "Oculus Player Sing/OVRPlayerController1/OVRCameraRig/RightEyeAnchor";
+	static readonly Type[] DistrictButtons = { typeof(DistrictButton1), typeof(DistrictButton2), typeof(DistrictButton3), typeof(DistrictButton4), typeof(DistrictButton5) };
+
+	// The player's character sheet under the given root, with its district actions sheet, and the
+	// settlement objects the sheet looks up: "Play Assets" (OffUnusedDistricts holding the districts
+	// in use, its map work left to job 12; ChatHack), "ActionHolder" and "HoldingtheID" (district 12).
+	static OffUnusedDistricts Settlement(string root) {
+		string sheet = root + "/Character Sheet", da = sheet + "/DistrictActionsSheet";
+		Make(sheet + "/Tabs/DistActionsTab", typeof(TabToDistActions));
+		Make(sheet + "/Tabs/AllDistActionsTab", typeof(TabtoAllDistAct));
+		foreach (string s in new[] { "Sheet1", "AttributesSheet", "ManageSheet", "MapSheet" }) Make(sheet + "/" + s);
+		Make(da, typeof(DistrictActionsMenu));
+		Make(da + "/RankHeader", typeof(MeshRenderer));
+		for (int i = 1; i <= 13; i++) {
+			Make(da + "/RankMenu/Rank" + i + "Button", typeof(MeshRenderer), typeof(RankButton));
+			Make(da + "/RankMenu/Rank" + i + "Text", typeof(MeshRenderer));
+		}
+		for (int i = 1; i <= 5; i++) {
+			Make(da + "/ActionsMenu/District" + i, typeof(MeshRenderer));
+			Make(da + "/ActionsMenu/Action" + i, typeof(MeshRenderer));
+			Make(da + "/ActionsMenu/Button" + i, typeof(MeshRenderer), DistrictButtons[i - 1]);
+		}
+		Make(da + "/ActionsMenu/ForwardTab", typeof(MeshRenderer), typeof(ForwardButton));
+		Make(da + "/ActionsMenu/BackTab", typeof(MeshRenderer), typeof(BackButton));
+		Make(da + "/ActionsMenu/MenuTab", typeof(MeshRenderer), typeof(MenuButton));
+		Make(da + "/ThisDistrict", typeof(CoherentUIView), typeof(GetDistActID), typeof(GetDistActURL));
+		Make("ActionHolder", typeof(Animator), typeof(DistrictActionAnims));
+		Make("HoldingtheID").AddComponent<GetCharID>().dID = 12;
+		GameObject.Find("HoldingtheID").GetComponent<GetCharID>().enabled = false;
+		OffUnusedDistricts inUse = Make("Play Assets", typeof(ChatHack)).AddComponent<OffUnusedDistricts>();
+		inUse.enabled = false;
+		return inUse;
+	}
+
+	static void Click(string path) {
+		GameObject target = GameObject.Find(path);
+		Assert.NotNull(target);
+		Host.Hover(target);
+		Input.Click();
+		Host.Frames(2);
+	}
+
+	static string Shown(string path) { return GameObject.Find(path).GetComponent<Renderer>().material.mainTexture.name; }
+
+	// The slots whose panel shows; each panel's button shows with it.
+	static int[] PanelsShown(string da) {
+		int[] panels = Enumerable.Range(1, 5).Where(i => GameObject.Find(da + "/ActionsMenu/District" + i) != null).ToArray();
+		Assert.Equal(panels, Enumerable.Range(1, 5).Where(i => GameObject.Find(da + "/ActionsMenu/Button" + i) != null).ToArray());
+		return panels;
+	}
+
+	[Fact]
+	public void DistrictActionsShowThisDistrictThenEachRanksDistrictsInUseAndPlayTheChosenAction() {
+		Serve("distactions");
+		Host.Reset("SettlementScene");
+		const string da = "Player/Character Sheet/DistrictActionsSheet";
+		OffUnusedDistricts inUse = Settlement("Player");
+		inUse.fields = inUse.fish = inUse.res = true;
+		Host.Frame();
+
+		Click("Player/Character Sheet/Tabs/DistActionsTab");
+		Coherent.UI.View page = GameObject.Find(da + "/ThisDistrict").GetComponent<CoherentUIView>().View;
+		Assert.True(Host.RunUntil(() => page.URL != null, 50));
+		Assert.Equal("http://game.example/p/unity/action/7", page.URL);
+
+		Click("Player/Character Sheet/Tabs/AllDistActionsTab");
+		Assert.Null(GameObject.Find(da + "/ThisDistrict"));
+		Assert.Equal("Header 00", Shown(da + "/RankHeader"));
+		Click(da + "/RankMenu/Rank1Button");
+		Assert.Null(GameObject.Find(da + "/RankMenu"));
+		Assert.Equal("Header 05", Shown(da + "/RankHeader"));
+		Assert.Equal(new[] { 1, 2, 4 }, PanelsShown(da));
+		Assert.Null(GameObject.Find(da + "/ActionsMenu/Button3"));
+		Click(da + "/ActionsMenu/ForwardTab");
+		Assert.Equal("Header 06", Shown(da + "/RankHeader"));
+		Click(da + "/ActionsMenu/BackTab");
+		Assert.Equal("Header 05", Shown(da + "/RankHeader"));
+		Click(da + "/ActionsMenu/MenuTab");
+		Assert.Null(GameObject.Find(da + "/ActionsMenu"));
+		Assert.Equal("Header 00", Shown(da + "/RankHeader"));
+
+		Click(da + "/RankMenu/Rank1Button");
+		Host.OnSceneLoad = scene => Make("Player/Character Sheet/ModelCurrent", typeof(MeshRenderer), typeof(DoActionAgain));
+		Click(da + "/ActionsMenu/Button1");
+		Assert.Equal(new[] { "FieldsScene" }, Host.LoadedScenes);
+		Animator actor = GameObject.Find("ActionHolder").GetComponent<Animator>();
+		Assert.True(actor.GetBool("Action1"));
+
+		// The action's animation has played out (its controller clears the bool); the button plays it again.
+		actor.SetBool("Action1", false);
+		Click("Player/Character Sheet/ModelCurrent");
+		Assert.True(actor.GetBool("Action1"));
+		Assert.Empty(Host.Errors);
+	}
+
+	// Opens the rank chooser on a fresh settlement whose districts in use are set by inUse (the
+	// flags of ranks 10 to 13 are the menu's own, set in the scene), picks the rank and clicks the
+	// slot's button, which must show with its panel; gives the slots whose panels showed.
+	static int[] Choose(string scene, string root, int rank, int slot, Action<OffUnusedDistricts, DistrictActionsMenu> inUse) {
+		Host.Reset(scene);
+		ClientAPI.Reset();
+		string da = root + "/Character Sheet/DistrictActionsSheet";
+		OffUnusedDistricts districts = Settlement(root);
+		inUse(districts, GameObject.Find(da).GetComponent<DistrictActionsMenu>());
+		Host.Frame();
+		GameObject.Find(da).GetComponent<DistrictActionsMenu>().ChooseRank = true;
+		Host.Frames(2);
+		Click(da + "/RankMenu/Rank" + rank + "Button");
+		int[] shown = PanelsShown(da);
+		Assert.Contains(slot, shown);
+		Click(da + "/ActionsMenu/Button" + slot);
+		return shown;
+	}
+
+	[Fact]
+	public void EachPanelShowsForItsDistrictInUseAndItsButtonGoesThere() {
+		Assert.Equal(new[] { 5 }, Choose("SettlementScene", "Player", 4, 5, (u, m) => u.port = true));
+		Assert.Equal(new[] { "PortScene" }, Host.LoadedScenes);
+		Assert.Equal(new[] { 3 }, Choose("SettlementScene", "Player", 9, 3, (u, m) => u.outWalls = true));
+		Assert.Equal(new[] { "OutWallsScene" }, Host.LoadedScenes);
+		Assert.Equal(new[] { 5 }, Choose("SettlementScene", "Player", 12, 5, (u, m) => m.artTow = true));
+		Assert.Equal(new[] { "ArtTowScene" }, Host.LoadedScenes);
+		Assert.Equal(60, GameObject.Find("ActionHolder").GetComponent<DistrictActionAnims>().Action);
+	}
+
+	[Fact]
+	public void ButtonsGoToTheScenesAndPlacesTheTravelMenusName() {
+		var cases = new[] {
+			("SettlementScene", "Player", 11, 1, "HighwaysScene"),
+			("SettlementScene", "Player", 13, 2, "AveHillScene"),
+			("SettlementScene", "Player", 4, 3, "FieldMarsScene"),
+			("SettlementScene", "Player", 13, 3, "PiazSigScene"),
+			("SettlementScene", "Player", 10, 4, "ShipyardScene"),
+			("SettlementScene", "Player", 8, 5, "MilitiaCompScene"),
+			("SettlementScene", Rig, 4, 3, "FieldMarsSceneOc"),
+			("SettlementScene", Rig, 13, 2, "AveHillSceneOc"),
+			("FieldsStartScene_At", "Player", 9, 1, "/goto ExtRoads"),
+		};
+		foreach (var (scene, root, rank, slot, place) in cases) {
+			Choose(scene, root, rank, slot, (u, m) => {
+				foreach (var f in typeof(DistrictActionsMenu).GetFields().Where(f => f.FieldType == typeof(bool) && char.IsLower(f.Name[0]))) f.SetValue(m, true);
+				foreach (var f in typeof(OffUnusedDistricts).GetFields().Where(f => f.FieldType == typeof(bool))) f.SetValue(u, true);
+			});
+			Assert.Equal(new[] { place }, scene == "FieldsStartScene_At" ? AtavismCommand.Commands.ToArray() : Host.LoadedScenes.ToArray());
+			Assert.Empty(Host.Errors);
+		}
+	}
+}
