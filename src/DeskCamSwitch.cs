@@ -47,9 +47,9 @@ public class DeskCamSwitch : MonoBehaviour {
             districtURL = "http://game.example/set_did/"+dID;
         
             // load desk at center of district
-            viewMap = true;
-            viewWeb = false;
-            viewSett = false;
+            menuScript.mapView = true;
+            menuScript.webView = false;
+            menuScript.settView = false;
         
             CamToDesk();
         }

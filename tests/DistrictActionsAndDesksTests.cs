@@ -154,4 +154,82 @@ public class DistrictActionsAndDesksTests : GameTest {
 			Assert.Empty(Host.Errors);
 		}
 	}
+
+	// A district desk as the scene wires it (DeskCamSwitch's fields are set in the scene), the
+	// player with its camera, the settlement menu, and a building of district 12 with the desk's
+	// hotspot.
+	static DeskCamSwitch Desk(string district) {
+		GameObject player = Make("Player");
+		player.transform.position = new Vector3(10, 5, 20);
+		GameObject settMenu = Make("Settlement Menu");
+		settMenu.SetActive(false);
+		GameObject desk = Make(district + " Desk", typeof(DeskCamSwitch));
+		Make(district + " Desk/DeskCam").transform.position = new Vector3(300, 80, 300);
+		foreach (string b in new[] { "Filigree Map", "Filigree Web", "Filigree Sett", "Pot Back" }) {
+			Make(district + " Desk/DeskMenu/" + b, typeof(SpriteRenderer), typeof(DeskButton));
+		}
+		DeskCamSwitch cams = desk.GetComponent<DeskCamSwitch>();
+		cams.deskCam = GameObject.Find(district + " Desk/DeskCam");
+		cams.webView = Make(district + " Desk/Web View", typeof(CoherentUIView));
+		cams.player = player;
+		cams.playerCam = Make("Player/Player Camera", typeof(Camera));
+		cams.distDesk = desk;
+		cams.menuScript = GameObject.Find(district + " Desk/DeskMenu").AddComponent<DeskMenu>();
+		cams.playAssets = Make("Play Assets");
+		cams.settMenu = settMenu;
+		Make("Rank 1 " + district + " Hall", typeof(BuildingData)).GetComponent<BuildingData>().dID = 12;
+		Make("Rank 1 " + district + " Hall/Desk Hotspot", typeof(DeskCamSwitch).Assembly.GetType("Activate" + district));
+		return cams;
+	}
+
+	[Fact]
+	public void DeskOpensAtTheHotspotShowsTheDistrictPageAndGoesBack() {
+		Host.Reset("SettlementScene");
+		DeskCamSwitch cams = Desk("Acropolis");
+		Transform cam = cams.playerCam.transform;
+		Host.Frame();
+		Assert.Null(GameObject.Find("Acropolis Desk"));
+
+		Click("Rank 1 Acropolis Hall/Desk Hotspot");
+		Host.Frames(5);
+		Assert.NotNull(GameObject.Find("Acropolis Desk"));
+		Assert.Equal(new Vector3(300, 80, 300), cam.position);
+		Assert.Equal(3000f, cam.GetComponent<Camera>().farClipPlane);
+
+		Click("Acropolis Desk/DeskMenu/Filigree Web");
+		Assert.Equal("http://game.example/set_did/12", cams.webView.GetComponent<CoherentUIView>().View.URL);
+		Assert.NotNull(GameObject.Find("Acropolis Desk/Web View"));
+
+		Click("Acropolis Desk/DeskMenu/Pot Back");
+		Assert.Null(GameObject.Find("Acropolis Desk"));
+		Assert.Equal(new Vector3(10, 5.9f, 20), cam.position);
+		Assert.Equal(1000f, cam.GetComponent<Camera>().farClipPlane);
+	}
+
+	[Fact]
+	public void DeskSettlementButtonShowsTheSettlementMenuFromThePlayersView() {
+		Host.Reset("SettlementScene");
+		DeskCamSwitch cams = Desk("Canal");
+		Host.Frame();
+		Click("Rank 1 Canal Hall/Desk Hotspot");
+		Cursor.visible = false;
+		Click("Canal Desk/DeskMenu/Filigree Sett");
+		Host.Frames(5);
+		Assert.NotNull(GameObject.Find("Settlement Menu"));
+		Assert.Null(GameObject.Find("Canal Desk"));
+		Assert.Equal(new Vector3(10, 5.9f, 20), cams.playerCam.transform.position);
+		Assert.True(Cursor.visible);
+	}
+
+	[Fact]
+	public void DesksHiddenAtStartShowAfterSixSeconds() {
+		Host.Reset("SettlementScene");
+		GameObject desks = Make("Desks");
+		desks.SetActive(false);
+		Make("Desk Closer", typeof(CloseDesks)).GetComponent<CloseDesks>().offDesks = desks;
+		Host.RunFor(5.9f);
+		Assert.False(desks.activeSelf);
+		Host.RunFor(0.2f);
+		Assert.True(desks.activeSelf);
+	}
 }
