@@ -222,7 +222,7 @@ public class DistrictActionsAndDesksTests : GameTest {
 	}
 
 	[Fact]
-	public void DesksHiddenAtStartShowAfterSixSeconds() {
+	public void CloseDesksShowsItsObjectSixSecondsAfterItStarts() {
 		Host.Reset("SettlementScene");
 		GameObject desks = Make("Desks");
 		desks.SetActive(false);
@@ -231,5 +231,52 @@ public class DistrictActionsAndDesksTests : GameTest {
 		Assert.False(desks.activeSelf);
 		Host.RunFor(0.2f);
 		Assert.True(desks.activeSelf);
+	}
+
+	[Fact]
+	public void HelpButtonOpensTheQuestionsAQuestionShowsItsAnswerAndBackReturns() {
+		Host.Reset("MainMenu");
+		string[] topics = { "HowLogin", "NoAccount", "NoChar", "BlankFrozen", "SlowView" };
+		Make("Help_Button", typeof(MeshRenderer), typeof(HelpButton));
+		Make("Help_Background");
+		Make("Double Click");
+		foreach (string t in topics) {
+			Make("Help_" + t + "Ask");
+			HelpGoButton go = Make("Help_" + t + "Go", typeof(MeshRenderer), typeof(HelpGoButton)).GetComponent<HelpGoButton>();
+			go.myAsk = GameObject.Find("Help_" + t + "Ask");
+			go.myAnswer = Make("Help_" + t + "Answer");
+		}
+		Make("Help_Back", typeof(MeshRenderer), typeof(HelpBackButton));
+		Host.Frame();
+		Func<string[]> shown = () => new[] { "Help_Background", "Help_NoCharAsk", "Help_NoCharGo", "Help_NoCharAnswer", "Help_HowLoginAnswer", "Help_Back" }
+			.Where(n => GameObject.Find(n) != null).ToArray();
+		Assert.Empty(shown());
+
+		Click("Help_Button");
+		Assert.Equal(new[] { "Help_Background", "Help_NoCharAsk", "Help_NoCharGo" }, shown());
+		Click("Help_NoCharGo");
+		Assert.Equal(new[] { "Help_Background", "Help_NoCharAnswer", "Help_Back" }, shown());
+		Click("Help_Back");
+		Assert.Equal(new[] { "Help_Background", "Help_NoCharAsk", "Help_NoCharGo" }, shown());
+		Click("Help_Button");
+		Assert.Empty(shown());
+		Assert.NotNull(GameObject.Find("Double Click"));
+		Assert.Empty(Host.Errors);
+	}
+
+	[Fact]
+	public void HelpOverlayShowsAtStartClosesAfterTenSecondsAndTogglesWithHOrEscape() {
+		Host.Reset("FieldsScene");
+		StartupSingleplayer help = Make("Help", typeof(StartupSingleplayer)).GetComponent<StartupSingleplayer>();
+		Host.RunFor(9.9f);
+		Assert.True(help.showInfo);
+		Host.RunFor(0.2f);
+		Assert.False(help.showInfo);
+		Input.TapKey(KeyCode.H);
+		Host.Frame();
+		Assert.True(help.showInfo);
+		Input.TapKey(KeyCode.Escape);
+		Host.Frame();
+		Assert.False(help.showInfo);
 	}
 }
