@@ -132,6 +132,14 @@ public class DistrictActionsAndDesksTests : GameTest {
 		Assert.Equal(60, GameObject.Find("ActionHolder").GetComponent<DistrictActionAnims>().Action);
 	}
 
+	// Every district in use: OffUnusedDistricts' flags and the menu's own district flags.
+	static void AllInUse(OffUnusedDistricts districts, DistrictActionsMenu menu) {
+		foreach (var f in typeof(OffUnusedDistricts).GetFields().Where(f => f.FieldType == typeof(bool))) f.SetValue(districts, true);
+		foreach (var f in typeof(DistrictActionsMenu).GetFields().Where(f => f.FieldType == typeof(bool) && char.IsLower(f.Name[0]))) {
+			if (f.Name != "thisDistAction" && f.Name != "selected") f.SetValue(menu, true);
+		}
+	}
+
 	[Fact]
 	public void ButtonsGoToTheScenesAndPlacesTheTravelMenusName() {
 		var cases = new[] {
@@ -146,10 +154,7 @@ public class DistrictActionsAndDesksTests : GameTest {
 			("FieldsStartScene_At", "Player", 9, 1, "/goto ExtRoads"),
 		};
 		foreach (var (scene, root, rank, slot, place) in cases) {
-			Choose(scene, root, rank, slot, (u, m) => {
-				foreach (var f in typeof(DistrictActionsMenu).GetFields().Where(f => f.FieldType == typeof(bool) && char.IsLower(f.Name[0]))) f.SetValue(m, true);
-				foreach (var f in typeof(OffUnusedDistricts).GetFields().Where(f => f.FieldType == typeof(bool))) f.SetValue(u, true);
-			});
+			Choose(scene, root, rank, slot, AllInUse);
 			Assert.Equal(new[] { place }, scene == "FieldsStartScene_At" ? AtavismCommand.Commands.ToArray() : Host.LoadedScenes.ToArray());
 			Assert.Empty(Host.Errors);
 		}
