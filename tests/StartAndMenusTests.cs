@@ -5,13 +5,18 @@ using Xunit;
 // Jobs 1 and 2: the start, the licence agreement and the IMGUI menus.
 public class StartAndMenusTests : GameTest {
 	[Fact]
-	public void MusicStarterMovesOnToTheAgreementAfterItsWait() {
+	public void StartMovesOnToTheAgreementOrIntoTheWorldAfterItsWait() {
 		Host.Reset("MusicStarter");
 		Make("Starter", typeof(SceneChanger1));
 		Host.RunFor(1.5f);
 		Assert.Empty(Host.LoadedScenes);
 		Host.RunFor(0.6f);
 		Assert.Equal(new[] { "EulaScene" }, Host.LoadedScenes);
+
+		Host.Reset("MainWorld");
+		Make("Starter", typeof(InstancePortal), typeof(SceneChanger1));
+		Host.RunFor(2.1f);
+		Assert.Equal(new[] { "FieldsStartScene_At" }, Host.LoadedScenes);
 	}
 
 	[Fact]
