@@ -49,9 +49,11 @@ public class TabtoAllDistAct : MonoBehaviour
 	//turn on DistrictActions menu
 	void OnMouseDown(){
 	
-		// Setting these flags is the whole action; the menu reacts to them itself.
+		// Setting these flags is the whole action; the menu reacts to them itself. The rank picked
+		// before is cleared, as the menu tab does, so the chooser's next pick is the one shown.
 		DAMenu.thisDistAction = false;
 		DAMenu.ChooseRank = true;
+		DAMenu.Rank1 = DAMenu.Rank2 = DAMenu.Rank3 = DAMenu.Rank4 = DAMenu.Rank5 = DAMenu.Rank6 = DAMenu.Rank7 = DAMenu.Rank8 = DAMenu.Rank9 = DAMenu.Rank10 = DAMenu.Rank11 = DAMenu.Rank12 = DAMenu.Rank13 = false;
 	}
 
 	public bool leftClick; 

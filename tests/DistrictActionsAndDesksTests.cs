@@ -87,6 +87,13 @@ public class DistrictActionsAndDesksTests : GameTest {
 		Click(da + "/ActionsMenu/MenuTab");
 		Assert.Null(GameObject.Find(da + "/ActionsMenu"));
 		Assert.Equal("Header 00", Shown(da + "/RankHeader"));
+		// Back through this district's tab, the chooser takes a new rank.
+		Click(da + "/RankMenu/Rank1Button");
+		Click("Player/Character Sheet/Tabs/DistActionsTab");
+		Click("Player/Character Sheet/Tabs/AllDistActionsTab");
+		Click(da + "/RankMenu/Rank2Button");
+		Assert.Equal("Header 06", Shown(da + "/RankHeader"));
+		Click(da + "/ActionsMenu/MenuTab");
 
 		Click(da + "/RankMenu/Rank1Button");
 		Host.OnSceneLoad = scene => Make("Player/Character Sheet/ModelCurrent", typeof(MeshRenderer), typeof(DoActionAgain));
