@@ -204,15 +204,21 @@ public class MenusAndLoginTests : GameTest {
 		return Make("HoldingtheID", typeof(SendtoNextLevel), typeof(URLtoSettID_Oc));
 	}
 
-	[Fact]
-	public void TypedSettlementNameCarriesItsIdToTheBuilderOfTheNextScene() {
-		GameObject holding = TypingScene("Sett_ID_test");
+	// GetSettText's field, clicked so that it takes the typed text.
+	static SettText.GetSettText TypingField() {
 		SettText.GetSettText entry = Make("Entry").AddComponent<SettText.GetSettText>();
 		entry.tryThatAgain = Make("TryAgain");
 		entry.victoryObject = Make("Victory");
 		Host.Frame();
 		Input.ClickGUI(Screen.width / 2, Screen.height / 2 - 70);
 		Host.Frame();
+		return entry;
+	}
+
+	[Fact]
+	public void TypedSettlementNameCarriesItsIdToTheBuilderOfTheNextScene() {
+		GameObject holding = TypingScene("Sett_ID_test");
+		SettText.GetSettText entry = TypingField();
 		Input.inputString = "Rivermouth";
 		Input.TapKey(KeyCode.Return);
 		Host.Frame();
@@ -229,12 +235,7 @@ public class MenusAndLoginTests : GameTest {
 	[Fact]
 	public void UnknownTypedNameAsksToTryAgainAndLoadsNothing() {
 		GameObject holding = TypingScene("Sett_ID_test");
-		SettText.GetSettText entry = Make("Entry").AddComponent<SettText.GetSettText>();
-		entry.tryThatAgain = Make("TryAgain");
-		entry.victoryObject = Make("Victory");
-		Host.Frame();
-		Input.ClickGUI(Screen.width / 2, Screen.height / 2 - 70);
-		Host.Frame();
+		SettText.GetSettText entry = TypingField();
 		Input.inputString = "rivermouth";
 		Host.Frame();
 		Input.ClickGUI(Screen.width / 2, Screen.height / 2 + 100);
