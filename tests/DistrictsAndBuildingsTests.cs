@@ -24,7 +24,7 @@ public class DistrictsAndBuildingsTests : GameTest {
 	static string Shown(GameObject flag) {
 		Material m = flag.GetComponent<MeshRenderer>().material;
 		Texture2D image = m.mainTexture as Texture2D;
-		return image == null ? m.name : Encoding.ASCII.GetString(image.EncodeToPNG());
+		return image == null ? m.name : Encoding.ASCII.GetString(image.bytes);
 	}
 
 	// The settlement scene with district streaming: the holder from the login (settlement 7, whose

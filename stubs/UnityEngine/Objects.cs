@@ -302,10 +302,9 @@ namespace UnityEngine {
 	}
 	public class Texture : Object { }
 	public class Texture2D : Texture {
-		internal byte[] bytes;
+		// Host: the bytes of the image loaded into it, as downloaded.
+		public byte[] bytes { get; internal set; }
 		public Texture2D(int width, int height) { }
-		// The bytes of the image loaded into it, for the host to read.
-		public byte[] EncodeToPNG() { return bytes; }
 	}
 	public class RenderTexture : Texture { }
 	public class TextAsset : Object { }
