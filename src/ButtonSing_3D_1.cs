@@ -55,6 +55,9 @@ public class ButtonSing_3D_1 : MonoBehaviour {
 
 		triggered = false;
 	}
+	void OnDisable(){
+		triggered = false;
+	}
 
 
 

@@ -50,6 +50,9 @@ public class Button_3D_1 : MonoBehaviour {
 			triggered = false;
 		}
 
+	void OnDisable () {
+		triggered = false;
+	}
 	
 	// Update is called once per frame
 	void Update () {

@@ -50,6 +50,9 @@ public class Button_3D_2 : MonoBehaviour {
 		
 	}
 
+	void OnDisable () {
+		triggered = false;
+	}
 	
 	// Update is called once per frame
 	void Update () {

@@ -53,6 +53,10 @@ public class Button_3D_5 : MonoBehaviour {
         triggered = false;
     }
 
+    void OnDisable() {
+        triggered = false;
+    }
+
     void Update()
     {
         GamepadeSelect = Rewired.ReInput.players.GetPlayer(0).GetButtonDown("Left Click");

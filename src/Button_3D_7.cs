@@ -52,6 +52,10 @@ public class Button_3D_7 : MonoBehaviour {
         triggered = false;
     }
 
+    void OnDisable() {
+        triggered = false;
+    }
+
     void Update()
     {
         GamepadeSelect = Rewired.ReInput.players.GetPlayer(0).GetButtonDown("Left Click");

@@ -136,18 +136,24 @@ public class MapsAndTravelTests : GameTest {
 
 	static string Text(string name) { return GameObject.Find(name).GetComponent<TextMesh>().text; }
 
-	[Fact]
-	public void SettlementMenuPagesThroughRanksAndMovesThePlayerToTheDesk() {
+	// The Oculus settlement scene: the player's body, its rig and the settlement menu's buttons.
+	static GameObject[] SettlementMenu() {
 		Host.Reset("FieldsStartSceneOc");
-		GameObject body = Make("First Person Controller Oc1", typeof(Collider));
-		body.tag = "OculusPlayer";
+		Make("First Person Controller Oc1", typeof(Collider)).tag = "OculusPlayer";
 		Make("OVRPlayerController1", typeof(Collider), typeof(OVRPlayerController_R), typeof(CharacterModes.CharacterBinder));
 		Make("OVRCameraRig");
 		Make("Pointer");
-		GameObject desk = Make("Behind ServSect Desk");
-		desk.transform.position = new Vector3(40f, 2f, -15f);
 		GameObject[] buttons = MenuButtons(typeof(Button_3D_1));
 		Make("MasterMenu", typeof(Sett_3DMenu.SettMasterMenu));
+		return buttons;
+	}
+
+	[Fact]
+	public void SettlementMenuPagesThroughRanksAndMovesThePlayerToTheDesk() {
+		GameObject[] buttons = SettlementMenu();
+		GameObject body = GameObject.Find("First Person Controller Oc1");
+		GameObject desk = Make("Behind ServSect Desk");
+		desk.transform.position = new Vector3(40f, 2f, -15f);
 		CharacterModes.CharacterBinder binder = GameObject.Find("OVRPlayerController1").GetComponent<CharacterModes.CharacterBinder>();
 		Host.Frame();
 		Assert.Null(GameObject.Find("OcMenu_Background"));
@@ -168,6 +174,29 @@ public class MapsAndTravelTests : GameTest {
 		Assert.Null(GameObject.Find("OcMenu_Background"));
 		Assert.True(binder.look_walk);
 		Assert.False(binder.freeze_point);
+	}
+
+	[Fact]
+	public void SettlementMenuChoiceStopsFiringOnceTheMenuHides() {
+		GameObject[] buttons = SettlementMenu();
+		GameObject body = GameObject.Find("First Person Controller Oc1");
+		Make("Behind Port Desk").transform.position = new Vector3(60f, 1f, 8f);
+		Make("Behind Res Desk").transform.position = new Vector3(-30f, 1f, 4f);
+		Host.Frame();
+		Input.TapKey(KeyCode.M);
+		Host.Frame();
+		Press(buttons[4]);
+		// The pointer stays on Port District until the menu closes itself.
+		Host.Deliver(buttons[4], "OnTriggerEnter", PointCollider());
+		Input.Click();
+		Host.RunFor(1.1f);
+		Assert.Null(GameObject.Find("OcMenu_Background"));
+
+		Input.TapKey(KeyCode.M);
+		Host.Frame();
+		Press(buttons[1]);
+		Assert.Equal(new Vector3(60f, 1f, 8f), body.transform.position);
+		Assert.Equal("Fields", Text("Option1Text"));
 	}
 
 	static GameObject[] TravelMenu(string scene) {
@@ -198,6 +227,23 @@ public class MapsAndTravelTests : GameTest {
 		Assert.Equal(new[] { "/goto EsqHill" }, AtavismCommand.Commands);
 		Assert.Null(GameObject.Find("OcMenu_Background"));
 		Assert.Empty(Host.LoadedScenes);
+	}
+
+	[Fact]
+	public void TravelMenuChoiceStopsFiringOnceTheMenuHides() {
+		GameObject[] buttons = TravelMenu("FieldsStartScene_At");
+		Press(buttons[4]);
+		Press(buttons[4]);
+		Assert.Equal(new[] { "/goto Port" }, AtavismCommand.Commands);
+		Assert.Null(GameObject.Find("OcMenu_Background"));
+
+		Input.TapKey(KeyCode.M);
+		Host.Frame();
+		foreach (int b in new[] { 6, 6, 6, 2 }) Press(buttons[b]);
+		Assert.Equal(new[] { "/goto Port" }, AtavismCommand.Commands);
+		Assert.Equal("Rail Network", Text("Option4Text"));
+		Press(buttons[4]);
+		Assert.Equal(new[] { "/goto Port", "/goto RailNet" }, AtavismCommand.Commands);
 	}
 
 	[Fact]
