@@ -49,9 +49,7 @@ public class gPad_MapMasterMenu : MonoBehaviour {
     public bool mainMenu2;
     public bool mainMenu3;
     /// <summary>
-    /// Each rankNMenu flag marks the district page for that rank. Ranks 11 to 13 can be reached
-    /// from the third main page, but no handler or text block reads them, so on those pages buttons
-    /// 1 to 5 do nothing and the text is not refreshed.
+    /// Each rankNMenu flag marks the district page for that rank.
     /// </summary>
     public bool rank1Menu;
     public bool rank2Menu;
@@ -68,8 +66,7 @@ public class gPad_MapMasterMenu : MonoBehaviour {
     public bool rank13Menu;
     /// <summary>
     /// Set elsewhere and cleared here once handled. A flag whose branch does not match the current
-    /// page is never cleared, so it stays pending and fires when a matching page comes up. B5 on a
-    /// rank 11 page is one example.
+    /// page is never cleared, so it stays pending and fires when a matching page comes up.
     /// </summary>
     public bool B1_triggered;
     public bool B2_triggered;
@@ -298,6 +295,33 @@ public class gPad_MapMasterMenu : MonoBehaviour {
                 Application.LoadLevel("AcropolisScene");
                 B1_triggered = false;
             }
+            else if (rank11Menu == true)
+            {
+                Debug.Log("R11 Highways");
+                rank11Menu = false;
+                mainMenu = false;
+                menuOpen = false;
+                Application.LoadLevel("HighwaysScene");
+                B1_triggered = false;
+            }
+            else if (rank12Menu == true)
+            {
+                Debug.Log("R12 Capitoline Hill");
+                rank12Menu = false;
+                mainMenu = false;
+                menuOpen = false;
+                Application.LoadLevel("CapHillScene");
+                B1_triggered = false;
+            }
+            else if (rank13Menu == true)
+            {
+                Debug.Log("R13 Palatine Hill");
+                rank13Menu = false;
+                mainMenu = false;
+                menuOpen = false;
+                Application.LoadLevel("PalHillScene");
+                B1_triggered = false;
+            }
         }
 
 
@@ -416,6 +440,33 @@ public class gPad_MapMasterMenu : MonoBehaviour {
                     mainMenu = false;
                     menuOpen = false;
                     Application.LoadLevel("DeBeursScene");
+                    B2_triggered = false;
+                }
+                else if (rank11Menu == true)
+                {
+                    Debug.Log("R11 Defensive Tunnels");
+                    rank11Menu = false;
+                    mainMenu = false;
+                    menuOpen = false;
+                    Application.LoadLevel("DefTunnelsScene");
+                    B2_triggered = false;
+                }
+                else if (rank12Menu == true)
+                {
+                    Debug.Log("R12 Artillery Towers");
+                    rank12Menu = false;
+                    mainMenu = false;
+                    menuOpen = false;
+                    Application.LoadLevel("ArtTowScene");
+                    B2_triggered = false;
+                }
+                else if (rank13Menu == true)
+                {
+                    Debug.Log("R13 Aventine Hill");
+                    rank13Menu = false;
+                    mainMenu = false;
+                    menuOpen = false;
+                    Application.LoadLevel("AveHillScene");
                     B2_triggered = false;
                 }
             }
@@ -537,6 +588,33 @@ public class gPad_MapMasterMenu : MonoBehaviour {
                     Application.LoadLevel("EsqHillScene");
                     B3_triggered = false;
                 }
+                else if (rank11Menu == true)
+                {
+                    Debug.Log("R11 Printing District");
+                    rank11Menu = false;
+                    mainMenu = false;
+                    menuOpen = false;
+                    Application.LoadLevel("PrintingScene");
+                    B3_triggered = false;
+                }
+                else if (rank12Menu == true)
+                {
+                    Debug.Log("R12 Grand Promenade");
+                    rank12Menu = false;
+                    mainMenu = false;
+                    menuOpen = false;
+                    Application.LoadLevel("GrandPromScene");
+                    B3_triggered = false;
+                }
+                else if (rank13Menu == true)
+                {
+                    Debug.Log("R13 Piazza della Signoria");
+                    rank13Menu = false;
+                    mainMenu = false;
+                    menuOpen = false;
+                    Application.LoadLevel("PiazSigScene");
+                    B3_triggered = false;
+                }
             }
 
 
@@ -626,9 +704,7 @@ public class gPad_MapMasterMenu : MonoBehaviour {
                     rank7Menu = false;
                     mainMenu = false;
                     menuOpen = false;
-                    // The log says Ranged Towers, but the scene loaded is "MerchTowScene". Any
-                    // rename must keep the string matching the build scene, not the label.
-                    Application.LoadLevel("MerchTowScene");
+                    Application.LoadLevel("RangeTowScene");
                     B4_triggered = false;
                 }
                 else if (rank8Menu == true)
@@ -656,6 +732,33 @@ public class gPad_MapMasterMenu : MonoBehaviour {
                     mainMenu = false;
                     menuOpen = false;
                     Application.LoadLevel("ShipyardScene");
+                    B4_triggered = false;
+                }
+                else if (rank11Menu == true)
+                {
+                    Debug.Log("R11 Rail Network");
+                    rank11Menu = false;
+                    mainMenu = false;
+                    menuOpen = false;
+                    Application.LoadLevel("RailNetScene");
+                    B4_triggered = false;
+                }
+                else if (rank12Menu == true)
+                {
+                    Debug.Log("R12 Monument District");
+                    rank12Menu = false;
+                    mainMenu = false;
+                    menuOpen = false;
+                    Application.LoadLevel("MonumentScene");
+                    B4_triggered = false;
+                }
+                else if (rank13Menu == true)
+                {
+                    Debug.Log("R13 Star Fortifications");
+                    rank13Menu = false;
+                    mainMenu = false;
+                    menuOpen = false;
+                    Application.LoadLevel("StarFortScene");
                     B4_triggered = false;
                 }
             }
@@ -776,6 +879,33 @@ public class gPad_MapMasterMenu : MonoBehaviour {
                     mainMenu = false;
                     menuOpen = false;
                     Application.LoadLevel("UniversityScene");
+                    B5_triggered = false;
+                }
+                else if (rank11Menu == true)
+                {
+                    Debug.Log("R11 Steamworks");
+                    rank11Menu = false;
+                    mainMenu = false;
+                    menuOpen = false;
+                    Application.LoadLevel("SteamScene");
+                    B5_triggered = false;
+                }
+                else if (rank12Menu == true)
+                {
+                    Debug.Log("R12 Warehouse District");
+                    rank12Menu = false;
+                    mainMenu = false;
+                    menuOpen = false;
+                    Application.LoadLevel("WarehouseScene");
+                    B5_triggered = false;
+                }
+                else if (rank13Menu == true)
+                {
+                    Debug.Log("R13 Vatican Hill");
+                    rank13Menu = false;
+                    mainMenu = false;
+                    menuOpen = false;
+                    Application.LoadLevel("VatHillScene");
                     B5_triggered = false;
                 }
             }
@@ -1165,8 +1295,7 @@ public class gPad_MapMasterMenu : MonoBehaviour {
                 buttonText7.GetComponent<TextMesh>().text = opt7String;
 
                 // The order must match the rank 10 branches of the handlers: Acropolis, De Beurs,
-                // Esquiline Hill, Shipyard, University. Ranks 11 to 13 have no text block, so
-                // their pages keep showing page 3's labels.
+                // Esquiline Hill, Shipyard, University.
                 headerString = "Rank 10 Districts";
                 opt1String = "Acropolis";
                 opt2String = "De Beurs";
@@ -1176,6 +1305,45 @@ public class gPad_MapMasterMenu : MonoBehaviour {
                 opt6String = "Go Back";
                 opt7String = "Hit M to Close Menu";
 
+            }
+
+            //----------------------------------------------Rank 11 District Menu
+            if (rank11Menu == true)
+            {
+                headerString = "Rank 11 Districts";
+                opt1String = "Highways";
+                opt2String = "Defensive Tunnels";
+                opt3String = "Printing District";
+                opt4String = "Rail Network";
+                opt5String = "Steamworks";
+                opt6String = "Go Back";
+                opt7String = "Hit M to Close Menu";
+            }
+
+            //----------------------------------------------Rank 12 District Menu
+            if (rank12Menu == true)
+            {
+                headerString = "Rank 12 Districts";
+                opt1String = "Capitoline Hill";
+                opt2String = "Artillery Towers";
+                opt3String = "Grand Promenade";
+                opt4String = "Monument District";
+                opt5String = "Warehouse District";
+                opt6String = "Go Back";
+                opt7String = "Hit M to Close Menu";
+            }
+
+            //----------------------------------------------Rank 13 District Menu
+            if (rank13Menu == true)
+            {
+                headerString = "Rank 13 Districts";
+                opt1String = "Palatine Hill";
+                opt2String = "Aventine Hill";
+                opt3String = "Piazza della Signoria";
+                opt4String = "Star Fortifications";
+                opt5String = "Vatican Hill";
+                opt6String = "Go Back";
+                opt7String = "Hit M to Close Menu";
             }
 
 

@@ -256,8 +256,8 @@ public class MapsAndTravelTests : GameTest {
 		Assert.Empty(AtavismCommand.Commands);
 	}
 
-	[Fact]
-	public void GamepadMapMenuOpensOnTheMapButtonAndLoadsTheChosenDistrict() {
+	// The first-person rig with the character sheet, the gamepad map and the map menu's buttons.
+	static GameObject[] GamepadMapMenu() {
 		Host.Reset("FieldsStartScene");
 		GameObject rig = Make("Wilderness Character", typeof(QETurning));
 		Make("Wilderness Character/Player Camera/PointerCam/Pointer");
@@ -274,23 +274,60 @@ public class MapsAndTravelTests : GameTest {
 		}
 		Make("Wilderness Character/MapMasterMenu", typeof(gPad_MapMasterMenu));
 		rig.AddComponent<RewiredFirstP>();
-		Rewired.Player pad = Rewired.ReInput.players.GetPlayer(0);
 		Host.Frames(2);
+		return buttons;
+	}
+
+	// The gamepad's button is pressed, held for a few frames and let go.
+	static void Pad(string action) {
+		Rewired.Player pad = Rewired.ReInput.players.GetPlayer(0);
+		pad.SetButton(action, true);
+		Host.Frames(3);
+		pad.SetButton(action, false);
+	}
+
+	// The pointer rests on the option while the gamepad selects it.
+	static void Choose(GameObject button) {
+		Host.Hover(button);
+		Pad("Left Click");
+		Host.Hover(null);
+	}
+
+	[Fact]
+	public void GamepadMapMenuOpensOnTheMapButtonAndLoadsTheChosenDistrict() {
+		GameObject[] buttons = GamepadMapMenu();
 		Assert.Null(GameObject.Find("MapMenu_Background"));
 
-		pad.SetButton("Map Menu", true);
-		Host.Frames(3);
-		pad.SetButton("Map Menu", false);
+		Pad("Map Menu");
 		Assert.Equal("Settlement Menu", Text("HeaderText"));
 
-		foreach (int choice in new[] { 2, 1 }) {
-			Host.Hover(buttons[choice]);
-			pad.SetButton("Left Click", true);
-			Host.Frames(3);
-			pad.SetButton("Left Click", false);
-			Host.Hover(null);
-		}
+		Choose(buttons[2]);
+		Choose(buttons[1]);
 		Assert.Equal(new[] { "TownSqScene" }, Host.LoadedScenes);
+	}
+
+	[Fact]
+	public void GamepadMapMenuLoadsTheRangedTowersScene() {
+		GameObject[] buttons = GamepadMapMenu();
+		Pad("Map Menu");
+		Choose(buttons[6]);
+		Choose(buttons[2]);
+		Assert.Equal("Ranged Towers", Text("Option4Text"));
+		Choose(buttons[4]);
+		Assert.Equal(new[] { "RangeTowScene" }, Host.LoadedScenes);
+	}
+
+	[Fact]
+	public void GamepadMapMenuShowsRanks11To13AndLoadsTheirDistricts() {
+		foreach ((int rank, int district, string name, string scene) in new[] { (2, 4, "Rail Network", "RailNetScene"), (3, 2, "Artillery Towers", "ArtTowScene"), (4, 5, "Vatican Hill", "VatHillScene") }) {
+			GameObject[] buttons = GamepadMapMenu();
+			Pad("Map Menu");
+			foreach (int b in new[] { 6, 6, rank }) Choose(buttons[b]);
+			Assert.Equal("Rank " + (9 + rank) + " Districts", Text("HeaderText"));
+			Assert.Equal(name, Text("Option" + district + "Text"));
+			Choose(buttons[district]);
+			Assert.Equal(new[] { scene }, Host.LoadedScenes);
+		}
 	}
 
 	[Fact]
