@@ -136,18 +136,24 @@ public class MapsAndTravelTests : GameTest {
 
 	static string Text(string name) { return GameObject.Find(name).GetComponent<TextMesh>().text; }
 
-	[Fact]
-	public void SettlementMenuPagesThroughRanksAndMovesThePlayerToTheDesk() {
+	// The Oculus settlement scene: the player's body, its rig and the settlement menu's buttons.
+	static GameObject[] SettlementMenu() {
 		Host.Reset("FieldsStartSceneOc");
-		GameObject body = Make("First Person Controller Oc1", typeof(Collider));
-		body.tag = "OculusPlayer";
+		Make("First Person Controller Oc1", typeof(Collider)).tag = "OculusPlayer";
 		Make("OVRPlayerController1", typeof(Collider), typeof(OVRPlayerController_R), typeof(CharacterModes.CharacterBinder));
 		Make("OVRCameraRig");
 		Make("Pointer");
-		GameObject desk = Make("Behind ServSect Desk");
-		desk.transform.position = new Vector3(40f, 2f, -15f);
 		GameObject[] buttons = MenuButtons(typeof(Button_3D_1));
 		Make("MasterMenu", typeof(Sett_3DMenu.SettMasterMenu));
+		return buttons;
+	}
+
+	[Fact]
+	public void SettlementMenuPagesThroughRanksAndMovesThePlayerToTheDesk() {
+		GameObject[] buttons = SettlementMenu();
+		GameObject body = GameObject.Find("First Person Controller Oc1");
+		GameObject desk = Make("Behind ServSect Desk");
+		desk.transform.position = new Vector3(40f, 2f, -15f);
 		CharacterModes.CharacterBinder binder = GameObject.Find("OVRPlayerController1").GetComponent<CharacterModes.CharacterBinder>();
 		Host.Frame();
 		Assert.Null(GameObject.Find("OcMenu_Background"));
@@ -168,6 +174,29 @@ public class MapsAndTravelTests : GameTest {
 		Assert.Null(GameObject.Find("OcMenu_Background"));
 		Assert.True(binder.look_walk);
 		Assert.False(binder.freeze_point);
+	}
+
+	[Fact]
+	public void SettlementMenuChoiceStopsFiringOnceTheMenuHides() {
+		GameObject[] buttons = SettlementMenu();
+		GameObject body = GameObject.Find("First Person Controller Oc1");
+		Make("Behind Port Desk").transform.position = new Vector3(60f, 1f, 8f);
+		Make("Behind Res Desk").transform.position = new Vector3(-30f, 1f, 4f);
+		Host.Frame();
+		Input.TapKey(KeyCode.M);
+		Host.Frame();
+		Press(buttons[4]);
+		// The pointer stays on Port District until the menu closes itself.
+		Host.Deliver(buttons[4], "OnTriggerEnter", PointCollider());
+		Input.Click();
+		Host.RunFor(1.1f);
+		Assert.Null(GameObject.Find("OcMenu_Background"));
+
+		Input.TapKey(KeyCode.M);
+		Host.Frame();
+		Press(buttons[1]);
+		Assert.Equal(new Vector3(60f, 1f, 8f), body.transform.position);
+		Assert.Equal("Fields", Text("Option1Text"));
 	}
 
 	static GameObject[] TravelMenu(string scene) {
@@ -201,6 +230,23 @@ public class MapsAndTravelTests : GameTest {
 	}
 
 	[Fact]
+	public void TravelMenuChoiceStopsFiringOnceTheMenuHides() {
+		GameObject[] buttons = TravelMenu("FieldsStartScene_At");
+		Press(buttons[4]);
+		Press(buttons[4]);
+		Assert.Equal(new[] { "/goto Port" }, AtavismCommand.Commands);
+		Assert.Null(GameObject.Find("OcMenu_Background"));
+
+		Input.TapKey(KeyCode.M);
+		Host.Frame();
+		foreach (int b in new[] { 6, 6, 6, 2 }) Press(buttons[b]);
+		Assert.Equal(new[] { "/goto Port" }, AtavismCommand.Commands);
+		Assert.Equal("Rail Network", Text("Option4Text"));
+		Press(buttons[4]);
+		Assert.Equal(new[] { "/goto Port", "/goto RailNet" }, AtavismCommand.Commands);
+	}
+
+	[Fact]
 	public void TravelMenuOfflineLoadsTheDistrictsOcScene() {
 		GameObject[] buttons = TravelMenu("FieldsStartSceneOc");
 		Press(buttons[4]);
@@ -210,8 +256,8 @@ public class MapsAndTravelTests : GameTest {
 		Assert.Empty(AtavismCommand.Commands);
 	}
 
-	[Fact]
-	public void GamepadMapMenuOpensOnTheMapButtonAndLoadsTheChosenDistrict() {
+	// The first-person rig with the character sheet, the gamepad map and the map menu's buttons.
+	static GameObject[] GamepadMapMenu() {
 		Host.Reset("FieldsStartScene");
 		GameObject rig = Make("Wilderness Character", typeof(QETurning));
 		Make("Wilderness Character/Player Camera/PointerCam/Pointer");
@@ -228,23 +274,60 @@ public class MapsAndTravelTests : GameTest {
 		}
 		Make("Wilderness Character/MapMasterMenu", typeof(gPad_MapMasterMenu));
 		rig.AddComponent<RewiredFirstP>();
-		Rewired.Player pad = Rewired.ReInput.players.GetPlayer(0);
 		Host.Frames(2);
+		return buttons;
+	}
+
+	// The gamepad's button is pressed, held for a few frames and let go.
+	static void Pad(string action) {
+		Rewired.Player pad = Rewired.ReInput.players.GetPlayer(0);
+		pad.SetButton(action, true);
+		Host.Frames(3);
+		pad.SetButton(action, false);
+	}
+
+	// The pointer rests on the option while the gamepad selects it.
+	static void Choose(GameObject button) {
+		Host.Hover(button);
+		Pad("Left Click");
+		Host.Hover(null);
+	}
+
+	[Fact]
+	public void GamepadMapMenuOpensOnTheMapButtonAndLoadsTheChosenDistrict() {
+		GameObject[] buttons = GamepadMapMenu();
 		Assert.Null(GameObject.Find("MapMenu_Background"));
 
-		pad.SetButton("Map Menu", true);
-		Host.Frames(3);
-		pad.SetButton("Map Menu", false);
+		Pad("Map Menu");
 		Assert.Equal("Settlement Menu", Text("HeaderText"));
 
-		foreach (int choice in new[] { 2, 1 }) {
-			Host.Hover(buttons[choice]);
-			pad.SetButton("Left Click", true);
-			Host.Frames(3);
-			pad.SetButton("Left Click", false);
-			Host.Hover(null);
-		}
+		Choose(buttons[2]);
+		Choose(buttons[1]);
 		Assert.Equal(new[] { "TownSqScene" }, Host.LoadedScenes);
+	}
+
+	[Fact]
+	public void GamepadMapMenuLoadsTheRangedTowersScene() {
+		GameObject[] buttons = GamepadMapMenu();
+		Pad("Map Menu");
+		Choose(buttons[6]);
+		Choose(buttons[2]);
+		Assert.Equal("Ranged Towers", Text("Option4Text"));
+		Choose(buttons[4]);
+		Assert.Equal(new[] { "RangeTowScene" }, Host.LoadedScenes);
+	}
+
+	[Fact]
+	public void GamepadMapMenuShowsRanks11To13AndLoadsTheirDistricts() {
+		foreach ((int rank, int district, string name, string scene) in new[] { (2, 4, "Rail Network", "RailNetScene"), (3, 2, "Artillery Towers", "ArtTowScene"), (4, 5, "Vatican Hill", "VatHillScene") }) {
+			GameObject[] buttons = GamepadMapMenu();
+			Pad("Map Menu");
+			foreach (int b in new[] { 6, 6, rank }) Choose(buttons[b]);
+			Assert.Equal("Rank " + (9 + rank) + " Districts", Text("HeaderText"));
+			Assert.Equal(name, Text("Option" + district + "Text"));
+			Choose(buttons[district]);
+			Assert.Equal(new[] { scene }, Host.LoadedScenes);
+		}
 	}
 
 	[Fact]
