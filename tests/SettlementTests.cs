@@ -78,6 +78,10 @@ public class SettlementTests : GameTest {
 		AssertBuilt("Harbor 1", "De Beurs", "DeBeurs Lot 1", 102, 1);
 		Assert.Equal(701, AssertBuilt("Pantheon 0", "Grand Promenade", "GrandProm Main Lot", 103, 0).dataID);
 		Assert.True(GameObject.Find("Play Assets").GetComponent<OffUnusedDistricts>().grandProm);
+		Assert.Equal(new[] { "Forum 0", "Harbor 1" }, GameObject.FindGameObjectsWithTag("DeBeurs").Select(g => g.name));
+		Assert.Equal(new[] { "Pantheon 0", "Great Hall 1" }, GameObject.FindGameObjectsWithTag("GrandProm").Select(g => g.name));
+		SettTempSave save = GameObject.Find("Json Instructions").GetComponent<SettTempSave>();
+		Assert.Equal((101, 102, 103), (save.fields, save.deBeurs, save.grandProm));
 	}
 
 	[Fact]

@@ -89,9 +89,9 @@ namespace BuildDist
                 GameObject fake = GameObject.Find("Play Assets");
                 OffUnusedDistricts oud = (OffUnusedDistricts)fake.GetComponent("OffUnusedDistricts");
 
-                // Each branch marks its district as used on OffUnusedDistricts and takes that
-                // district's lot list. Only some branches also record distID on SettTempSave or
-                // set a tag name. The rest leave those values unchanged.
+                // Each branch marks its district as used on OffUnusedDistricts, takes that
+                // district's lot list, sets the tag its buildings get and records distID on
+                // SettTempSave, as BuildDistrict's branch of the same district does.
                 if (district == "Fields")
                 {
                     FieldsLots fL = (FieldsLots)findObj.GetComponent("FieldsLots");
@@ -126,6 +126,7 @@ namespace BuildDist
                     oud.palsd = true;
                     list = pL.lots;
                     prefabString = "Palsd";
+                    st.palsd = distID;
                 } else if (district == "Town Square")
                 {
                     TownSqLots tL = (TownSqLots)findObj.GetComponent("TownSqLots");
@@ -174,6 +175,7 @@ namespace BuildDist
                     oud.spotting = true;
                     list = sL.lots;
                     prefabString = "Spotting";
+                    st.spotting = distID;
                 } else if (district == "Canal District")
                 {
                     CanalLots cl = (CanalLots)findObj.GetComponent("CanalLots");
@@ -200,18 +202,24 @@ namespace BuildDist
                     InnCourtLots icL = (InnCourtLots)findObj.GetComponent("InnCourtLots");
                     oud.innCourt = true;
                     list = icL.lots;
+                    prefabString = "InnCourt";
+                    st.innCourt = distID;
 
                 } else if (district == "Military Port")
                 {
                     MilPortLots mpL = (MilPortLots)findObj.GetComponent("MilPortLots");
                     oud.milPort = true;
                     list = mpL.lots;
+                    prefabString = "MilPort";
+                    st.milPort = distID;
 
                 } else if (district == "Central Commons")
                 {
                     CentCommLots ccL = (CentCommLots)findObj.GetComponent("CentCommLots");
                     oud.centComm = true;
                     list = ccL.lots;
+                    prefabString = "CentComm";
+                    st.centComm = distID;
 
                 }
                 else if (district == "Field of Mars")
@@ -219,6 +227,8 @@ namespace BuildDist
                     FieldMarsLots fmL = (FieldMarsLots)findObj.GetComponent("FieldMarsLots");
                     oud.fieldMars = true;
                     list = fmL.lots;
+                    prefabString = "FieldMars";
+                    st.fieldMars = distID;
 
                 }
                 else if (district == "Port District")
@@ -226,6 +236,8 @@ namespace BuildDist
                     PortLots poL = (PortLots)findObj.GetComponent("PortLots");
                     oud.port = true;
                     list = poL.lots;
+                    prefabString = "Port";
+                    st.port = distID;
 
                 }
                 else if (district == "Internal Roads")
@@ -233,6 +245,8 @@ namespace BuildDist
                     IntRoadsLots irL = (IntRoadsLots)findObj.GetComponent("IntRoadsLots");
                     oud.intRoads = true;
                     list = irL.lots;
+                    prefabString = "IntRoads";
+                    st.intRoads = distID;
 
                 }
                 else if (district == "Champaign Faire")
@@ -240,6 +254,8 @@ namespace BuildDist
                     ChampFaireLots cfL = (ChampFaireLots)findObj.GetComponent("ChampFaireLots");
                     oud.champFaire = true;
                     list = cfL.lots;
+                    prefabString = "ChampFaire";
+                    st.champFaire = distID;
 
                 }
                 else if (district == "Poor Quarter")
@@ -247,6 +263,8 @@ namespace BuildDist
                     PoorQtLots pqL = (PoorQtLots)findObj.GetComponent("PoorQtLots");
                     oud.poorQt = true;
                     list = pqL.lots;
+                    prefabString = "PoorQt";
+                    st.poorQt = distID;
 
                 }
                 else if (district == "Inner Walls")
@@ -254,6 +272,8 @@ namespace BuildDist
                     InnWallsLots iwL = (InnWallsLots)findObj.GetComponent("InnWallsLots");
                     oud.innWalls = true;
                     list = iwL.lots;
+                    prefabString = "InnWalls";
+                    st.innWalls = distID;
 
                 }
                 else if (district == "Parade Grounds")
@@ -261,6 +281,8 @@ namespace BuildDist
                     ParadeGrdLots pgL = (ParadeGrdLots)findObj.GetComponent("ParadeGrdLots");
                     oud.paradeGrd = true;
                     list = pgL.lots;
+                    prefabString = "ParadeGrd";
+                    st.paradeGrd = distID;
 
                 }
                 else if (district == "Service Sector")
@@ -268,6 +290,8 @@ namespace BuildDist
                     ServSectLots ssL = (ServSectLots)findObj.GetComponent("ServSectLots");
                     oud.servSect = true;
                     list = ssL.lots;
+                    prefabString = "ServSect";
+                    st.servSect = distID;
 
                 }
                 else if (district == "Entertainment District")
@@ -275,6 +299,8 @@ namespace BuildDist
                     EntLots eL = (EntLots)findObj.GetComponent("EntLots");
                     oud.ent = true;
                     list = eL.lots;
+                    prefabString = "Ent";
+                    st.ent = distID;
 
                 }
                 else if (district == "Park")
@@ -282,6 +308,8 @@ namespace BuildDist
                     ParkLots paL = (ParkLots)findObj.GetComponent("ParkLots");
                     oud.park = true;
                     list = paL.lots;
+                    prefabString = "Park";
+                    st.park = distID;
 
                 }
                 else if (district == "Merchant Quarter")
@@ -289,203 +317,277 @@ namespace BuildDist
                     MerchQtLots mqL = (MerchQtLots)findObj.GetComponent("MerchQtLots");
                     oud.merchQt = true;
                     list = mqL.lots;
+                    prefabString = "MerchQt";
+                    st.merchQt = distID;
                 }
                 else if (district == "Siege Works")
                 {
                     SiegeWorksLots swL = (SiegeWorksLots)findObj.GetComponent("SiegeWorksLots");
                     oud.siegeWorks = true;
                     list = swL.lots;
+                    prefabString = "SiegeWorks";
+                    st.siegeWorks = distID;
                 }
                 else if (district == "Mid-Town District")
                 {
                     MidTownLots mtL = (MidTownLots)findObj.GetComponent("MidTownLots");
                     oud.midTown = true;
                     list = mtL.lots;
+                    prefabString = "MidTown";
+                    st.midTown = distID;
                 }
                 else if (district == "Boulevard District")
                 {
                     BlvdLots blL = (BlvdLots)findObj.GetComponent("BlvdLots");
                     oud.blvd = true;
                     list = blL.lots;
+                    prefabString = "Blvd";
+                    st.blvd = distID;
                 }
                 else if (district == "Catacombs")
                 {
                     CatacombsLots caL = (CatacombsLots)findObj.GetComponent("CatacombsLots");
                     oud.catacombs = true;
                     list = caL.lots;
+                    prefabString = "Catacombs";
+                    st.catacombs = distID;
                 }
                 else if (district == "Ranged Towers")
                 {
                     RangeTowLots rtL = (RangeTowLots)findObj.GetComponent("RangeTowLots");
                     oud.rangeTow = true;
                     list = rtL.lots;
+                    prefabString = "RangeTow";
+                    st.rangeTow = distID;
                 }
                 else if (district == "Sewer")
                 {
                     SewerLots seL = (SewerLots)findObj.GetComponent("SewerLots");
                     oud.sewer = true;
                     list = seL.lots;
+                    prefabString = "Sewer";
+                    st.sewer = distID;
                 }
                 else if (district == "Downtown")
                 {
                     DowntownLots dL = (DowntownLots)findObj.GetComponent("DowntownLots");
                     oud.downtown = true;
                     list = dL.lots;
+                    prefabString = "Downtown";
+                    st.downtown = distID;
                 }
                 else if (district == "Commercial District")
                 {
                     CommercialLots ccL = (CommercialLots)findObj.GetComponent("CommercialLots");
                     oud.commercial = true;
                     list = ccL.lots;
+                    prefabString = "Commercial";
+                    st.commercial = distID;
                 }
                 else if (district == "Industrial District")
                 {
                     IndustrialLots ilL = (IndustrialLots)findObj.GetComponent("IndustrialLots");
                     oud.industrial = true;
                     list = ilL.lots;
+                    prefabString = "Industrial";
+                    st.industrial = distID;
                 }
                 else if (district == "Leisure District")
                 {
                     LeisureLots leL = (LeisureLots)findObj.GetComponent("LeisureLots");
                     oud.leisure = true;
                     list = leL.lots;
+                    prefabString = "Leisure";
+                    st.leisure = distID;
                 }
                 else if (district == "Militia Compound")
                 {
                     MilitiaCompLots mcL = (MilitiaCompLots)findObj.GetComponent("MilitiaCompLots");
                     oud.militiaComp = true;
                     list = mcL.lots;
+                    prefabString = "MilitiaComp";
+                    st.militiaComp = distID;
                 }
                 else if (district == "External Roads")
                 {
                     ExtRoadsLots erL = (ExtRoadsLots)findObj.GetComponent("ExtRoadsLots");
                     oud.extRoads = true;
                     list = erL.lots;
+                    prefabString = "ExtRoads";
+                    st.extRoads = distID;
                 }
                 else if (district == "Outer Walls")
                 {
                     OutWallsLots owL = (OutWallsLots)findObj.GetComponent("OutWallsLots");
                     oud.outWalls = true;
                     list = owL.lots;
+                    prefabString = "OutWalls";
+                    st.outWalls = distID;
                 }
                 else if (district == "Banking District")
                 {
                     BankingLots baL = (BankingLots)findObj.GetComponent("BankingLots");
                     oud.banking = true;
                     list = baL.lots;
+                    prefabString = "Banking";
+                    st.banking = distID;
                 }
                 else if (district == "Foreign District")
                 {
                     ForeignLots foL = (ForeignLots)findObj.GetComponent("ForeignLots");
                     oud.foreign = true;
                     list = foL.lots;
+                    prefabString = "Foreign";
+                    st.foreign = distID;
                 }
                 else if (district == "Suburban District")
                 {
                     SuburbLots suL = (SuburbLots)findObj.GetComponent("SuburbLots");
                     oud.suburb = true;
                     list = suL.lots;
+                    prefabString = "Suburb";
+                    st.suburb = distID;
                 }
                 else if (district == "Acropolis")
                 {
                     AcropolisLots aL = (AcropolisLots)findObj.GetComponent("AcropolisLots");
                     oud.acropolis = true;
                     list = aL.lots;
+                    prefabString = "Acropolis";
+                    st.acropolis = distID;
                 }else if(district == "De Beurs")
                 {
                     DeBeursLots dbL = (DeBeursLots)findObj.GetComponent("DeBeursLots");
                     oud.deBeurs = true;
                     list = dbL.lots;
+                    prefabString = "DeBeurs";
+                    st.deBeurs = distID;
                 }else if(district == "Esquiline Hill")
                 {
                     EsqHillLots ehL = (EsqHillLots)findObj.GetComponent("EsqHillLots");
                     oud.esqHill = true;
                     list = ehL.lots;
+                    prefabString = "EsqHill";
+                    st.esqHill = distID;
                 }else if(district == "Shipyard")
                 {
                     ShipyardLots syL = (ShipyardLots)findObj.GetComponent("ShipyardLots");
                     oud.shipyard = true;
                     list = syL.lots;
+                    prefabString = "Shipyard";
+                    st.shipyard = distID;
                 }else if(district == "University District")
                 {
                     UniversityLots uL = (UniversityLots)findObj.GetComponent("UniversityLots");
                     oud.university = true;
                     list = uL.lots;
+                    prefabString = "University";
+                    st.university = distID;
                 }else if(district == "Defensive Tunnels")
                 {
                     DefTunnelsLots dtL = (DefTunnelsLots)findObj.GetComponent("DefTunnelsLots");
                     oud.defTunnels = true;
                     list = dtL.lots;
+                    prefabString = "DefTunnels";
+                    st.defTunnels = distID;
                 }else if(district == "Highways")
                 {
                     HighwaysLots hwL = (HighwaysLots)findObj.GetComponent("HighwaysLots");
                     oud.highways = true;
                     list = hwL.lots;
+                    prefabString = "Highways";
+                    st.highways = distID;
                 }else if(district == "Printing District")
                 {
                     PrintingLots pL = (PrintingLots)findObj.GetComponent("PrintingLots");
                     oud.printing = true;
                     list = pL.lots;
+                    prefabString = "Printing";
+                    st.printing = distID;
                 }else if(district == "Rail Network")
                 {
                     RailNetLots rnL = (RailNetLots)findObj.GetComponent("RailNetLots");
                     oud.railNet = true;
                     list = rnL.lots;
+                    prefabString = "RailNet";
+                    st.railNet = distID;
                 }else if(district == "Steamworks")
                 {
                     SteamLots sL = (SteamLots)findObj.GetComponent("SteamLots");
                     oud.steam = true;
                     list = sL.lots;
+                    prefabString = "Steam";
+                    st.steam = distID;
                 }else if(district == "Capitoline Hill")
                 {
                     CapHillLots chL = (CapHillLots)findObj.GetComponent("CapHillLots");
                     oud.capHill = true;
                     list = chL.lots;
+                    prefabString = "CapHill";
+                    st.capHill = distID;
                 }else if(district == "Artillery Towers")
                 {
                     ArtTowLots atL = (ArtTowLots)findObj.GetComponent("ArtTowLots");
                     oud.artTow = true;
                     list = atL.lots;
+                    prefabString = "ArtTow";
+                    st.artTow = distID;
                 }else if(district == "Grand Promenade")
                 {
                     GrandPromLots gpL = (GrandPromLots)findObj.GetComponent("GrandPromLots");
                     oud.grandProm = true;
                     list = gpL.lots;
+                    prefabString = "GrandProm";
+                    st.grandProm = distID;
                 }else if(district == "Monument District")
                 {
                     MonumentLots mL = (MonumentLots)findObj.GetComponent("MonumentLots");
                     oud.monument = true;
                     list = mL.lots;
+                    prefabString = "Monument";
+                    st.monument = distID;
                 }else if(district == "Warehouse District")
                 {
                     WarehouseLots wL = (WarehouseLots)findObj.GetComponent("WarehouseLots");
                     oud.warehouse = true;
                     list = wL.lots;
+                    prefabString = "Warehouse";
+                    st.warehouse = distID;
                 }else if(district == "Palatine Hill")
                 {
                     PalHillLots phL = (PalHillLots)findObj.GetComponent("PalHillLots");
                     oud.palHill = true;
                     list = phL.lots;
+                    prefabString = "PalHill";
+                    st.palHill = distID;
                 }else if(district == "Aventine Hill")
                 {
                     AveHillLots ahL = (AveHillLots)findObj.GetComponent("AveHillLots");
                     oud.aveHill = true;
                     list = ahL.lots;
+                    prefabString = "AveHill";
+                    st.aveHill = distID;
                 }else if(district == "Piazza della Signoria")
                 {
                     PiazSigLots psiL = (PiazSigLots)findObj.GetComponent("PiazSigLots");
                     oud.piazSig = true;
                     list = psiL.lots;
+                    prefabString = "PiazSig";
+                    st.piazSig = distID;
                 }else if(district == "Star Fortifications")
                 {
                     StarFortLots sfL = (StarFortLots)findObj.GetComponent("StarFortLots");
                     oud.starFort = true;
                     list = sfL.lots;
+                    prefabString = "StarFort";
+                    st.starFort = distID;
                 }else if(district == "Vatican Hill")
                 {
                     VatHillLots vhL = (VatHillLots)findObj.GetComponent("VatHillLots");
                     oud.vatHill = true;
                     list = vhL.lots;
+                    prefabString = "VatHill";
+                    st.vatHill = distID;
                 }
        
 
@@ -593,7 +695,6 @@ namespace BuildDist
                         setting.GetComponent<BuildingData>().Lot = lot;
                         setting.GetComponent<BuildingData>().district = district;
 
-                        // prefabString stays "Lost" for districts whose branch does not set it.
                         // Unity throws when assigning a tag that is not defined in the project's
                         // tag list, so every value used here must exist there.
                         setting.tag = prefabString;
