@@ -5,7 +5,7 @@ using System.Linq;
 
 /// <summary>
 /// Shows or hides one district's children and buildings by the player's distance, and fetches the
-/// district's buildings the first time it turns on with none known.
+/// district's buildings the first time it turns on with none standing.
 /// </summary>
 public class DistTrigger : MonoBehaviour {
 
@@ -551,9 +551,9 @@ public class DistTrigger : MonoBehaviour {
                 child.gameObject.SetActive(true);
             }
 
-            // Buildings already collected are shown again; the first time, with none collected,
-            // they are requested instead.
-            if (myBuildings.Count >= 1)
+            // Buildings already collected are shown again, as are those already standing (the
+            // settlement's load places them); only with none standing are they requested.
+            if (myBuildings.Count >= 1 || GameObject.FindGameObjectsWithTag(myTag).Length >= 1)
             {
 
                 foreach (GameObject child in myBuildings)

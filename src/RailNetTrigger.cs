@@ -115,7 +115,7 @@ public class RailNetTrigger : MonoBehaviour {
 				child.gameObject.SetActive (true);
 			}
 			
-			if (myBuildings.Count >= 1) {
+			if (myBuildings.Count >= 1 || GameObject.FindGameObjectsWithTag(myTag).Length >= 1) {
 				
 				foreach (GameObject child in myBuildings) {
 					

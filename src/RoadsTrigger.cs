@@ -117,7 +117,7 @@ public class RoadsTrigger : MonoBehaviour {
 			foreach (Transform go in myThings) {
 				go.gameObject.SetActive (true);
 			}
-			if (myBuildings.Count >= 1) {
+			if (myBuildings.Count >= 1 || GameObject.FindGameObjectsWithTag(myTag).Length >= 1) {
 				foreach (GameObject myobj in myBuildings) {
 					myobj.SetActive (true);
 				}
@@ -158,9 +158,8 @@ public class RoadsTrigger : MonoBehaviour {
 				FindMyTag (false);
 			}
 
-			// Buildings are gathered by tag only after the district is on, since they exist only
-			// once the request has delivered them. The search repeats every frame while none are
-			// found.
+			// Buildings are gathered by tag once the district is on. The search repeats every frame
+			// while none are found.
 			if (districtOn && myBuildings.Count == 0) {
 				myBuildings = new List<GameObject>(GameObject.FindGameObjectsWithTag(myTag));
 				saveScript.CollectBuildings(myName);

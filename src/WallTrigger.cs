@@ -153,7 +153,7 @@ public class WallTrigger : MonoBehaviour {
 			foreach (Transform go in myThings) {
 				go.gameObject.SetActive (true);
 			}
-			if (myBuildings.Count >= 1) {
+			if (myBuildings.Count >= 1 || GameObject.FindGameObjectsWithTag(myTag).Length >= 1) {
 				foreach (GameObject myobj in myBuildings) {
 					myobj.SetActive (true);
 				}

@@ -79,6 +79,48 @@ public class DistrictsAndBuildingsTests : GameTest {
 	}
 
 	[Fact]
+	public void DistrictsWhoseBuildingsTheLoadPlacedShowThemOnceAndHideThemAsThePlayerLeaves() {
+		StreamingScene(typeof(MktPlaceLots), typeof(ExtRoadsLots), typeof(PalisadeLots), typeof(RailNetLots), typeof(IntRoadsLots));
+		District("Marketplace", "Mkt", Vector3.zero, typeof(DistTrigger));
+		District("External Roads", "ExtRoads", new Vector3(0, 0, 100), typeof(RoadsTrigger)).tag = "Roads";
+		District("Palisade", "Palisade", new Vector3(0, 0, 200), typeof(WallTrigger)).tag = "WallsTowers";
+		District("Rail Network", "RailNet", new Vector3(0, 0, 300), typeof(RailNetTrigger));
+		District("Internal Roads", "IntRoads", new Vector3(0, 0, 400), typeof(IntRoadsTrigger));
+		GameObject inner = Make("Inner Collider", typeof(InternalColTrigger));
+		GameObject walls = Make("Wall Collider", typeof(WallColliderTrigger));
+		GameObject station = Make("Station Collider", typeof(RailNetColTrigger));
+		Collider body = Make("Player", typeof(Collider)).GetComponent<Collider>();
+		body.tag = "Player";
+		body.transform.position = new Vector3(0, 0, 1000);
+		Host.Deliver(inner, "OnTriggerEnter", body);
+
+		// The settlement's load places each district's buildings and so gives the district its id
+		// (the internal roads, which fetch nothing themselves, come last).
+		BuildComplete load = GameObject.Find("Json Instructions").GetComponent<BuildComplete>();
+		foreach (int dID in new[] { 12, 20, 17, 18 }) load.StartCoroutine("GetBuildingData", dID);
+		Host.RunFor(1);
+		load.StartCoroutine("GetBuildingData", 19);
+		Host.RunFor(1);
+
+		body.transform.position = Vector3.zero;
+		Host.Deliver(inner, "OnTriggerExit", body);
+		Host.Deliver(walls, "OnTriggerEnter", body);
+		Host.Deliver(station, "OnTriggerEnter", body);
+		Host.RunFor(5);
+		string[] tags = { "MktPlc", "ExtRoads", "Palsd", "RailNet" };
+		Assert.Equal(new[] { "General Store 0, Granary 1", "Boat Launch 0", "Palisade Line 0", "Sorting Station 0" },
+			tags.Select(t => string.Join(", ", GameObject.FindGameObjectsWithTag(t).Select(g => g.name))));
+		Assert.Equal(5, server.Gets.Count(g => g.StartsWith("/unity/district_buildings/")));
+
+		body.transform.position = new Vector3(0, 0, 1000);
+		Host.Deliver(inner, "OnTriggerEnter", body);
+		Host.Deliver(walls, "OnTriggerExit", body);
+		Host.Deliver(station, "OnTriggerExit", body);
+		Host.Frames(3);
+		Assert.All(tags, t => Assert.Empty(GameObject.FindGameObjectsWithTag(t)));
+	}
+
+	[Fact]
 	public void DistrictsWhoseSceneNameDiffersFromTheServersKeepTheirOwnBuildings() {
 		SettTempSave save = StreamingScene(typeof(CanalLots), typeof(MilPortLots), typeof(PrintingLots), typeof(AveHillLots));
 		(save.canal, save.milPort, save.printing, save.aveHill) = (13, 15, 14, 16);
