@@ -18,6 +18,8 @@ static class Program {
 		("Residential", "Res", typeof(ResLots), "Res", 600f),
 	};
 	const int LotsPerDistrict = 4;
+	// The map pieces that the scene's MapSheet finds under it, one a district.
+	const string MapPieces = "Fields Fish Forest Residential Palisade TownSq HighSt Mines StockYd MainGate MktPlc Temple Plaza Spott Canal InnCourt CentComm MilPort Port FieldMars IntRoads ChampFaire PoorQt InnWalls ParadeGrd ServSect Ent Park MerchQt SiegeWorks MidTown Blvd RangeTow Downtown Commercial Industrial Leisure MilitiaComp ExtRoads OutWalls Banking Foreign Suburb Acropolis DeBeurs EsqHill Shipyard University DefTunnels Highways Printing RailNet Steam CapHill ArtTow GrandProm Monument Warehouse PalHill AveHill PiazSig StarFort VatHill";
 
 	static int Main() {
 		using GameServer server = new GameServer(Path.Combine(AppContext.BaseDirectory, "data"));
@@ -58,6 +60,10 @@ static class Program {
 	// What the settlement scene holds for the code to find.
 	static void SettlementScene() {
 		new GameObject("Play Assets").AddComponent<NoUnusedDistricts.OffUnusedDistricts>();
+		GameObject map = new GameObject("MapSheet");
+		map.AddComponent<MapSheet>();
+		foreach (string piece in MapPieces.Split(' ')) new GameObject("SettMap_" + piece).transform.parent = map.transform;
+		new GameObject("Player") { tag = "Player" };
 		foreach (var d in Districts) {
 			GameObject district = new GameObject(d.name);
 			district.transform.position = new Vector3(d.x, 0, 0);
@@ -67,6 +73,7 @@ static class Program {
 				lot.transform.parent = district.transform;
 				lot.transform.localPosition = new Vector3(i * 20f, 0, 0);
 			}
+			district.AddComponent<DistTrigger>();
 		}
 		GameObject json = new GameObject("Json Instructions");
 		json.AddComponent<DistrictIndex>();

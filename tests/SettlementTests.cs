@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using Building_Data;
 using NoUnusedDistricts;
 using UnityEngine;
@@ -103,5 +105,21 @@ public class SettlementTests : GameTest {
 		Assert.Equal(0, building.dataID);
 		BuildingData rank3 = AssertBuilt("Lodge 1", "Fields", "Fields Lot 1", 203, 1);
 		Assert.Equal((3, 803), (rank3.dataLevel, rank3.dataID));
+	}
+
+	// The start (example/): its settlement scene holds what the scene's own code looks up.
+	[Fact]
+	public void TheStartPrintsEachBuildingOnceAndLogsNoMissingObject() {
+		StringWriter printed = new StringWriter();
+		TextWriter console = Console.Out;
+		Console.SetOut(printed);
+		try {
+			Assert.Equal(0, Type.GetType("Program, Example").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null));
+		} finally {
+			Console.SetOut(console);
+		}
+		Assert.DoesNotContain(Host.Errors, e => e.StartsWith("NullReferenceException") || e.Contains("has no receiver"));
+		Assert.Contains("Settlement 12: 6 buildings", printed.ToString());
+		Assert.Equal(6, printed.ToString().Split('\n').Count(l => l.StartsWith("  ") && l.Contains(", lot ")));
 	}
 }
