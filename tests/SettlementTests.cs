@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using Building_Data;
 using NoUnusedDistricts;
 using UnityEngine;
@@ -78,6 +80,10 @@ public class SettlementTests : GameTest {
 		AssertBuilt("Harbor 1", "De Beurs", "DeBeurs Lot 1", 102, 1);
 		Assert.Equal(701, AssertBuilt("Pantheon 0", "Grand Promenade", "GrandProm Main Lot", 103, 0).dataID);
 		Assert.True(GameObject.Find("Play Assets").GetComponent<OffUnusedDistricts>().grandProm);
+		Assert.Equal(new[] { "Forum 0", "Harbor 1" }, GameObject.FindGameObjectsWithTag("DeBeurs").Select(g => g.name));
+		Assert.Equal(new[] { "Pantheon 0", "Great Hall 1" }, GameObject.FindGameObjectsWithTag("GrandProm").Select(g => g.name));
+		SettTempSave save = GameObject.Find("Json Instructions").GetComponent<SettTempSave>();
+		Assert.Equal((101, 102, 103), (save.fields, save.deBeurs, save.grandProm));
 	}
 
 	[Fact]
@@ -99,5 +105,21 @@ public class SettlementTests : GameTest {
 		Assert.Equal(0, building.dataID);
 		BuildingData rank3 = AssertBuilt("Lodge 1", "Fields", "Fields Lot 1", 203, 1);
 		Assert.Equal((3, 803), (rank3.dataLevel, rank3.dataID));
+	}
+
+	// The start (example/): its settlement scene holds what the scene's own code looks up.
+	[Fact]
+	public void TheStartPrintsEachBuildingOnceAndLogsNoMissingObject() {
+		StringWriter printed = new StringWriter();
+		TextWriter console = Console.Out;
+		Console.SetOut(printed);
+		try {
+			Assert.Equal(0, Type.GetType("Program, Example").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null));
+		} finally {
+			Console.SetOut(console);
+		}
+		Assert.DoesNotContain(Host.Errors, e => e.StartsWith("NullReferenceException") || e.Contains("has no receiver"));
+		Assert.Contains("Settlement 12: 6 buildings", printed.ToString());
+		Assert.Equal(6, printed.ToString().Split('\n').Count(l => l.StartsWith("  ") && l.Contains(", lot ")));
 	}
 }
