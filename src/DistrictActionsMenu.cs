@@ -277,8 +277,7 @@ public class DistrictActionsMenu : MonoBehaviour
         unusedDist = GameObject.Find("Play Assets");
 
         
-        // Only the flags for ranks 1 to 9 are copied here. The flags for ranks 10 to 13 (acropolis
-        // through vatHill) come only from the inspector.
+        // Every rank's flags are copied here from OffUnusedDistricts.
         if (unusedDist != null)
         {
             UDScript = unusedDist.GetComponent<OffUnusedDistricts>();
@@ -328,6 +327,26 @@ public class DistrictActionsMenu : MonoBehaviour
             banking = UDScript.banking;
             foreign = UDScript.foreign;
             suburb = UDScript.suburb;
+            acropolis = UDScript.acropolis;
+            deBeurs = UDScript.deBeurs;
+            esqHill = UDScript.esqHill;
+            shipyd = UDScript.shipyard;
+            university = UDScript.university;
+            highway = UDScript.highways;
+            printing = UDScript.printing;
+            railNet = UDScript.railNet;
+            steam = UDScript.steam;
+            defTunnels = UDScript.defTunnels;
+            capHill = UDScript.capHill;
+            artTow = UDScript.artTow;
+            grandProm = UDScript.grandProm;
+            monument = UDScript.monument;
+            warehouse = UDScript.warehouse;
+            palHill = UDScript.palHill;
+            avenHill = UDScript.aveHill;
+            piazDelSig = UDScript.piazSig;
+            starFort = UDScript.starFort;
+            vatHill = UDScript.vatHill;
             
         }
 
@@ -1478,7 +1497,7 @@ public class DistrictActionsMenu : MonoBehaviour
         }
 
         // The refresh runs after the rank branch, so a change in UDScript appears one frame later.
-        // Only the flags for ranks 1 to 8 are refreshed here.
+        // Every rank's flags are refreshed here.
         if (UDScript != null)
         {
             fields = UDScript.fields;
@@ -1521,6 +1540,31 @@ public class DistrictActionsMenu : MonoBehaviour
             industrial = UDScript.industrial;
             leisure = UDScript.leisure;
             militiaComp = UDScript.militiaComp;
+            extRoads = UDScript.extRoads;
+            outWalls = UDScript.outWalls;
+            banking = UDScript.banking;
+            foreign = UDScript.foreign;
+            suburb = UDScript.suburb;
+            acropolis = UDScript.acropolis;
+            deBeurs = UDScript.deBeurs;
+            esqHill = UDScript.esqHill;
+            shipyd = UDScript.shipyard;
+            university = UDScript.university;
+            highway = UDScript.highways;
+            printing = UDScript.printing;
+            railNet = UDScript.railNet;
+            steam = UDScript.steam;
+            defTunnels = UDScript.defTunnels;
+            capHill = UDScript.capHill;
+            artTow = UDScript.artTow;
+            grandProm = UDScript.grandProm;
+            monument = UDScript.monument;
+            warehouse = UDScript.warehouse;
+            palHill = UDScript.palHill;
+            avenHill = UDScript.aveHill;
+            piazDelSig = UDScript.piazSig;
+            starFort = UDScript.starFort;
+            vatHill = UDScript.vatHill;
         }
 
     }

@@ -109,16 +109,16 @@ public class DistrictActionsAndDesksTests : GameTest {
 		Assert.Empty(Host.Errors);
 	}
 
-	// Opens the rank chooser on a fresh settlement whose districts in use are set by inUse (the
-	// flags of ranks 10 to 13 are the menu's own, set in the scene), picks the rank and clicks the
-	// slot's button, which must show with its panel; gives the slots whose panels showed.
-	static int[] Choose(string scene, string root, int rank, int slot, Action<OffUnusedDistricts, DistrictActionsMenu> inUse) {
+	// Opens the rank chooser on a fresh settlement whose districts in use are set by inUse after the
+	// scene starts, as the game server's come, picks the rank and clicks the slot's button, which must
+	// show with its panel; gives the slots whose panels showed.
+	static int[] Choose(string scene, string root, int rank, int slot, Action<OffUnusedDistricts> inUse) {
 		Host.Reset(scene);
 		ClientAPI.Reset();
 		string da = root + "/Character Sheet/DistrictActionsSheet";
 		OffUnusedDistricts districts = Settlement(root);
-		inUse(districts, GameObject.Find(da).GetComponent<DistrictActionsMenu>());
 		Host.Frame();
+		inUse(districts);
 		GameObject.Find(da).GetComponent<DistrictActionsMenu>().ChooseRank = true;
 		Host.Frames(2);
 		Click(da + "/RankMenu/Rank" + rank + "Button");
@@ -130,21 +130,23 @@ public class DistrictActionsAndDesksTests : GameTest {
 
 	[Fact]
 	public void EachPanelShowsForItsDistrictInUseAndItsButtonGoesThere() {
-		Assert.Equal(new[] { 5 }, Choose("SettlementScene", "Player", 4, 5, (u, m) => u.port = true));
+		Assert.Equal(new[] { 5 }, Choose("SettlementScene", "Player", 4, 5, u => u.port = true));
 		Assert.Equal(new[] { "PortScene" }, Host.LoadedScenes);
-		Assert.Equal(new[] { 3 }, Choose("SettlementScene", "Player", 9, 3, (u, m) => u.outWalls = true));
+		Assert.Equal(new[] { 3 }, Choose("SettlementScene", "Player", 9, 3, u => u.outWalls = true));
 		Assert.Equal(new[] { "OutWallsScene" }, Host.LoadedScenes);
-		Assert.Equal(new[] { 5 }, Choose("SettlementScene", "Player", 12, 5, (u, m) => m.artTow = true));
+		Assert.Equal(new[] { 5 }, Choose("SettlementScene", "Player", 12, 5, u => u.artTow = true));
 		Assert.Equal(new[] { "ArtTowScene" }, Host.LoadedScenes);
 		Assert.Equal(60, GameObject.Find("ActionHolder").GetComponent<DistrictActionAnims>().Action);
+		Action<OffUnusedDistricts> issued = u => u.fields = u.fish = u.extRoads = u.capHill = u.banking = true;
+		Assert.Equal(new[] { 1, 2 }, Choose("SettlementScene", "Player", 9, 2, issued));
+		Assert.Equal(new[] { "BankingScene" }, Host.LoadedScenes);
+		Assert.Equal(new[] { 1 }, Choose("SettlementScene", "Player", 12, 1, issued));
+		Assert.Equal(new[] { "CapHillScene" }, Host.LoadedScenes);
 	}
 
-	// Every district in use: OffUnusedDistricts' flags and the menu's own district flags.
-	static void AllInUse(OffUnusedDistricts districts, DistrictActionsMenu menu) {
+	// Every district in use.
+	static void AllInUse(OffUnusedDistricts districts) {
 		foreach (var f in typeof(OffUnusedDistricts).GetFields().Where(f => f.FieldType == typeof(bool))) f.SetValue(districts, true);
-		foreach (var f in typeof(DistrictActionsMenu).GetFields().Where(f => f.FieldType == typeof(bool) && char.IsLower(f.Name[0]))) {
-			if (f.Name != "thisDistAction" && f.Name != "selected") f.SetValue(menu, true);
-		}
 	}
 
 	[Fact]
