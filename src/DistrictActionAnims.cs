@@ -11,12 +11,16 @@ public class DistrictActionAnims : MonoBehaviour {
 	public bool actNow;
 
 	private int lastAction;
+	private int playedFrame;
 
 	void Awake () {
 		DontDestroyOnLoad (gameObject);
 	}
 
 	void Update () {
+		if (lastAction > 0 && Time.frameCount > playedFrame) {
+			GetComponent<Animator> ().SetBool ("Action" + lastAction, false);
+		}
 		if (actNow) {
 			actNow = false;
 			PlayAction (Action);
@@ -35,5 +39,6 @@ public class DistrictActionAnims : MonoBehaviour {
 		}
 		anim.SetBool ("Action" + number, true);
 		lastAction = number;
+		playedFrame = Time.frameCount;
 	}
 }

@@ -97,15 +97,17 @@ public class DistrictActionsAndDesksTests : GameTest {
 
 		Click(da + "/RankMenu/Rank1Button");
 		Host.OnSceneLoad = scene => Make("Player/Character Sheet/ModelCurrent", typeof(MeshRenderer), typeof(DoActionAgain));
-		Click(da + "/ActionsMenu/Button1");
-		Assert.Equal(new[] { "FieldsScene" }, Host.LoadedScenes);
+		// The bool "Action1" at the end of the click's frame, when the Animator takes it, and of the next.
 		Animator actor = GameObject.Find("ActionHolder").GetComponent<Animator>();
-		Assert.True(actor.GetBool("Action1"));
-
-		// The action's animation has played out (its controller clears the bool); the button plays it again.
-		actor.SetBool("Action1", false);
-		Click("Player/Character Sheet/ModelCurrent");
-		Assert.True(actor.GetBool("Action1"));
+		Func<string, bool[]> play = path => {
+			Host.Hover(GameObject.Find(path));
+			Input.Click();
+			return new[] { 1, 2 }.Select(i => { Host.Frame(); return actor.GetBool("Action1"); }).ToArray();
+		};
+		Assert.Equal(new[] { true, false }, play(da + "/ActionsMenu/Button1"));
+		Assert.Equal(new[] { "FieldsScene" }, Host.LoadedScenes);
+		Host.RunFor(5);
+		Assert.Equal(new[] { true, false }, play("Player/Character Sheet/ModelCurrent"));
 		Assert.Empty(Host.Errors);
 	}
 
