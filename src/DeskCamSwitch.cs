@@ -141,6 +141,7 @@ public class DeskCamSwitch : MonoBehaviour {
         if(viewMap) {
             settMenu.SetActive(false);
             webView.SetActive(false);
+            webSet = false;
         }
         
         if(viewSett && !settMenu.activeSelf) {

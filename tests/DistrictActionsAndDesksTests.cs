@@ -223,6 +223,19 @@ public class DistrictActionsAndDesksTests : GameTest {
 	}
 
 	[Fact]
+	public void DeskShowsTheDistrictPageAgainAfterTheMap() {
+		Host.Reset("SettlementScene");
+		Desk("Banking");
+		Host.Frame();
+		Click("Rank 1 Banking Hall/Desk Hotspot");
+		Click("Banking Desk/DeskMenu/Filigree Web");
+		Click("Banking Desk/DeskMenu/Filigree Map");
+		Assert.Null(GameObject.Find("Banking Desk/Web View"));
+		Click("Banking Desk/DeskMenu/Filigree Web");
+		Assert.NotNull(GameObject.Find("Banking Desk/Web View"));
+	}
+
+	[Fact]
 	public void DeskSettlementButtonShowsTheSettlementMenuFromThePlayersView() {
 		Host.Reset("SettlementScene");
 		DeskCamSwitch cams = Desk("Canal");
