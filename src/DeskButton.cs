@@ -35,6 +35,10 @@ public class DeskButton : MonoBehaviour {
 
     }
 
+    void OnDisable() {
+        trigger = false;
+    }
+
     void OnTriggerEnter(Collider col){
         
         // A collider named "PointCollider" counts as hovering, the same as the mouse.

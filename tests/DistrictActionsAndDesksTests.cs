@@ -236,6 +236,19 @@ public class DistrictActionsAndDesksTests : GameTest {
 	}
 
 	[Fact]
+	public void ReopenedDeskTakesAClickOnWebAsWebAlone() {
+		Host.Reset("SettlementScene");
+		Desk("Banking");
+		Host.Frame();
+		Click("Rank 1 Banking Hall/Desk Hotspot");
+		Click("Banking Desk/DeskMenu/Pot Back");
+		Assert.Null(GameObject.Find("Banking Desk"));
+		Click("Rank 1 Banking Hall/Desk Hotspot");
+		Click("Banking Desk/DeskMenu/Filigree Web");
+		Assert.NotNull(GameObject.Find("Banking Desk/Web View"));
+	}
+
+	[Fact]
 	public void DeskSettlementButtonShowsTheSettlementMenuFromThePlayersView() {
 		Host.Reset("SettlementScene");
 		DeskCamSwitch cams = Desk("Canal");
