@@ -97,28 +97,30 @@ public class DistrictActionsAndDesksTests : GameTest {
 
 		Click(da + "/RankMenu/Rank1Button");
 		Host.OnSceneLoad = scene => Make("Player/Character Sheet/ModelCurrent", typeof(MeshRenderer), typeof(DoActionAgain));
-		Click(da + "/ActionsMenu/Button1");
-		Assert.Equal(new[] { "FieldsScene" }, Host.LoadedScenes);
+		// The bool "Action1" at the end of the click's frame, when the Animator takes it, and of the next.
 		Animator actor = GameObject.Find("ActionHolder").GetComponent<Animator>();
-		Assert.True(actor.GetBool("Action1"));
-
-		// The action's animation has played out (its controller clears the bool); the button plays it again.
-		actor.SetBool("Action1", false);
-		Click("Player/Character Sheet/ModelCurrent");
-		Assert.True(actor.GetBool("Action1"));
+		Func<string, bool[]> play = path => {
+			Host.Hover(GameObject.Find(path));
+			Input.Click();
+			return new[] { 1, 2 }.Select(i => { Host.Frame(); return actor.GetBool("Action1"); }).ToArray();
+		};
+		Assert.Equal(new[] { true, false }, play(da + "/ActionsMenu/Button1"));
+		Assert.Equal(new[] { "FieldsScene" }, Host.LoadedScenes);
+		Host.RunFor(5);
+		Assert.Equal(new[] { true, false }, play("Player/Character Sheet/ModelCurrent"));
 		Assert.Empty(Host.Errors);
 	}
 
-	// Opens the rank chooser on a fresh settlement whose districts in use are set by inUse (the
-	// flags of ranks 10 to 13 are the menu's own, set in the scene), picks the rank and clicks the
-	// slot's button, which must show with its panel; gives the slots whose panels showed.
-	static int[] Choose(string scene, string root, int rank, int slot, Action<OffUnusedDistricts, DistrictActionsMenu> inUse) {
+	// Opens the rank chooser on a fresh settlement whose districts in use are set by inUse after the
+	// scene starts, as the game server's come, picks the rank and clicks the slot's button, which must
+	// show with its panel; gives the slots whose panels showed.
+	static int[] Choose(string scene, string root, int rank, int slot, Action<OffUnusedDistricts> inUse) {
 		Host.Reset(scene);
 		ClientAPI.Reset();
 		string da = root + "/Character Sheet/DistrictActionsSheet";
 		OffUnusedDistricts districts = Settlement(root);
-		inUse(districts, GameObject.Find(da).GetComponent<DistrictActionsMenu>());
 		Host.Frame();
+		inUse(districts);
 		GameObject.Find(da).GetComponent<DistrictActionsMenu>().ChooseRank = true;
 		Host.Frames(2);
 		Click(da + "/RankMenu/Rank" + rank + "Button");
@@ -130,21 +132,23 @@ public class DistrictActionsAndDesksTests : GameTest {
 
 	[Fact]
 	public void EachPanelShowsForItsDistrictInUseAndItsButtonGoesThere() {
-		Assert.Equal(new[] { 5 }, Choose("SettlementScene", "Player", 4, 5, (u, m) => u.port = true));
+		Assert.Equal(new[] { 5 }, Choose("SettlementScene", "Player", 4, 5, u => u.port = true));
 		Assert.Equal(new[] { "PortScene" }, Host.LoadedScenes);
-		Assert.Equal(new[] { 3 }, Choose("SettlementScene", "Player", 9, 3, (u, m) => u.outWalls = true));
+		Assert.Equal(new[] { 3 }, Choose("SettlementScene", "Player", 9, 3, u => u.outWalls = true));
 		Assert.Equal(new[] { "OutWallsScene" }, Host.LoadedScenes);
-		Assert.Equal(new[] { 5 }, Choose("SettlementScene", "Player", 12, 5, (u, m) => m.artTow = true));
+		Assert.Equal(new[] { 5 }, Choose("SettlementScene", "Player", 12, 5, u => u.artTow = true));
 		Assert.Equal(new[] { "ArtTowScene" }, Host.LoadedScenes);
 		Assert.Equal(60, GameObject.Find("ActionHolder").GetComponent<DistrictActionAnims>().Action);
+		Action<OffUnusedDistricts> issued = u => u.fields = u.fish = u.extRoads = u.capHill = u.banking = true;
+		Assert.Equal(new[] { 1, 2 }, Choose("SettlementScene", "Player", 9, 2, issued));
+		Assert.Equal(new[] { "BankingScene" }, Host.LoadedScenes);
+		Assert.Equal(new[] { 1 }, Choose("SettlementScene", "Player", 12, 1, issued));
+		Assert.Equal(new[] { "CapHillScene" }, Host.LoadedScenes);
 	}
 
-	// Every district in use: OffUnusedDistricts' flags and the menu's own district flags.
-	static void AllInUse(OffUnusedDistricts districts, DistrictActionsMenu menu) {
+	// Every district in use.
+	static void AllInUse(OffUnusedDistricts districts) {
 		foreach (var f in typeof(OffUnusedDistricts).GetFields().Where(f => f.FieldType == typeof(bool))) f.SetValue(districts, true);
-		foreach (var f in typeof(DistrictActionsMenu).GetFields().Where(f => f.FieldType == typeof(bool) && char.IsLower(f.Name[0]))) {
-			if (f.Name != "thisDistAction" && f.Name != "selected") f.SetValue(menu, true);
-		}
 	}
 
 	[Fact]
@@ -216,6 +220,32 @@ public class DistrictActionsAndDesksTests : GameTest {
 		Assert.Null(GameObject.Find("Acropolis Desk"));
 		Assert.Equal(new Vector3(10, 5.9f, 20), cam.position);
 		Assert.Equal(1000f, cam.GetComponent<Camera>().farClipPlane);
+	}
+
+	[Fact]
+	public void DeskShowsTheDistrictPageAgainAfterTheMap() {
+		Host.Reset("SettlementScene");
+		Desk("Banking");
+		Host.Frame();
+		Click("Rank 1 Banking Hall/Desk Hotspot");
+		Click("Banking Desk/DeskMenu/Filigree Web");
+		Click("Banking Desk/DeskMenu/Filigree Map");
+		Assert.Null(GameObject.Find("Banking Desk/Web View"));
+		Click("Banking Desk/DeskMenu/Filigree Web");
+		Assert.NotNull(GameObject.Find("Banking Desk/Web View"));
+	}
+
+	[Fact]
+	public void ReopenedDeskTakesAClickOnWebAsWebAlone() {
+		Host.Reset("SettlementScene");
+		Desk("Banking");
+		Host.Frame();
+		Click("Rank 1 Banking Hall/Desk Hotspot");
+		Click("Banking Desk/DeskMenu/Pot Back");
+		Assert.Null(GameObject.Find("Banking Desk"));
+		Click("Rank 1 Banking Hall/Desk Hotspot");
+		Click("Banking Desk/DeskMenu/Filigree Web");
+		Assert.NotNull(GameObject.Find("Banking Desk/Web View"));
 	}
 
 	[Fact]
