@@ -15,15 +15,12 @@ public class GetOVR_Rotation : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		mainCamX = mainCamera.transform.rotation.x;
-		mainCamZ = mainCamera.transform.rotation.z;
-		OVRControlY = OVRControl.transform.rotation.y;
+		mainCamX = mainCamera.transform.eulerAngles.x;
+		mainCamZ = mainCamera.transform.eulerAngles.z;
+		OVRControlY = OVRControl.transform.eulerAngles.y;
 		
-		// The quaternion's components are assigned raw, without normalising; w stays 0 from new
-		// Quaternion().
-		thisRot [0] = mainCamX;
-		thisRot [1] = OVRControlY;
-		thisRot [2] = mainCamZ;
+		// The headset's yaw with the camera's own pitch and roll, as angles.
+		thisRot.eulerAngles = new Vector3 (mainCamX, OVRControlY, mainCamZ);
 	}
 	
 	// Update is called once per frame

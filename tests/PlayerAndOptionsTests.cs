@@ -113,8 +113,7 @@ public class PlayerAndOptionsTests : GameTest {
 		copy.OVRControl = headset;
 		Host.Frame();
 		Near(new Vector3(5, 30, 107), north.transform.position);
-		Assert.Equal(Quaternion.Euler(30, 0, 0).x, cam.transform.rotation.x, 0.001);
-		Assert.Equal(Quaternion.Euler(0, 90, 0).y, cam.transform.rotation.y, 0.001);
+		Near(new Vector3(0.866f, -0.5f, 0), cam.transform.forward);
 
 		Input.TapKey(KeyCode.Z);
 		Input.TapKey(KeyCode.LeftAlt);
