@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Turns this object to face the "North" marker relative to the player once at start; Update then
-/// holds it at a fixed local rotation.
+/// Turns this object to face the "North" marker relative to the player at start; Update then turns
+/// it by as much as the player has turned since.
 /// </summary>
 public class CompassSpin : MonoBehaviour {
 
@@ -56,13 +56,13 @@ public class CompassSpin : MonoBehaviour {
 	void Update (){
 		//Step one: rotate based on playerY
 		playerY = player.transform.eulerAngles.y;
-		// Yaw turned since Start, e.g. start 30 and now 350 gives -320; neither newDir nor
-		// compassY is applied below.
+		// Yaw turned since Start, e.g. start 30 and now 350 gives -320; newDir is applied below,
+		// compassY is not.
 		float angleTween = (playerYStart - playerY);
 		newDir = northDir + angleTween;
 		compassY = compass.transform.localRotation.y;
 		//Set compass direction to block it out:
-		compassDir.eulerAngles = new Vector3 (90, 270, 270);
+		compassDir.eulerAngles = new Vector3 (0, newDir, 180);
 		compass.transform.localRotation = compassDir;
 	}
 }

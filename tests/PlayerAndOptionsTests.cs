@@ -96,6 +96,18 @@ public class PlayerAndOptionsTests : GameTest {
 	}
 
 	[Fact]
+	public void CompassKeepsFacingNorthAsThePlayerTurns() {
+		GameObject player = Make("Wilderness Character");
+		GameObject compass = Make("Wilderness Character/Hud/Compass", typeof(CompassSpin));
+		Make("North").transform.position = new Vector3(100, 0, 0);
+		Host.Frame();
+		Near(new Vector3(1, 0, 0), compass.transform.forward);
+		player.transform.rotation = Quaternion.Euler(0, 270, 0);
+		Host.Frame();
+		Near(new Vector3(1, 0, 0), compass.transform.forward);
+	}
+
+	[Fact]
 	public void LookingHelpersFollowThePlayerTheirKeysAndTheHeadset() {
 		GameObject player = Make("Player");
 		player.tag = "Player";
