@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// The Oculus rig's controller on "OVRPlayerController1". While QE_HeadTurn is set it turns this
-/// object about Y on the headTurnLeft/headTurnRight flags; while OVRMouseLook is set, by the
+/// object about Y on Q/E or the headTurnLeft/headTurnRight flags; while OVRMouseLook is set, by the
 /// "Mouse X" axis.
 /// </summary>
 public class OVRPlayerController_R : MonoBehaviour {
@@ -19,8 +19,8 @@ public class OVRPlayerController_R : MonoBehaviour {
 		float turn = 0;
 		if (QE_HeadTurn) {
 			// Both flags together cancel out.
-			if (headTurnLeft) {turn -= 1;}
-			if (headTurnRight) {turn += 1;}
+			if (headTurnLeft || Input.GetKey (KeyCode.Q)) {turn -= 1;}
+			if (headTurnRight || Input.GetKey (KeyCode.E)) {turn += 1;}
 		}
 		if (OVRMouseLook) {
 			turn += Input.GetAxis ("Mouse X");

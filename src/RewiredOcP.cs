@@ -123,10 +123,10 @@ public class RewiredOcP : MonoBehaviour {
             cc.Move(gamePlayer.transform.TransformDirection(moveVector) * moveSpeed * Time.deltaTime);
         }
 
-		// In freeze_point mode the turn flags are left unchanged, so a turn in progress keeps its
-		// last state.
+		// In freeze_point mode only the turn buttons set the turn flags; the mouse moves the pointer.
 		if (freeze_point) {
-			
+			ocScript.headTurnLeft = turnLeft;
+			ocScript.headTurnRight = turnRight;
 		}
 
 		else {  // if non-freeze options, read keys/buttons/joystick

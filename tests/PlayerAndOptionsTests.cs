@@ -96,6 +96,29 @@ public class PlayerAndOptionsTests : GameTest {
 	}
 
 	[Fact]
+	public void OculusPointerModeTurnsTheHeadOnQAndStopsWhenTheButtonIsLetGo() {
+		GameObject rig = Make("Oculus Player/OVRPlayerController1", typeof(Collider), typeof(CharacterModes.CharacterBinder), typeof(OVRPlayerController_R));
+		Make("Oculus Player/OVRPlayerController1/OVRCameraRig/RightEyeAnchor/Pointer");
+		Make("Oculus Player/First Person Controller Oc1", typeof(CharacterController)).AddComponent<RewiredOcP>();
+		Rewired.Player pad = Rewired.ReInput.players.GetPlayer(0);
+		pad.SetButton("Turn Left", true);
+		Host.Frame();
+		Input.TapKey(KeyCode.Alpha3);
+		Host.Frames(2);
+		pad.SetButton("Turn Left", false);
+		Host.Frame();
+		float yaw = rig.transform.eulerAngles.y;
+		Host.RunFor(1f);
+		Assert.Equal(yaw, rig.transform.eulerAngles.y, 0.1);
+
+		Input.PressKey(KeyCode.Q);
+		Host.RunFor(0.5f);
+		Input.ReleaseKey(KeyCode.Q);
+		Host.RunFor(1f);
+		Assert.Equal((yaw + 270) % 360, rig.transform.eulerAngles.y, 4.0);
+	}
+
+	[Fact]
 	public void CompassKeepsFacingNorthAsThePlayerTurns() {
 		GameObject player = Make("Wilderness Character");
 		GameObject compass = Make("Wilderness Character/Hud/Compass", typeof(CompassSpin));
