@@ -205,6 +205,31 @@ public class PlayerAndOptionsTests : GameTest {
 	}
 
 	[Fact]
+	public void AfterARigSwitchOOpensAndClosesTheSoundPanelOfTheRigInUse() {
+		Host.Reset("MainMenu");
+		Make("Main Camera/SoundOptions");
+		Object.DontDestroyOnLoad(Make("Looping Music", typeof(SoundOptions.Sound_Master)));
+		GameObject first = null, third = null;
+		Host.OnSceneLoad = scene => {
+			first = Make("Wilderness Character/LooksAtMap Cam/SoundOptions");
+			third = Make("ThrdPCamera/LooksAtMap Cam/SoundOptions");
+			third.transform.root.gameObject.SetActive(false);
+		};
+		Application.LoadLevel("FieldsStartScene");
+		Host.Frames(2);
+		first.transform.root.gameObject.SetActive(false);
+		third.transform.root.gameObject.SetActive(true);
+		Host.Frame();
+		Assert.False(third.activeSelf);
+		Input.TapKey(KeyCode.O);
+		Host.Frame();
+		Assert.True(third.activeInHierarchy);
+		Input.TapKey(KeyCode.O);
+		Host.Frame();
+		Assert.False(third.activeSelf);
+	}
+
+	[Fact]
 	public void LoadingOverlaysFillThenHideThemselves() {
 		GameObject loading = Make("Loading");
 		LoadingBar bar = Make("Loading/Bar", typeof(LoadingBar), typeof(SettCallText)).GetComponent<LoadingBar>();

@@ -92,10 +92,6 @@ public class Sound_Master : MonoBehaviour {
 				if (sceneHasMenu) {
 					if (overMenu.transform.parent.name == "LooksAtMap Cam") {
 						
-						player = GameObject.Find ("Wilderness Character"); 
-						//If player not active, we have to find the other eye then look for the options scene
-						overMenu = player.transform.Find ("LooksAtMap Cam/SoundOptions").gameObject; 
-						
 						canSwap = true;
 					} 
 					else
