@@ -96,6 +96,41 @@ public class PlayerAndOptionsTests : GameTest {
 	}
 
 	[Fact]
+	public void OculusPointerModeTurnsTheHeadOnQAndStopsWhenTheButtonIsLetGo() {
+		GameObject rig = Make("Oculus Player/OVRPlayerController1", typeof(Collider), typeof(CharacterModes.CharacterBinder), typeof(OVRPlayerController_R));
+		Make("Oculus Player/OVRPlayerController1/OVRCameraRig/RightEyeAnchor/Pointer");
+		Make("Oculus Player/First Person Controller Oc1", typeof(CharacterController)).AddComponent<RewiredOcP>();
+		Rewired.Player pad = Rewired.ReInput.players.GetPlayer(0);
+		pad.SetButton("Turn Left", true);
+		Host.Frame();
+		Input.TapKey(KeyCode.Alpha3);
+		Host.Frames(2);
+		pad.SetButton("Turn Left", false);
+		Host.Frame();
+		float yaw = rig.transform.eulerAngles.y;
+		Host.RunFor(1f);
+		Assert.Equal(yaw, rig.transform.eulerAngles.y, 0.1);
+
+		Input.PressKey(KeyCode.Q);
+		Host.RunFor(0.5f);
+		Input.ReleaseKey(KeyCode.Q);
+		Host.RunFor(1f);
+		Assert.Equal((yaw + 270) % 360, rig.transform.eulerAngles.y, 4.0);
+	}
+
+	[Fact]
+	public void CompassKeepsFacingNorthAsThePlayerTurns() {
+		GameObject player = Make("Wilderness Character");
+		GameObject compass = Make("Wilderness Character/Hud/Compass", typeof(CompassSpin));
+		Make("North").transform.position = new Vector3(100, 0, 0);
+		Host.Frame();
+		Near(new Vector3(1, 0, 0), compass.transform.forward);
+		player.transform.rotation = Quaternion.Euler(0, 270, 0);
+		Host.Frame();
+		Near(new Vector3(1, 0, 0), compass.transform.forward);
+	}
+
+	[Fact]
 	public void LookingHelpersFollowThePlayerTheirKeysAndTheHeadset() {
 		GameObject player = Make("Player");
 		player.tag = "Player";
@@ -113,8 +148,7 @@ public class PlayerAndOptionsTests : GameTest {
 		copy.OVRControl = headset;
 		Host.Frame();
 		Near(new Vector3(5, 30, 107), north.transform.position);
-		Assert.Equal(Quaternion.Euler(30, 0, 0).x, cam.transform.rotation.x, 0.001);
-		Assert.Equal(Quaternion.Euler(0, 90, 0).y, cam.transform.rotation.y, 0.001);
+		Near(new Vector3(0.866f, -0.5f, 0), cam.transform.forward);
 
 		Input.TapKey(KeyCode.Z);
 		Input.TapKey(KeyCode.LeftAlt);
@@ -168,6 +202,31 @@ public class PlayerAndOptionsTests : GameTest {
 		Input.TapKey(KeyCode.O);
 		Host.Frames(2);
 		Assert.True(panel.activeSelf);
+	}
+
+	[Fact]
+	public void AfterARigSwitchOOpensAndClosesTheSoundPanelOfTheRigInUse() {
+		Host.Reset("MainMenu");
+		Make("Main Camera/SoundOptions");
+		Object.DontDestroyOnLoad(Make("Looping Music", typeof(SoundOptions.Sound_Master)));
+		GameObject first = null, third = null;
+		Host.OnSceneLoad = scene => {
+			first = Make("Wilderness Character/LooksAtMap Cam/SoundOptions");
+			third = Make("ThrdPCamera/LooksAtMap Cam/SoundOptions");
+			third.transform.root.gameObject.SetActive(false);
+		};
+		Application.LoadLevel("FieldsStartScene");
+		Host.Frames(2);
+		first.transform.root.gameObject.SetActive(false);
+		third.transform.root.gameObject.SetActive(true);
+		Host.Frame();
+		Assert.False(third.activeSelf);
+		Input.TapKey(KeyCode.O);
+		Host.Frame();
+		Assert.True(third.activeInHierarchy);
+		Input.TapKey(KeyCode.O);
+		Host.Frame();
+		Assert.False(third.activeSelf);
 	}
 
 	[Fact]
