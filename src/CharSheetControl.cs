@@ -143,11 +143,7 @@ public class CharSheetControl : MonoBehaviour {
 					_playerMouseLook.enabled = true;
 					_playerCameraMouseLook.enabled = true;
 				}
-				Sheet1.SetActive(false);
-				AttributesSheet.SetActive(false);
-				ManageSheet.SetActive(false);
-				MapSheet.SetActive(false);
-				DistActSheet.SetActive(false);
+				ShowPage (transform, null);
 				Tabs.SetActive(false);	
 			
 			} else {
@@ -166,7 +162,7 @@ public class CharSheetControl : MonoBehaviour {
 					_playerCameraMouseLook.enabled = false;
 				}
 									
-				Sheet1.SetActive(true);
+				ShowPage (transform, Sheet1);
 				Tabs.SetActive(true);
 			}
 		}
@@ -179,12 +175,22 @@ public class CharSheetControl : MonoBehaviour {
 	
 		//catch for the Activate MiniMap
 		if (!CharSheetOn && waitOver) {
-			Sheet1.SetActive (false);
-			AttributesSheet.SetActive (false);
-			ManageSheet.SetActive (false);
-			MapSheet.SetActive (false);
-			DistActSheet.SetActive (false);
+			ShowPage (transform, null);
 			Tabs.SetActive (false);
+		}
+	}
+
+	static string[] pages = { "Sheet1", "GearSheet", "PropertySheet", "UnitsSheet", "ActionsSheet", "AttributesSheet", "AbilitiesSheet", "BondsSheet", "PledgesSheet", "ManageSheet", "MapSheet", "DistrictActionsSheet" };
+
+	/// <summary>
+	/// Shows the given page of the sheet and hides its other pages; with no page given, none shows.
+	/// Every tab switches pages through this.
+	/// </summary>
+	public static void ShowPage(Transform sheet, GameObject page){
+		foreach (Transform child in sheet) {
+			if (System.Array.IndexOf (pages, child.name) >= 0) {
+				child.gameObject.SetActive (child.gameObject == page);
+			}
 		}
 	}
 

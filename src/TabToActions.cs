@@ -88,11 +88,7 @@ public class TabToActions : MonoBehaviour {
     /// </summary>
     void OnMouseDown ()
     {
-        Sheet1.SetActive(false);
-        AttributesSheet.SetActive(false);
-        ManageSheet.SetActive(true);
-        MapSheet.SetActive(false);
-        DistActSheet.SetActive(false);
+        CharSheetControl.ShowPage(CharControl.transform, ManageSheet);
 
         StartCoroutine(NewAddress());
     }

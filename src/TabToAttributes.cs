@@ -80,11 +80,7 @@ public class TabToAttributes : MonoBehaviour {
 
         
         Debug.Log("Asked For Attributes Sheet");
-        AttributesSheet.SetActive(true);
-        Sheet1.SetActive(false);
-        ManageSheet.SetActive(false);
-        MapSheet.SetActive(false);
-        DistActSheet.SetActive(false);
+        CharSheetControl.ShowPage(CharControl.transform, AttributesSheet);
     }
 
     void OnTriggerStay(Collider other)

@@ -57,8 +57,8 @@ public class TabToCharacter : MonoBehaviour {
         RankMenu = DistActSheet.transform.Find("RankMenu").gameObject;
         ActionMenu = DistActSheet.transform.Find("ActionsMenu").gameObject;
 
-        // After a one-second delay, every sheet except Sheet1 is hidden. This sets the starting
-        // view once the other scripts have had a chance to run.
+        // After a one-second delay, Sheet1 shows and the other sheets this tab found hide. This
+        // sets the starting view once the other scripts have had a chance to run.
         StartCoroutine(OffAllSheets());
 
         me = this.gameObject;
@@ -90,11 +90,7 @@ public class TabToCharacter : MonoBehaviour {
 
     void OnMouseDown ()
     {
-        Sheet1.SetActive(true);
-        AttributesSheet.SetActive(false);
-        ManageSheet.SetActive(false);
-        MapSheet.SetActive(false);
-        DistActSheet.SetActive(false);
+        CharSheetControl.ShowPage(CharControl.transform, Sheet1);
 
         // A null title text is used to mean the character data has not been loaded yet. charScript
         // is read here before it is assigned, so it has to be set in the Inspector.

@@ -91,11 +91,7 @@ public class TabToDistActions : MonoBehaviour {
 
     void OnMouseDown ()
     {
-        Sheet1.SetActive(false);
-        AttributesSheet.SetActive(false);
-        ManageSheet.SetActive(false);
-        MapSheet.SetActive(false);
-        DistActSheet.SetActive(true);
+        CharSheetControl.ShowPage(CharControl.transform, DistActSheet);
         // The rank and action submenus are hidden so that only the district view shows. The flags
         // below tell the menu which of its modes is active.
         RankMenu.SetActive(false);

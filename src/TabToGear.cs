@@ -31,7 +31,7 @@ public class TabToGear : MonoBehaviour
 	void Start () 
 	{
 		tabToGear = gameObject;
-		// GameObject.Find only returns active objects, so every sheet must be active when Start
+		// GameObject.Find only returns active objects, so GearSheet must be active when Start
 		// runs or the reference stays null and OnMouseDown throws.
 		Sheet1 = GameObject.Find("Sheet1");
 		GearSheet = GameObject.Find("GearSheet");
@@ -67,17 +67,7 @@ public class TabToGear : MonoBehaviour
 		// The coroutine runs on this tab, so it stops if this tab is disabled or destroyed.
 		StartCoroutine(gearScript.CallGearInfo());
 		}
-		Sheet1.SetActive(false);
-		GearSheet.SetActive(true);
-		PropertySheet.SetActive(false);
-		UnitsSheet.SetActive(false);
-		ActionsSheet.SetActive(false);
-		AttributesSheet.SetActive(false);
-		AbilitiesSheet.SetActive(false);
-		BondsSheet.SetActive(false);
-		PledgesSheet.SetActive(false);
-		ManageSheet.SetActive(false);
-		MapSheet.SetActive(false);
+		CharSheetControl.ShowPage(GearSheet.transform.parent, GearSheet);
 		// The general gear page is always the one shown when this tab opens. The other gear pages
 		// are hidden.
 		GenGearSheet.SetActive(true);

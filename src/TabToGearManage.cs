@@ -81,13 +81,7 @@ public class TabToGearManage : MonoBehaviour
 
 	void OnMouseDown () 
 	{
-		// Only these five sheets are switched. The other sheet fields are never assigned in this
-		// class.
-		Sheet1.SetActive(false);
-		AttributesSheet.SetActive(false);
-		ManageSheet.SetActive(true);
-		MapSheet.SetActive(false);
-		DistActSheet.SetActive(false);
+		CharSheetControl.ShowPage(CharControl.transform, ManageSheet);
 		// The page load is delayed so the sheet is active again before Load is called.
 		StartCoroutine(NewAddress());
 	}

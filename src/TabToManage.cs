@@ -78,12 +78,8 @@ public class TabToManage : MonoBehaviour
 
 	void OnMouseDown () 
 	{
-		Sheet1.SetActive(false);
-		AttributesSheet.SetActive(false);
-		ManageSheet.SetActive(true);
-		MapSheet.SetActive(false);
+		CharSheetControl.ShowPage(CharControl.transform, ManageSheet);
 		// The sheet is shown first and the page loads a quarter second later in NewAddress.
-		DistActSheet.SetActive(false);
 		StartCoroutine(NewAddress());
 	}
 

@@ -79,11 +79,7 @@ public class TabToMap : MonoBehaviour
 		// it.
 		StartCoroutine(mapScript.WaitASec(1f));
 		}
-		Sheet1.SetActive(false);
-		AttributesSheet.SetActive(false);
-		ManageSheet.SetActive(false);
-		MapSheet.SetActive(true);
-		DistActSheet.SetActive(false);
+		CharSheetControl.ShowPage(CharControl.transform, MapSheet);
 	}
 
 

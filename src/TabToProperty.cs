@@ -21,7 +21,7 @@ public class TabToProperty : MonoBehaviour
 	void Start () 
 	{
 		tabToProperty = gameObject;
-		// Every sheet must be active when Start runs, or Find returns null and OnMouseDown throws.
+		// PropertySheet must be active when Start runs, or Find returns null and OnMouseDown throws.
 		Sheet1 = GameObject.Find("Sheet1");
 		GearSheet = GameObject.Find("GearSheet");
 		PropertySheet = GameObject.Find("PropertySheet");
@@ -36,17 +36,7 @@ public class TabToProperty : MonoBehaviour
 	
 	void OnMouseDown()
 	{
-		// Map and district sheets are not switched here.
-		Sheet1.SetActive(false);
-		GearSheet.SetActive(false);
-		PropertySheet.SetActive(true);
-		UnitsSheet.SetActive(false);
-		ActionsSheet.SetActive(false);
-		AttributesSheet.SetActive(false);
-		AbilitiesSheet.SetActive(false);
-		BondsSheet.SetActive(false);
-		PledgesSheet.SetActive(false);
-		ManageSheet.SetActive(false);
+		CharSheetControl.ShowPage(PropertySheet.transform.parent, PropertySheet);
 	}
 	
 	void Update()

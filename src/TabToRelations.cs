@@ -77,11 +77,7 @@ public class TabToRelations : MonoBehaviour
 
 	void OnMouseDown () 
 	{
-		Sheet1.SetActive(false);
-		AttributesSheet.SetActive(false);
-		ManageSheet.SetActive(true);
-		MapSheet.SetActive(false);
-		DistActSheet.SetActive(false);
+		CharSheetControl.ShowPage(CharControl.transform, ManageSheet);
 		// The load waits a quarter second so it runs after the sheet is active again.
 		StartCoroutine(NewAddress());
 	}

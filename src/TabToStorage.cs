@@ -74,11 +74,7 @@ public class TabToStorage : MonoBehaviour
 
 	void OnMouseDown () 
 	{
-		Sheet1.SetActive(false);
-		AttributesSheet.SetActive(false);
-		ManageSheet.SetActive(true);
-		MapSheet.SetActive(false);
-		DistActSheet.SetActive(false);
+		CharSheetControl.ShowPage(CharControl.transform, ManageSheet);
 		// The sheet is activated before the delayed load starts.
 		StartCoroutine(NewAddress());
 	}

@@ -21,7 +21,7 @@ public class TabToUnits : MonoBehaviour {
 	void Start () {
 		// This assigns the tab's own object to tabToProperty.
 		tabToProperty = gameObject;
-		// GameObject.Find sees only active objects. Any sheet that is inactive when Start runs
+		// GameObject.Find sees only active objects. If UnitsSheet is inactive when Start runs it
 		// stays null, and the click below would then throw.
 		Sheet1 = GameObject.Find ("Sheet1");
 		GearSheet = GameObject.Find ("GearSheet");
@@ -36,21 +36,11 @@ public class TabToUnits : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Turns every sheet off except UnitsSheet. A sheet left out of this list would stay visible
-	/// alongside it.
+	/// Shows UnitsSheet alone of the sheet's pages.
 	/// </summary>
 	void OnMouseDown () {
 
-		Sheet1.SetActive(false);
-		GearSheet.SetActive(false);
-		PropertySheet.SetActive(false);
-		UnitsSheet.SetActive(true);
-		ActionsSheet.SetActive(false);
-		AttributesSheet.SetActive(false);
-		AbilitiesSheet.SetActive(false);
-		BondsSheet.SetActive(false);
-		PledgesSheet.SetActive(false);
-		ManageSheet.SetActive(false);
+		CharSheetControl.ShowPage(UnitsSheet.transform.parent, UnitsSheet);
 	}
 	
 	// Update is called once per frame

@@ -189,6 +189,31 @@ public class CharacterSheetTests : GameTest {
 		Assert.True(player.transform.Find("Player Camera").GetComponent<MouseLook>().enabled);
 	}
 
+	static readonly string[] Pages = { "Sheet1", "GearSheet", "PropertySheet", "UnitsSheet", "ActionsSheet", "AttributesSheet", "AbilitiesSheet",
+		"BondsSheet", "PledgesSheet", "ManageSheet", "MapSheet", "DistrictActionsSheet" };
+	static string[] PagesShown() { return Pages.Where(p => Find(p).activeSelf).ToArray(); }
+
+	[Fact]
+	public void TheClosedSheetShowsNoPageAndTheOpenSheetOnePageAtATime() {
+		Serve("charsheet");
+		Player();
+		Host.RunFor(2.1f);
+		Assert.Empty(PagesShown());
+		Input.TapKey(KeyCode.C);
+		Host.Frame();
+		Assert.Equal(new[] { "Sheet1" }, PagesShown());
+		foreach (string page in new[] { "Gear", "Attributes", "Units", "Manage", "Property", "Character", "Gear" }) {
+			Click("Tabs/" + page + "Tab");
+			Assert.Equal(new[] { page == "Character" ? "Sheet1" : page + "Sheet" }, PagesShown());
+		}
+		Rewired.Player pad = Rewired.ReInput.players.GetPlayer(0);
+		pad.SetButton("Character Sheet", true);
+		Host.Frame();
+		pad.SetButton("Character Sheet", false);
+		Host.Frame();
+		Assert.Empty(PagesShown());
+	}
+
 	[Fact]
 	public void OlderTabsSwitchEveryPageByNameAndTheReloadTabReloadsTheScene() {
 		Host.Reset("Harrowgate");
