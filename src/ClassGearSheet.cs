@@ -55,6 +55,7 @@ public class ClassGearSheet : MonoBehaviour {
 	public Texture prim6Tex;
 
 	public List<int> PrimSlots = new List<int>();
+	string[] startNameTexts;
 
 	/// <summary>
 	/// The Find names must match scene objects exactly. A missing one leaves a null that throws on
@@ -87,6 +88,7 @@ public class ClassGearSheet : MonoBehaviour {
 		prim4NameText = prim4Name.GetComponent <TextMesh>().text;
 		prim5NameText = prim5Name.GetComponent <TextMesh>().text;
 		prim6NameText = prim6Name.GetComponent <TextMesh>().text;
+		startNameTexts = new string[] { prim1NameText, prim2NameText, prim3NameText, prim4NameText, prim5NameText, prim6NameText };
 		prim1Mat = prim1Icon.GetComponent<Renderer>().material;
 		prim2Mat = prim2Icon.GetComponent<Renderer>().material;
 		prim3Mat = prim3Icon.GetComponent<Renderer>().material;
@@ -253,6 +255,10 @@ public class ClassGearSheet : MonoBehaviour {
 			StartCoroutine(PrimEqData (equip, slot));
 			slot = slot + 1;
 		}
+		// The slots past the list are emptied: their start text, no icon and no slot label.
+		for(; slot <= 6; slot++){
+			ShowSlot (slot, "", startNameTexts [slot - 1], null);
+		}
 	}
 
 	/// <summary>
@@ -294,6 +300,10 @@ public class ClassGearSheet : MonoBehaviour {
 		string textureCall = "GameTextures/Equipment/"+eqName;
 		Debug.Log (textureCall);
 		Texture eqTexLoad = Resources.Load(textureCall) as Texture;
+		ShowSlot (slot, eqSlot, eqText, eqTexLoad);
+	}
+
+	public void ShowSlot(int slot, string eqSlot, string eqText, Texture eqTexLoad){
 		if(slot == 1){
 			primSlot1.GetComponent <TextMesh>().text = eqSlot;
 			prim1NameText = eqText;

@@ -41,6 +41,7 @@ public class GearSheet : MonoBehaviour {
 	public Texture buffTex;
 	public Texture rangedSpTex;
 	public Texture blessingTex;
+	string[] startNameTexts;
 
 	// Use this for initialization
 	void Start () {
@@ -66,6 +67,7 @@ public class GearSheet : MonoBehaviour {
 		buffNameText = buffName.GetComponent<TextMesh> ().text;
 		rangedSpNameText = rangedSpName.GetComponent<TextMesh> ().text;
 		blessingNameText = blessingName.GetComponent<TextMesh> ().text;
+		startNameTexts = new string[] { meleeNameText, rangedWNameText, armorNameText, buffNameText, rangedSpNameText, blessingNameText };
 		// Renderer.material gives this renderer its own material instance. Changing its texture
 		// then leaves other objects that share the material unchanged.
 		meleeMat = meleeIcon.GetComponent<Renderer> ().material;
@@ -165,6 +167,9 @@ public class GearSheet : MonoBehaviour {
 			Debug.Log ("Calling Melee Weapon at ID " + meleeCall);
 			int meleeInt = System.Convert.ToInt32 (meleeCall);
 			StartCoroutine(MeleeData (meleeInt));
+		} else {
+			meleeNameText = startNameTexts [0];
+			meleeTex = null;
 		}
 		string rangedWCall = RangedW.ToString ();
 		if (rangedWCall != "none") {
@@ -173,6 +178,8 @@ public class GearSheet : MonoBehaviour {
 			StartCoroutine(RangedWData (rangedWInt));
 		} else {
 			Debug.Log ("No ranged weapon");
+			rangedWNameText = startNameTexts [1];
+			rangedWTex = null;
 		}
 		string armorCall = Armor.ToString ();
 		if (armorCall != "none") {
@@ -181,6 +188,8 @@ public class GearSheet : MonoBehaviour {
 			StartCoroutine(ArmorData (armorInt));
 		} else {
 			Debug.Log ("No armor");
+			armorNameText = startNameTexts [2];
+			armorTex = null;
 		}
 		string buffCall = Buff.ToString ();
 		if (buffCall != "none") {
@@ -189,6 +198,8 @@ public class GearSheet : MonoBehaviour {
 			StartCoroutine(BuffData (buffInt));
 		} else {
 			Debug.Log ("No buff");
+			buffNameText = startNameTexts [3];
+			buffTex = null;
 		}
 		string rangedSpCall = RangedSp.ToString ();
 		if (rangedSpCall != "none") {
@@ -197,6 +208,8 @@ public class GearSheet : MonoBehaviour {
 			StartCoroutine(RangedSpData (rangedSpInt));
 		} else {
 			Debug.Log ("No ranged spell");
+			rangedSpNameText = startNameTexts [4];
+			rangedSpTex = null;
 		}
 		string blessingCall = Blessing.ToString ();
 		if (blessingCall != "none") {
@@ -205,6 +218,8 @@ public class GearSheet : MonoBehaviour {
 			StartCoroutine(BlessingData (blessingInt));
 		} else {
 			Debug.Log ("No blessing");
+			blessingNameText = startNameTexts [5];
+			blessingTex = null;
 		}
 	}
 

@@ -60,6 +60,7 @@ public class SecClassGearSheet : MonoBehaviour {
     /// type.
     /// </summary>
     public List<int> SecSlots = new List<int>();
+    string[] startNameTexts;
 
     // Use this for initialization
     void Start() {
@@ -92,6 +93,7 @@ public class SecClassGearSheet : MonoBehaviour {
         sec4NameText = sec4Name.GetComponent<TextMesh>().text;
         sec5NameText = sec5Name.GetComponent<TextMesh>().text;
         sec6NameText = sec6Name.GetComponent<TextMesh>().text;
+        startNameTexts = new string[] { sec1NameText, sec2NameText, sec3NameText, sec4NameText, sec5NameText, sec6NameText };
 
         // Reading Renderer.material gives this renderer its own material instance, so setting
         // mainTexture later affects only this icon.
@@ -331,6 +333,11 @@ public class SecClassGearSheet : MonoBehaviour {
             StartCoroutine(SecEqData(equip, slot));
             slot += 1;
         }
+        // The slots past the list are emptied: their start text, no icon and no slot label.
+        for (; slot <= 6; slot++)
+        {
+            ShowSlot(slot, "", startNameTexts[slot - 1], null);
+        }
 
     }
 
@@ -389,7 +396,11 @@ public class SecClassGearSheet : MonoBehaviour {
         string textureCall = "GameTextures/Equipment/" + eqName;
         Debug.Log(textureCall);
         var eqTexLoad = Resources.Load(textureCall) as Texture;
+        ShowSlot(slot, eqSlot, eqText, eqTexLoad);
+    }
 
+    public void ShowSlot(int slot, string eqSlot, string eqText, Texture eqTexLoad)
+    {
         if (slot == 1)
         {
             secSlot1.GetComponent<TextMesh>().text = eqSlot;

@@ -336,24 +336,35 @@ public class CharacterSheetTests : GameTest {
 	}
 
 	[Fact]
-	public void AGearReloadShowsTheNewItemsFromTheFirstSlot() {
+	public void AGearReloadShowsTheNewItemsFromTheFirstSlotAndEmptiesTheSlotsAfterThem() {
 		string data = ServeCopy();
 		Player();
 		OpenSheet();
 		Click("Tabs/GearTab");
+		Host.Frames(3);
+		Assert.Equal("Rank 2 Chain Mail", TextOf("GearSheet/GenGearSheet/ArmorName"));
 		Click("GearSheet/ClassGearTab");
 		Host.Frames(3);
 		string gear = Path.Combine(data, "unity/char_gear/57");
-		File.WriteAllText(gear, File.ReadAllText(gear).Replace("\"Accessory\": 20", "\"Accessory\": \"none\"").Replace("\"Secondary Emblem\": 30", "\"Secondary Emblem\": \"none\""));
+		File.WriteAllText(gear, File.ReadAllText(gear).Replace("\"Accessory\": 20", "\"Accessory\": \"none\"").Replace("\"Secondary Emblem\": 30", "\"Secondary Emblem\": \"none\"")
+			.Replace("\"Armor\": \"11\"", "\"Armor\": \"none\""));
 		Click("GearSheet/ReloadClass");
 		Host.Frames(3);
 		Assert.Equal("Rank 1 Hound", TextOf("GearSheet/ClassGearSheet/Prim1Name"));
-		Assert.Equal("-", TextOf("GearSheet/ClassGearSheet/Prim3Name"));
+		Assert.Equal("-", TextOf("GearSheet/ClassGearSheet/Prim2Name"));
+		Assert.Null(TextureOf("GearSheet/ClassGearSheet/Prim2Icon"));
+		Assert.Equal("", TextOf("GearSheet/ClassGearSheet/PrimSlot2Name"));
 		Click("GearSheet/SecGearTab");
 		Click("GearSheet/ReloadSec");
 		Host.Frames(3);
 		Assert.Equal("Rank 2 Ledger", TextOf("GearSheet/SecClassGearSheet/Sec1Name"));
-		Assert.Equal("-", TextOf("GearSheet/SecClassGearSheet/Sec3Name"));
+		Assert.Equal("-", TextOf("GearSheet/SecClassGearSheet/Sec2Name"));
+		Assert.Null(TextureOf("GearSheet/SecClassGearSheet/Sec2Icon"));
+		Click("GearSheet/GenGearTab");
+		Click("GearSheet/ReloadGen");
+		Host.Frames(3);
+		Assert.Equal("-", TextOf("GearSheet/GenGearSheet/ArmorName"));
+		Assert.Null(TextureOf("GearSheet/GenGearSheet/ArmorIcon"));
 	}
 
 	[Fact]
