@@ -44,7 +44,7 @@ public class ReloadAttribSheet : MonoBehaviour {
 	
 	void Update () 
 	{
-		GamepadSelect = gamepadScript.leftClick;
+		GamepadSelect = gamepadScript != null && gamepadScript.leftClick;
 		if (triggered == true) {
 			
 			// Fires on mouse release or gamepad select while the pointer overlaps.

@@ -48,7 +48,7 @@ public class ReloadGearManageSheet : MonoBehaviour {
 	
 	void Update () 
 	{
-		GamepadSelect = gamepadScript.leftClick;
+		GamepadSelect = gamepadScript != null && gamepadScript.leftClick;
 		if (triggered == true) {
 			
 			// A mouse release, or the gamepad's Left Click in the frame it is pressed.

@@ -43,7 +43,7 @@ public class ReloadMapSheet : MonoBehaviour {
 	
 	void Update () 
 	{
-		GamepadSelect = gamepadScript.leftClick;
+		GamepadSelect = gamepadScript != null && gamepadScript.leftClick;
 		if (triggered == true) {
 			
 			// A mouse release, or the gamepad's Left Click in the frame it is pressed.

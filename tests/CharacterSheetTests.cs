@@ -418,6 +418,49 @@ public class CharacterSheetTests : GameTest {
 		Assert.Equal(new[] { "http://portal.example", "http://game-server.example/p/manage_storage/" }, view.Loaded);
 	}
 
+	// The pointer's collider rests on the button while the mouse clicks, then leaves it.
+	static void PointerClick(string button, Collider pointer) {
+		Host.Deliver(GameObject.Find(button), "OnTriggerStay", pointer);
+		Input.Click();
+		Host.Frame();
+		Host.Deliver(GameObject.Find(button), "OnTriggerExit", pointer);
+	}
+
+	[Fact]
+	public void PageReloadButtonsTakeThePointersClickOnARigWithoutTheFirstPersonGamepad() {
+		string data = ServeCopy();
+		Holder(57);
+		const string sheet = "ThrdPCamera/Character Sheet";
+		Make(sheet, typeof(RetrieveCharID));
+		Page1(sheet);
+		Make(sheet + "/Sheet1/Reload", typeof(ReloadCharSheet));
+		foreach (string a in Attributes) Text(sheet + "/AttributesSheet/" + a + "Score", "");
+		Make(sheet + "/AttributesSheet", typeof(AttributesSheet));
+		Make(sheet + "/AttributesSheet/Reload", typeof(ReloadAttribSheet));
+		Collider pointer = Make("PointCollider", typeof(Collider)).GetComponent<Collider>();
+		Host.RunFor(1.2f);
+		File.WriteAllText(Path.Combine(data, "unity/character_report/57"), File.ReadAllText(Path.Combine(data, "unity/character_report/57")).Replace("\"level\": 7", "\"level\": 8"));
+		File.WriteAllText(Path.Combine(data, "unity/attributes/57"), File.ReadAllText(Path.Combine(data, "unity/attributes/57")).Replace("\"Might\": 12", "\"Might\": 13"));
+		PointerClick(sheet + "/Sheet1/Reload", pointer);
+		PointerClick(sheet + "/AttributesSheet/Reload", pointer);
+		Host.Frames(3);
+		Assert.Equal("8", GameObject.Find(sheet + "/Sheet1/Level").GetComponent<TextMesh>().text);
+		Assert.Equal("13", GameObject.Find(sheet + "/AttributesSheet/MightScore").GetComponent<TextMesh>().text);
+	}
+
+	[Fact]
+	public void WebReloadButtonsTakeThePointersClickOnARigWithoutTheFirstPersonGamepad() {
+		const string manage = "ThrdPCamera/Character Sheet/ManageSheet";
+		Make(manage, typeof(CoherentUIView));
+		Type[] reloads = { typeof(ReloadManageSheet), typeof(ReloadGearManageSheet), typeof(ReloadStorage), typeof(ReloadActionsSheet) };
+		foreach (Type t in reloads) Make(manage + "/" + t.Name, t);
+		Collider pointer = Make("PointCollider", typeof(Collider)).GetComponent<Collider>();
+		Host.Frame();
+		foreach (Type t in reloads) PointerClick(manage + "/" + t.Name, pointer);
+		Assert.Equal(new[] { "http://game-server.example/", "http://game-server.example/p/manage_arms/", "http://game-server.example/p/manage_storage/",
+			"http://game-server.example/unity/actions" }, GameObject.Find(manage).GetComponent<CoherentUIView>().View.Loaded);
+	}
+
 	[Fact]
 	public void AnnouncementsAreWrappedOnTheirSignAndTheHourIsRead() {
 		Serve("charsheet");

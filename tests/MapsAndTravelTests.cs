@@ -84,6 +84,22 @@ public class MapsAndTravelTests : GameTest {
 	}
 
 	[Fact]
+	public void TheMapReloadButtonTakesThePointersClickOnARigWithoutTheFirstPersonGamepad() {
+		Host.Reset("FieldsStartScene_At");
+		ClientAPI.SetPlayerObject(Make("ThrdPCamera"));
+		OffUnusedDistricts inUse = MapSheetScene();
+		GameObject reload = Make("Character Sheet/MapSheet/Reload", typeof(ReloadMapSheet));
+		Host.RunFor(3.1f);
+		Assert.False(Shown("Forest"));
+
+		inUse.forest = true;
+		Host.Deliver(reload, "OnTriggerStay", Make("PointCollider", typeof(Collider)).GetComponent<Collider>());
+		Input.Click();
+		Host.RunFor(1.1f);
+		Assert.True(Shown("Forest"));
+	}
+
+	[Fact]
 	public void EveryMarkersKeyAndTheMidTownOcSceneReachTheHereMarker() {
 		Host.Reset("FieldsStartScene_At");
 		ClientAPI.SetPlayerObject(Make("Wilderness Character"));
