@@ -189,6 +189,31 @@ public class CharacterSheetTests : GameTest {
 		Assert.True(player.transform.Find("Player Camera").GetComponent<MouseLook>().enabled);
 	}
 
+	static readonly string[] Pages = { "Sheet1", "GearSheet", "PropertySheet", "UnitsSheet", "ActionsSheet", "AttributesSheet", "AbilitiesSheet",
+		"BondsSheet", "PledgesSheet", "ManageSheet", "MapSheet", "DistrictActionsSheet" };
+	static string[] PagesShown() { return Pages.Where(p => Find(p).activeSelf).ToArray(); }
+
+	[Fact]
+	public void TheClosedSheetShowsNoPageAndTheOpenSheetOnePageAtATime() {
+		Serve("charsheet");
+		Player();
+		Host.RunFor(2.1f);
+		Assert.Empty(PagesShown());
+		Input.TapKey(KeyCode.C);
+		Host.Frame();
+		Assert.Equal(new[] { "Sheet1" }, PagesShown());
+		foreach (string page in new[] { "Gear", "Attributes", "Units", "Manage", "Property", "Character", "Gear" }) {
+			Click("Tabs/" + page + "Tab");
+			Assert.Equal(new[] { page == "Character" ? "Sheet1" : page + "Sheet" }, PagesShown());
+		}
+		Rewired.Player pad = Rewired.ReInput.players.GetPlayer(0);
+		pad.SetButton("Character Sheet", true);
+		Host.Frame();
+		pad.SetButton("Character Sheet", false);
+		Host.Frame();
+		Assert.Empty(PagesShown());
+	}
+
 	[Fact]
 	public void OlderTabsSwitchEveryPageByNameAndTheReloadTabReloadsTheScene() {
 		Host.Reset("Harrowgate");
@@ -311,24 +336,35 @@ public class CharacterSheetTests : GameTest {
 	}
 
 	[Fact]
-	public void AGearReloadShowsTheNewItemsFromTheFirstSlot() {
+	public void AGearReloadShowsTheNewItemsFromTheFirstSlotAndEmptiesTheSlotsAfterThem() {
 		string data = ServeCopy();
 		Player();
 		OpenSheet();
 		Click("Tabs/GearTab");
+		Host.Frames(3);
+		Assert.Equal("Rank 2 Chain Mail", TextOf("GearSheet/GenGearSheet/ArmorName"));
 		Click("GearSheet/ClassGearTab");
 		Host.Frames(3);
 		string gear = Path.Combine(data, "unity/char_gear/57");
-		File.WriteAllText(gear, File.ReadAllText(gear).Replace("\"Accessory\": 20", "\"Accessory\": \"none\"").Replace("\"Secondary Emblem\": 30", "\"Secondary Emblem\": \"none\""));
+		File.WriteAllText(gear, File.ReadAllText(gear).Replace("\"Accessory\": 20", "\"Accessory\": \"none\"").Replace("\"Secondary Emblem\": 30", "\"Secondary Emblem\": \"none\"")
+			.Replace("\"Armor\": \"11\"", "\"Armor\": \"none\""));
 		Click("GearSheet/ReloadClass");
 		Host.Frames(3);
 		Assert.Equal("Rank 1 Hound", TextOf("GearSheet/ClassGearSheet/Prim1Name"));
-		Assert.Equal("-", TextOf("GearSheet/ClassGearSheet/Prim3Name"));
+		Assert.Equal("-", TextOf("GearSheet/ClassGearSheet/Prim2Name"));
+		Assert.Null(TextureOf("GearSheet/ClassGearSheet/Prim2Icon"));
+		Assert.Equal("", TextOf("GearSheet/ClassGearSheet/PrimSlot2Name"));
 		Click("GearSheet/SecGearTab");
 		Click("GearSheet/ReloadSec");
 		Host.Frames(3);
 		Assert.Equal("Rank 2 Ledger", TextOf("GearSheet/SecClassGearSheet/Sec1Name"));
-		Assert.Equal("-", TextOf("GearSheet/SecClassGearSheet/Sec3Name"));
+		Assert.Equal("-", TextOf("GearSheet/SecClassGearSheet/Sec2Name"));
+		Assert.Null(TextureOf("GearSheet/SecClassGearSheet/Sec2Icon"));
+		Click("GearSheet/GenGearTab");
+		Click("GearSheet/ReloadGen");
+		Host.Frames(3);
+		Assert.Equal("-", TextOf("GearSheet/GenGearSheet/ArmorName"));
+		Assert.Null(TextureOf("GearSheet/GenGearSheet/ArmorIcon"));
 	}
 
 	[Fact]
@@ -380,6 +416,49 @@ public class CharacterSheetTests : GameTest {
 		pad.SetButton("Left Click", false);
 		Host.Frame();
 		Assert.Equal(new[] { "http://portal.example", "http://game-server.example/p/manage_storage/" }, view.Loaded);
+	}
+
+	// The pointer's collider rests on the button while the mouse clicks, then leaves it.
+	static void PointerClick(string button, Collider pointer) {
+		Host.Deliver(GameObject.Find(button), "OnTriggerStay", pointer);
+		Input.Click();
+		Host.Frame();
+		Host.Deliver(GameObject.Find(button), "OnTriggerExit", pointer);
+	}
+
+	[Fact]
+	public void PageReloadButtonsTakeThePointersClickOnARigWithoutTheFirstPersonGamepad() {
+		string data = ServeCopy();
+		Holder(57);
+		const string sheet = "ThrdPCamera/Character Sheet";
+		Make(sheet, typeof(RetrieveCharID));
+		Page1(sheet);
+		Make(sheet + "/Sheet1/Reload", typeof(ReloadCharSheet));
+		foreach (string a in Attributes) Text(sheet + "/AttributesSheet/" + a + "Score", "");
+		Make(sheet + "/AttributesSheet", typeof(AttributesSheet));
+		Make(sheet + "/AttributesSheet/Reload", typeof(ReloadAttribSheet));
+		Collider pointer = Make("PointCollider", typeof(Collider)).GetComponent<Collider>();
+		Host.RunFor(1.2f);
+		File.WriteAllText(Path.Combine(data, "unity/character_report/57"), File.ReadAllText(Path.Combine(data, "unity/character_report/57")).Replace("\"level\": 7", "\"level\": 8"));
+		File.WriteAllText(Path.Combine(data, "unity/attributes/57"), File.ReadAllText(Path.Combine(data, "unity/attributes/57")).Replace("\"Might\": 12", "\"Might\": 13"));
+		PointerClick(sheet + "/Sheet1/Reload", pointer);
+		PointerClick(sheet + "/AttributesSheet/Reload", pointer);
+		Host.Frames(3);
+		Assert.Equal("8", GameObject.Find(sheet + "/Sheet1/Level").GetComponent<TextMesh>().text);
+		Assert.Equal("13", GameObject.Find(sheet + "/AttributesSheet/MightScore").GetComponent<TextMesh>().text);
+	}
+
+	[Fact]
+	public void WebReloadButtonsTakeThePointersClickOnARigWithoutTheFirstPersonGamepad() {
+		const string manage = "ThrdPCamera/Character Sheet/ManageSheet";
+		Make(manage, typeof(CoherentUIView));
+		Type[] reloads = { typeof(ReloadManageSheet), typeof(ReloadGearManageSheet), typeof(ReloadStorage), typeof(ReloadActionsSheet) };
+		foreach (Type t in reloads) Make(manage + "/" + t.Name, t);
+		Collider pointer = Make("PointCollider", typeof(Collider)).GetComponent<Collider>();
+		Host.Frame();
+		foreach (Type t in reloads) PointerClick(manage + "/" + t.Name, pointer);
+		Assert.Equal(new[] { "http://game-server.example/", "http://game-server.example/p/manage_arms/", "http://game-server.example/p/manage_storage/",
+			"http://game-server.example/unity/actions" }, GameObject.Find(manage).GetComponent<CoherentUIView>().View.Loaded);
 	}
 
 	[Fact]
