@@ -81,6 +81,11 @@ public class Button_1 : MonoBehaviour
 				triggered = false;
 		}
 
+		void OnDisable ()
+		{
+				triggered = false;
+		}
+
 
 		void Update ()
 		{

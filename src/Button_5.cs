@@ -73,6 +73,11 @@ public class Button_5 : MonoBehaviour
         triggered = false;
     }
 
+    void OnDisable()
+    {
+        triggered = false;
+    }
+
 
     void Update()
     {

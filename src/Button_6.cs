@@ -73,6 +73,11 @@ public class Button_6 : MonoBehaviour
         triggered = false;
     }
 
+    void OnDisable()
+    {
+        triggered = false;
+    }
+
 
     void Update()
     {

@@ -323,6 +323,22 @@ public class MapsAndTravelTests : GameTest {
 	}
 
 	[Fact]
+	public void GamepadMapMenuClosedWhileAnOptionIsPointedAtDoesNotFireItOnReopening() {
+		GameObject[] buttons = GamepadMapMenu();
+		Pad("Map Menu");
+		// The pointer rests on Close when the menu hides itself; a hidden option gets no exit.
+		Host.Deliver(buttons[7], "OnTriggerEnter", PointCollider());
+		Pad("Left Click");
+		Assert.Null(GameObject.Find("MapMenu_Background"));
+
+		Pad("Map Menu");
+		Assert.Equal("Settlement Menu", Text("HeaderText"));
+		Choose(buttons[1]);
+		Assert.NotNull(GameObject.Find("MapMenu_Background"));
+		Assert.Equal("Rank 1 Districts", Text("HeaderText"));
+	}
+
+	[Fact]
 	public void GamepadMapMenuLoadsTheRangedTowersScene() {
 		GameObject[] buttons = GamepadMapMenu();
 		Pad("Map Menu");
