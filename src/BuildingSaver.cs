@@ -195,7 +195,7 @@ public class BuildingSaver : MonoBehaviour {
             spottingThings = new List<GameObject>(GameObject.FindGameObjectsWithTag(distTag));
         }
 
-        else if (distName == "Canal District")
+        else if (distName == "Canal")
         {
             distTag = "Canal";
             canalThings = new List<GameObject>(GameObject.FindGameObjectsWithTag(distTag));
@@ -219,7 +219,7 @@ public class BuildingSaver : MonoBehaviour {
             innCourtThings = new List<GameObject>(GameObject.FindGameObjectsWithTag(distTag));
         }
 
-        else if (distName == "Military Port")
+        else if (distName == "MilPort District")
         {
             distTag = "MilPort";
             milPortThings = new List<GameObject>(GameObject.FindGameObjectsWithTag(distTag));

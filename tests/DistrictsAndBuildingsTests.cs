@@ -142,12 +142,19 @@ public class DistrictsAndBuildingsTests : GameTest {
 		StreamingScene();
 		Make("Fields Farm").tag = "Fields";
 		Make("Loggia 0").tag = "PiazSig";
+		Make("Pantheon 0").tag = "Canal";
+		Make("Harbor 0").tag = "MilPort";
 		Make("Piazza della Signoria", typeof(GetMyBuildings));
+		// The district objects' own names, as DistTrigger and SettTempSave read them.
+		Make("Canal", typeof(GetMyBuildings));
+		Make("MilPort District", typeof(GetMyBuildings));
 		BuildingSaver saver = GameObject.Find("Play Assets").GetComponent<BuildingSaver>();
 		Host.RunFor(19.9f);
 		Assert.Empty(saver.piazSigThings);
 		Host.RunFor(0.2f);
 		Assert.Equal(new[] { "Loggia 0" }, saver.piazSigThings.Select(g => g.name));
+		Assert.Equal(new[] { "Pantheon 0" }, saver.canalThings.Select(g => g.name));
+		Assert.Equal(new[] { "Harbor 0" }, saver.milPortThings.Select(g => g.name));
 	}
 
 	[Fact]
