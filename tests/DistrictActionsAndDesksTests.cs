@@ -202,6 +202,8 @@ public class DistrictActionsAndDesksTests : GameTest {
 	public void DeskOpensAtTheHotspotShowsTheDistrictPageAndGoesBack() {
 		Host.Reset("SettlementScene");
 		DeskCamSwitch cams = Desk("Acropolis");
+		Make("Rank 1 Acropolis Tower", typeof(BuildingData)).GetComponent<BuildingData>().dID = 13;
+		Make("Rank 1 Acropolis Tower/Desk Hotspot", typeof(ActivateAcropolis));
 		Transform cam = cams.playerCam.transform;
 		Host.Frame();
 		Assert.Null(GameObject.Find("Acropolis Desk"));
@@ -220,6 +222,11 @@ public class DistrictActionsAndDesksTests : GameTest {
 		Assert.Null(GameObject.Find("Acropolis Desk"));
 		Assert.Equal(new Vector3(10, 5.9f, 20), cam.position);
 		Assert.Equal(1000f, cam.GetComponent<Camera>().farClipPlane);
+
+		// A second building of the district opens the same desk on its own district's page.
+		Click("Rank 1 Acropolis Tower/Desk Hotspot");
+		Click("Acropolis Desk/DeskMenu/Filigree Web");
+		Assert.Equal("http://game.example/set_did/13", cams.webView.GetComponent<CoherentUIView>().View.URL);
 	}
 
 	[Fact]
