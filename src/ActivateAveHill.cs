@@ -7,6 +7,7 @@ using Building_Data;
 public class ActivateAveHill : MonoBehaviour {
 	public DeskCamSwitch switchScript;
 	public GameObject distDesk;
+	private static GameObject sharedDesk;
 	public GameObject me;
 	public GameObject myBuilding;
 	public BuildingData buildData;
@@ -15,9 +16,12 @@ public class ActivateAveHill : MonoBehaviour {
 	public bool deskOpened;
 
 	void Start () {
-		// The desk must be active when this is found, since Find skips inactive objects; it is
-		// hidden right after.
-		distDesk = GameObject.Find ("AveHill Desk");
+		// The desk must be active when first found, since Find skips inactive objects; it is
+		// hidden right after, so later hotspots reuse the reference found first.
+		if (sharedDesk == null) {
+			sharedDesk = GameObject.Find ("AveHill Desk");
+		}
+		distDesk = sharedDesk;
 		switchScript = distDesk.GetComponent<DeskCamSwitch> ();
 		me = this.gameObject;
 		// BuildingData must sit on the root of this hotspot's hierarchy.
