@@ -13,11 +13,15 @@ public class ActivateChampFaire : MonoBehaviour {
 	public int dID;
 	public bool trigger;
 	public bool deskOpened;
+	private static GameObject sharedDesk;
 
 	void Start () {
-		// The desk must be active when this is found, since Find skips inactive objects; it is
-		// hidden right after.
-		distDesk = GameObject.Find ("ChampFaire Desk");
+		// The desk must be active when first found, since Find skips inactive objects; it is
+		// hidden right after, so later hotspots reuse the reference found first.
+		if (sharedDesk == null) {
+			sharedDesk = GameObject.Find ("ChampFaire Desk");
+		}
+		distDesk = sharedDesk;
 		switchScript = distDesk.GetComponent<DeskCamSwitch> ();
 		me = this.gameObject;
 		// BuildingData must sit on the root of this hotspot's hierarchy.
