@@ -49,6 +49,8 @@ public class BuildComplete:MonoBehaviour{
 		// The whole load is skipped when an object named "Granary 0" already exists in the scene.
 		if (GameObject.Find ("Granary 0") == null) {
 			HoldingStuff = GameObject.Find ("HoldingtheID");
+			if (HoldingStuff == null)
+				yield break;
 			GimmeURL.URLtoSettID getScript = HoldingStuff.GetComponent <GimmeURL.URLtoSettID> ();
 			settID = getScript.sett_ID;
 
