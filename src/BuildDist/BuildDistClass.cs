@@ -629,9 +629,9 @@ namespace BuildDist
                     rotation = hexHolder.transform.rotation;
 
                     
-                    // The construction frame path is only the first value of pC. The Default,
-                    // Exclusive and linked branches below overwrite it, so the frame only survives
-                    // when Type matches none of the building branches, such as "empty".
+                    // The construction frame path is the first value of pC. The Default,
+                    // Exclusive and linked branches below overwrite it, so it is set again
+                    // after those branches.
                     if (underC == "yes")
                     {
                         pC = "Prefabs/Construction Frame 3";
@@ -667,6 +667,11 @@ namespace BuildDist
                         pC = "Prefabs/Complete Plots/Linked Rank 1/Rank " + lvl + " " + BuildName;     // Sets path for prefab
                         pS = "Prefabs/Complete Plots/Linked Rank 1/Rank 1 " + BuildName;
                         gS = "Prefabs/Complete Plots/Linked Rank 1/Rank 1 " + BuildName + " Terrain";
+                    }
+
+                    if (underC == "yes")
+                    {
+                        pC = "Prefabs/Construction Frame 3";
                     }
 
                     Debug.LogError(lvl);
