@@ -53,7 +53,7 @@ public class BuildingManager : MonoBehaviour
 		nameStart = strlist[2];  //Should be where the rest of the prefab's name is: either "Clone" for any prefab instance in the scene or the building base name
 		//!!! This is not a good way to do this if a prefab's buildings all have ranks over 10.
 		dexName = buildingName.IndexOf(nameStart); //Finds the index of nameStart in the string.
-		buildingSubstring = buildingName.Substring(dexName);  //Cuts out the substring beginning with nameStart in the given string.
+		buildingSubstring = buildingName.Substring(dexName).Replace("(Clone)", "");  //Cuts out the substring beginning with nameStart in the given string.
 		Debug.Log(buildingSubstring);
 		
 		findName = strlist[2];
