@@ -224,7 +224,27 @@ public class BuildingSelector : MonoBehaviour {
 
 			player = GameObject.FindGameObjectWithTag ("Player");
 
-			Scroll = player.transform.Find ("Scroll").gameObject;
+			if (multiplayer)
+			{
+
+				Scroll = multiOc ? parent.transform.Find ("RightEyeAnchor/Scroll").gameObject : Camera.main.gameObject.transform.Find ("Scroll").gameObject;
+
+			}
+
+			else
+			{
+
+				if (player.name == "CenterEyeAnchor" || player.name == "FPCC_Arrow")
+				{
+
+					player = GameObject.Find ("RightEyeAnchor");
+
+				}
+
+				Scroll = player.transform.Find ("Scroll").gameObject;
+
+			}
+
 			NameText = Scroll.transform.Find ("Name").gameObject;
 			nameMesh = NameText.GetComponent<TextMesh>();
 			OwnerText = Scroll.transform.Find ("Owner").gameObject;
