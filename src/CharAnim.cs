@@ -173,7 +173,7 @@ public class CharAnim : MonoBehaviour {
 		if (jumping) {
 
 			falling = false; 
-			transform.Translate(Vector3.down * (Time.deltaTime * 5f));
+			transform.Translate(Vector3.up * (Time.deltaTime * 5f));
 
 					
 		}
