@@ -32,9 +32,10 @@ public class DestroyLeftovers : MonoBehaviour
 	
 	public void KillPlayers()
 	{
-		// Assumes a player object exists. If there is none, the access on the next line fails.
+		// Does nothing if no player object exists.
 		Player thisPlayer = ClientAPI.GetPlayerObject();
-		GameObject.Destroy(thisPlayer.GameObject);
+		if (thisPlayer != null)
+			GameObject.Destroy(thisPlayer.GameObject);
 	}
 	
 	// Update is called once per frame

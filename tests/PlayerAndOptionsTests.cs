@@ -278,6 +278,14 @@ public class PlayerAndOptionsTests : GameTest {
 		Assert.Equal("7", post.Fields["sentID"]);
 		Assert.Equal("Scene1.txt", post.Fields["fileName"]);
 		Assert.Contains(Host.Log, l => l.EndsWith(" : Scene1 roster: settlement 7\n"));
+
+		// With no player yet, the core still goes.
+		Host.Reset();
+		ClientAPI.Reset();
+		Make("AtavismCore");
+		Make("Cleaner", typeof(DestroyLeftovers));
+		Host.Frame();
+		Assert.Null(GameObject.Find("AtavismCore"));
 	}
 
 	[Fact]
