@@ -30,6 +30,7 @@ public class MenuButton : MonoBehaviour {
 	public DistrictActionsMenu hasRanks;
 
 	public bool triggered;
+	bool hovered;
 
 	// Use this for initialization
 	void Start () {
@@ -56,10 +57,12 @@ public class MenuButton : MonoBehaviour {
 	}
 	
 	void OnMouseOver(){
+		hovered = true;
 		me.GetComponent<Renderer>().material.mainTexture = hover;
 	}
 
 	void OnMouseExit(){
+		hovered = false;
 		me.GetComponent<Renderer>().material.mainTexture = normal;
 	}
 
@@ -87,9 +90,11 @@ public class MenuButton : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Reset every frame, so the hover and click textures show only in frames where the mouse
-		// callbacks set them after this.
-		me.GetComponent<Renderer>().material.mainTexture = normal;
+		// Reset while the mouse is not over the tab, so the hover and click textures set by the
+		// mouse callbacks stay visible.
+		if (!hovered) {
+			me.GetComponent<Renderer>().material.mainTexture = normal;
+		}
 		if (triggered == true) {
 			// Pointer path: a left mouse release while the point collider is inside counts as a
 			// press.
