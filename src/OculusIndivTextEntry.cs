@@ -64,8 +64,8 @@ public class OculusIndivTextEntry : MonoBehaviour
 
 		}
 
-		// onlyOnce allows a single lookup per Enter; it is set again only by the retry branch
-		// below.
+		// onlyOnce allows a single lookup per Enter; it is set again by the retry branch below
+		// and by a failed lookup.
 		if(nameGot==true && onlyOnce)
 		{
 			settName = enterName.GetComponent<TextMesh>().text;
@@ -142,10 +142,12 @@ public class OculusIndivTextEntry : MonoBehaviour
 			yield return null;
 		}
 		
-		// On timeout or a network error the coroutine ends, leaving nameSet false and onlyOnce
-		// false.
+		// On timeout or a network error the coroutine ends, leaving nameSet false and rearming
+		// the lookup for the next Enter.
 		if(!www.isDone || !string.IsNullOrEmpty(www.error)){
 			Debug.LogError((string.Format("Fail Whale!\n{0}", www.error)));
+			nameGot = false;
+			onlyOnce = true;
 			yield break;
 		}
 		

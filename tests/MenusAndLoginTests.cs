@@ -248,6 +248,8 @@ public class MenusAndLoginTests : GameTest {
 
 	[Fact]
 	public void OculusEntriesLookUpTheTypedKeys() {
+		// The server has no settlement list at first: Enter asks again once it has.
+		Serve("settlement");
 		GameObject holding = TypingScene("Oc_SingCallView");
 		Make("SettName", typeof(TextMesh));
 		GameObject info = Make("Info", typeof(TextMesh));
@@ -257,17 +259,27 @@ public class MenusAndLoginTests : GameTest {
 		Host.Frame();
 		Input.inputString = "vale\r";
 		Host.RunFor(1f);
+		server.Dispose();
+		Serve("setts");
+		Input.inputString = "\r";
+		Host.RunFor(1f);
 		Assert.Equal("Got it! Building Your Settlement...", info.GetComponent<TextMesh>().text);
 		Host.RunFor(5f);
 		Assert.Equal(new[] { "FieldsSceneOc" }, Host.LoadedScenes);
 		Assert.Equal(12, holding.GetComponent<URLtoSettID_Oc>().sett_ID);
 
+		server.Dispose();
+		Serve("settlement");
 		TypingScene("Oc_ModelLogin");
 		GameObject typed = Make("SettName", typeof(TextMesh));
 		info = Make("Info", typeof(TextMesh));
 		Make("Keys", typeof(GUIText), typeof(OculusTextEntry)).GetComponent<OculusTextEntry>().victoryObject = info;
 		Host.Frame();
 		Input.inputString = "Nowhere\r";
+		Host.RunFor(1f);
+		server.Dispose();
+		Serve("setts");
+		Input.inputString = "\r";
 		Host.RunFor(7f);
 		Assert.Equal("Invalid Settlement. Please Try Again", info.GetComponent<TextMesh>().text);
 		Assert.Equal("", typed.GetComponent<TextMesh>().text);
