@@ -62,7 +62,8 @@ public class OculusTextEntry : MonoBehaviour
 
 		}
 
-		// Only one lookup runs per submission until the retry branch resets onlyOnce.
+		// Only one lookup runs per submission until the retry branch or a failed lookup resets
+		// onlyOnce.
 		if(nameGot==true && onlyOnce)
 		{
 			settName = enterName.GetComponent<TextMesh>().text;
@@ -138,9 +139,11 @@ public class OculusTextEntry : MonoBehaviour
 			yield return null;
 		}
 		
-		// Any failure ends the lookup without changing the retry or success flags.
+		// Any failure ends the lookup and rearms it for the next Enter.
 		if(!www.isDone || !string.IsNullOrEmpty(www.error)){
 			Debug.LogError((string.Format("Fail Whale!\n{0}", www.error)));
+			nameGot = false;
+			onlyOnce = true;
 			yield break;
 		}
 		
