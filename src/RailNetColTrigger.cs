@@ -16,6 +16,7 @@ public class RailNetColTrigger : MonoBehaviour {
 	public RailNetTrigger railNetScript;
 	public float distance;
 	public float triggerDistance;
+	private bool colInside;
 	
 	// Use this for initialization
 	void Start () {
@@ -31,6 +32,7 @@ public class RailNetColTrigger : MonoBehaviour {
 		if (col.tag == "Player") {
 			
 			trigger = true;
+			colInside = true;
 			
 		}
 	}
@@ -40,6 +42,7 @@ public class RailNetColTrigger : MonoBehaviour {
 		if (col.tag == "Player") {
 			
 			trigger = true;
+			colInside = true;
 			
 		}
 	}
@@ -49,6 +52,7 @@ public class RailNetColTrigger : MonoBehaviour {
 		if (col.tag == "Player") {
 			
 			trigger = false;
+			colInside = false;
 			
 			
 		}
@@ -92,6 +96,7 @@ public class RailNetColTrigger : MonoBehaviour {
 		if (player == null || !player.activeSelf){
 			
 			player = GameObject.FindGameObjectWithTag("Player");
+			if (player == null) return;
 			
 		}
 
@@ -107,7 +112,7 @@ public class RailNetColTrigger : MonoBehaviour {
 			
 		} else if (distance > triggerDistance + 50f) {
 			
-			if (trigger) {
+			if (trigger && !colInside) {
  				trigger = false;
 			}
 		}
