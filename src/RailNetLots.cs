@@ -75,8 +75,8 @@ public class RailNetLots : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Each call adds 49 more entries. The fields are overwritten, but the list keeps whatever
-	/// earlier calls added.
+	/// Each call rebuilds the list with 49 entries. The fields are overwritten, and entries from
+	/// earlier calls are discarded.
 	/// </summary>
 	public void GetLots(){
 		LotMain = GameObject.Find("RailNet Main Lot");
@@ -131,6 +131,7 @@ public class RailNetLots : MonoBehaviour
 		// object.
 		emptyLot = GameObject.Find("RailNet Main Lot");
 
+		lots.Clear();
 		// Add order sets each lot's index. Inserting a lot anywhere but just before emptyLot
 		// renumbers every lot after it.
 		lots.Add(LotMain);
