@@ -5,15 +5,17 @@ using UnityEngine;
 /// </summary>
 public class SettCallText : MonoBehaviour {
 	/// <summary>
-	/// The position is fixed when the object is created, so a later window resize does not move it.
+	/// The position is fixed when the component starts, so a later window resize does not move it.
 	/// </summary>
-	private int barX = Screen.width/2-50;
-	private int barY = Screen.height/2-00;
+	private int barX;
+	private int barY;
 
 	public GUIStyle labelStyle;
 
 	// Use this for initialization
 	void Start () {
+		barX = Screen.width/2-50;
+		barY = Screen.height/2-00;
 	}
 	void OnGUI() {
 		
