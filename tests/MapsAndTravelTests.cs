@@ -184,6 +184,14 @@ public class MapsAndTravelTests : GameTest {
 		Assert.Equal("Rank 6 Districts", Text("Option1Text"));
 		Press(buttons[1]);
 		Assert.Equal("Service Sector", Text("Option1Text"));
+		// Closed on a rank page and opened again, the menu starts at its first page.
+		Input.TapKey(KeyCode.M);
+		Host.Frame();
+		Input.TapKey(KeyCode.M);
+		Host.Frame();
+		Assert.Equal("Rank 1 Districts", Text("Option1Text"));
+		Press(buttons[6]);
+		Press(buttons[1]);
 		Press(buttons[1], gamepad: true);
 		Assert.Equal(desk.transform.position, body.transform.position);
 		Host.RunFor(1f);

@@ -357,10 +357,12 @@ namespace Sett_3DMenu
                     binder.look_point = false;
                     binder.mouse_walk = false;
 
-                    // Opening always forces page 1 on, but rank or other page flags are not
-                    // cleared here.
+                    // Opening always forces page 1 on and clears the rank and other page flags.
                     menuOpen = true;
                     mainMenu = true;
+                    mainMenu2 = mainMenu3 = false;
+                    rank1Menu = rank2Menu = rank3Menu = rank4Menu = rank5Menu = rank6Menu = rank7Menu = false;
+                    rank8Menu = rank9Menu = rank10Menu = rank11Menu = rank12Menu = rank13Menu = false;
                 }
 
             }
@@ -1207,7 +1209,7 @@ namespace Sett_3DMenu
                 if (B7_triggered == true)
                 {
                     // Closes right away, unlike a teleport, which waits a second. The page flags
-                    // are left as they are, so reopening with M adds page 1 to whatever was set.
+                    // are left as they are until reopening with M resets them to page 1.
                     UnityEngine.Debug.Log("Closing Menu");
                     //Close Option Menu to leave
                     menuObject.SetActive(false);
