@@ -115,7 +115,7 @@ public class SiegeWorksLots : MonoBehaviour
         Lot35 = GameObject.Find("SiegeWorks Lot 35");
         Lot36 = GameObject.Find("SiegeWorks Lot 36");
         Lot37 = GameObject.Find("SiegeWorks Lot 37");
-        Lot38 = GameObject.Find("SiegeWork sLot 38");
+        Lot38 = GameObject.Find("SiegeWorks Lot 38");
         Lot39 = GameObject.Find("SiegeWorks Lot 39");
         Lot40 = GameObject.Find("SiegeWorks Lot 40");
         Lot41 = GameObject.Find("SiegeWorks Lot 41");
