@@ -112,7 +112,7 @@ public class SpottLots : MonoBehaviour
         Lot35 = GameObject.Find("Spotting Lot 35");
         Lot36 = GameObject.Find("Spotting Lot 36");
         Lot37 = GameObject.Find("Spotting Lot 37");
-        Lot38 = GameObject.Find("Spotting sLot 38");
+        Lot38 = GameObject.Find("Spotting Lot 38");
         Lot39 = GameObject.Find("Spotting Lot 39");
         // Same name as the main plot, so the last entry refers to the same object as LotMain.
         emptyLot = GameObject.Find("Spotting Main Lot");
