@@ -57,6 +57,10 @@ public class SteamAboveBelow : MonoBehaviour {
 	/// </summary>
 	private void CheckScene(){
 		sleep = false;
+		inSteam = false;
+		inSteamOc = false;
+		goesToSteam = false;
+		goesToSteamOc = false;
 		Debug.Log ("Checking scene");
 		if (curName == "SteamScene") {
 			inSteam = true;
@@ -80,10 +84,10 @@ public class SteamAboveBelow : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Awake runs before Start, so me can still be unset when it is passed here.
+	/// Awake runs before Start, so the object itself is passed here rather than me.
 	/// </summary>
 	void Awake() {
-		DontDestroyOnLoad (me);
+		DontDestroyOnLoad (this.gameObject);
 	}
 
 	private void GetPositions () {
@@ -97,9 +101,9 @@ public class SteamAboveBelow : MonoBehaviour {
 		Debug.Log ("Finding Everyone");
 		player1st = GameObject.Find ("Wilderness Character");
 		player3rd = GameObject.Find ("FemCaster");
-		// Throws if no object is tagged OculusPlayer, because transform is read from a null
-		// result.
-		playerOc = GameObject.FindWithTag ("OculusPlayer").transform;
+		// Left null if no object is tagged OculusPlayer.
+		GameObject oc = GameObject.FindWithTag ("OculusPlayer");
+		playerOc = oc != null ? oc.transform : null;
 	}
 
 	/// <summary>
@@ -116,8 +120,7 @@ public class SteamAboveBelow : MonoBehaviour {
 	}
 
 	void Update () {
-		// A level change re-runs CheckScene, but mode flags set by an earlier scene are not
-		// cleared here.
+		// A level change re-runs CheckScene, which clears the mode flags of the earlier scene.
 		if (Application.loadedLevelName != curName) {
 			curName = Application.loadedLevelName;
 			CheckScene ();

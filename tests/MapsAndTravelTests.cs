@@ -397,10 +397,28 @@ public class MapsAndTravelTests : GameTest {
 		Assert.Equal(new Vector3(0f, -12f, 5f), first.transform.position);
 		Assert.Empty(Host.LoadedScenes);
 
+		// The controller goes on into the sewers; there the ladder loads the steam scene, where the
+		// next ladder moves the player below.
+		Host.OnSceneLoad = scene => {
+			if (scene == "SteamScene") {
+				first = Make("Wilderness Character");
+				Make("FemCaster");
+				Make("Below Steam").transform.position = new Vector3(0f, -8f, 2f);
+			}
+			Make("Ladder", typeof(MeshRenderer), typeof(ToSteamDown));
+		};
 		Host.Hover(sewers);
 		Input.Click();
 		Host.Frame();
 		Assert.Equal("SewerScene", Host.LoadedScenes.First());
+		for (int ladder = 0; ladder < 2; ladder++) {
+			Host.Frame();
+			Host.Hover(GameObject.Find("Ladder"));
+			Input.Click();
+			Host.Frames(2);
+		}
+		Assert.Equal(new[] { "SewerScene", "SteamScene" }, Host.LoadedScenes);
+		Assert.Equal(new Vector3(0f, -8f, 2f), first.transform.position);
 	}
 
 	[Fact]
