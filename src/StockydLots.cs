@@ -106,7 +106,7 @@ public class StockydLots : MonoBehaviour {
 		Lot37 = GameObject.Find("StkYd Lot 37");
 		// Only an object with exactly this name is found here. If none matches, Lot38 is null and
 		// slot 38 holds null.
-		Lot38 = GameObject.Find("StkYd sLot 38");
+		Lot38 = GameObject.Find("StkYd Lot 38");
 		emptyLot = GameObject.Find("Stockyd Main Lot");
 		
 		// LotMain is at index 0, Lot1 to Lot38 are at 1 to 38, and emptyLot, the main plot again,
