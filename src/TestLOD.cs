@@ -79,9 +79,15 @@ public class TestLOD : MonoBehaviour {
         // which causes issues with the distance function
         // calling for a gameobject that shouldn't be there
         if(player == null || !player.activeSelf) {
-            player = GameObject.FindGameObjectWithTag("Player");
+            GameObject found = GameObject.FindGameObjectWithTag("Player");
+            if(found != null) {
+                player = found;
+            }
         }
-        // If no object is tagged Player, FindGameObjectWithTag returns null and this line throws.
+        // If no object is tagged Player and none was held before, this frame is skipped.
+        if(player == null) {
+            return;
+        }
         distance = Vector3.Distance(me.transform.position, player.transform.position);
         if(distance < 150) {
             // close distance
