@@ -106,7 +106,7 @@ public class TownSqLots : MonoBehaviour
 		Lot32 = GameObject.Find("TS Lot 32");
 		Lot33 = GameObject.Find("TS Lot 33");
 		Lot34 = GameObject.Find("TS Lot 34");
-		Lot35 = GameObject.Find("TSe Lot 35");
+		Lot35 = GameObject.Find("TS Lot 35");
 		Lot36 = GameObject.Find("TS Lot 36");
 		Lot37 = GameObject.Find("TS Lot 37");
 		Lot38 = GameObject.Find("TS Lot 38");
