@@ -29,6 +29,7 @@ public class BackButton : MonoBehaviour {
 	public GameObject DA;
 	public DistrictActionsMenu hasRanks;
 	public bool triggered = false;
+	bool hovered;
 
 	void Start(){
 		me = gameObject;
@@ -55,12 +56,12 @@ public class BackButton : MonoBehaviour {
 	}
 
 	void OnMouseOver(){
-		
+		hovered = true;
 		me.GetComponent<Renderer>().material.mainTexture = hover;
 	}
 
 	void OnMouseExit(){
-		
+		hovered = false;
 		me.GetComponent<Renderer>().material.mainTexture = normal;
 	}
 
@@ -162,9 +163,11 @@ public class BackButton : MonoBehaviour {
 		else{
 			me.GetComponent<Renderer>().enabled = true;
 		}
-		// Resets to the normal texture every frame, so the hover and click textures last only
-		// until the next Update.
-		me.GetComponent<Renderer>().material.mainTexture = normal;
+		// Resets to the normal texture while the mouse is not over the tab, so the hover and click
+		// textures set by the mouse callbacks stay visible.
+		if (!hovered) {
+			me.GetComponent<Renderer>().material.mainTexture = normal;
+		}
 
 
 		if (triggered){

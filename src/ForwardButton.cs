@@ -32,6 +32,7 @@ public class ForwardButton : MonoBehaviour {
 	public DistrictActionsMenu hasRanks;
 	
 	public bool triggered;
+	bool hovered;
 	
 	// Use this for initialization
 	void Start () {
@@ -53,10 +54,12 @@ public class ForwardButton : MonoBehaviour {
 	}
 	
 	void OnMouseOver () {
+		hovered = true;
 		me.GetComponent<Renderer>().material.mainTexture = hover;	
 	}
 	
 	void OnMouseExit () {
+		hovered = false;
 		me.GetComponent<Renderer>().material.mainTexture = normal;	
 	}
 	
@@ -146,9 +149,11 @@ public class ForwardButton : MonoBehaviour {
 			me.GetComponent<Renderer>().enabled = true;				
 		}
 
-		// The texture is reset every frame, so hover and click textures show for at most one
-		// frame.
-		me.GetComponent<Renderer>().material.mainTexture = normal;
+		// The texture is reset while the mouse is not over the tab, so the hover and click textures
+		// set by the mouse callbacks stay visible.
+		if (!hovered) {
+			me.GetComponent<Renderer>().material.mainTexture = normal;
+		}
 		
 		if (triggered == true && Input.GetMouseButtonUp(0)){
 			OnMouseDown();

@@ -34,6 +34,7 @@ public class RankButton : MonoBehaviour {
 	public DistrictActionsMenu hasRanks;
 
 	public bool triggered;
+	bool hovered;
 
 	// Use this for initialization
 	void Start () {
@@ -62,10 +63,12 @@ public class RankButton : MonoBehaviour {
 	}
 	
 	void OnMouseOver(){
+		hovered = true;
 		me.GetComponent<Renderer>().material.mainTexture = hover;
 	}
 	
 	void OnMouseExit(){
+		hovered = false;
 		me.GetComponent<Renderer>().material.mainTexture = normal;
 	}
 	
@@ -123,9 +126,9 @@ public class RankButton : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Texture resets only while the chooser is open, so the clicked look stays after a rank is
-		// picked.
-		if (hasRanks.ChooseRank == true) {
+		// Texture resets only while the chooser is open and the mouse is not over the button, so
+		// the hover look shows and the clicked look stays after a rank is picked.
+		if (hasRanks.ChooseRank == true && !hovered) {
 			me.GetComponent<Renderer>().material.mainTexture = normal;
 		}
 		if (triggered == true) {

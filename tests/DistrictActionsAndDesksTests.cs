@@ -82,8 +82,12 @@ public class DistrictActionsAndDesksTests : GameTest {
 		Assert.Null(GameObject.Find(da + "/ActionsMenu/Button3"));
 		Click(da + "/ActionsMenu/ForwardTab");
 		Assert.Equal("Header 06", Shown(da + "/RankHeader"));
+		Assert.Equal("DA_ForwardTabHL", Shown(da + "/ActionsMenu/ForwardTab"));
 		Click(da + "/ActionsMenu/BackTab");
 		Assert.Equal("Header 05", Shown(da + "/RankHeader"));
+		Host.Hover(GameObject.Find(da + "/ActionsMenu/MenuTab"));
+		Host.Frame();
+		Assert.Equal("DA_MenuTabHL", Shown(da + "/ActionsMenu/MenuTab"));
 		Click(da + "/ActionsMenu/MenuTab");
 		Assert.Null(GameObject.Find(da + "/ActionsMenu"));
 		Assert.Equal("Header 00", Shown(da + "/RankHeader"));
