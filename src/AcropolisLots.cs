@@ -56,8 +56,7 @@ public class AcropolisLots : MonoBehaviour{
 	public GameObject Lot46;
 	public GameObject emptyLot;
 	/// <summary>
-	/// Starts empty, but every call to GetLots appends 48 more entries and never clears, so a
-	/// second call leaves the main plot at index 48 as well and shifts nothing back.
+	/// Starts empty; each call to GetLots rebuilds the list, so it always holds 48 entries.
 	/// </summary>
 	public System.Collections.ArrayList lots = new System.Collections.ArrayList(); 
 	
@@ -131,6 +130,7 @@ public class AcropolisLots : MonoBehaviour{
 
 
 	
+		lots.Clear();
 		// Order matters: a plot's number equals its index here, for example Lot 7 sits at index 7,
 		// and the empty slot lands at index 47.
 		lots.Add(LotMain);

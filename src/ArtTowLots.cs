@@ -57,8 +57,7 @@ public class ArtTowLots : MonoBehaviour{
 	public GameObject Lot48;
 	public GameObject emptyLot;
 	/// <summary>
-	/// Starts empty and is only ever appended to; each call to GetLots adds 50 entries, so a
-	/// repeated call doubles the count to 100 instead of refreshing it.
+	/// Starts empty; each call to GetLots rebuilds the list, so it always holds 50 entries.
 	/// </summary>
 	public System.Collections.ArrayList lots = new System.Collections.ArrayList(); 
 	
@@ -132,6 +131,7 @@ public class ArtTowLots : MonoBehaviour{
 
 
 	
+		lots.Clear();
 		// Plot number and index coincide because the main plot is added first; for example Lot 48
 		// is at index 48 and the empty slot at 49.
 		lots.Add(LotMain);

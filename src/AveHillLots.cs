@@ -59,8 +59,7 @@ public class AveHillLots : MonoBehaviour{
 	public GameObject Lot49;
 	public GameObject emptyLot;
 	/// <summary>
-	/// Never cleared; a second call to GetLots appends another 51 entries, for 102 in all, and
-	/// anything reading by index still sees only the first set.
+	/// Each call to GetLots rebuilds the list, so it always holds 51 entries.
 	/// </summary>
 	public System.Collections.ArrayList lots = new System.Collections.ArrayList(); 
 	
@@ -135,6 +134,7 @@ public class AveHillLots : MonoBehaviour{
 
 
 	
+		lots.Clear();
 		// Adding the main plot first makes each plot number equal its index; for example Lot 49 is
 		// at index 49 and the empty slot lands at 50.
 		lots.Add(LotMain);

@@ -23,8 +23,8 @@ public class BankingLots : MonoBehaviour{
 		
 	/// <summary>
 	/// The list ends up with 47 entries: the main lot at index 0, lots 1 to 45 at indices 1 to 45,
-	/// and emptyLot at index 46. This method adds to lots without clearing it, so a second call
-	/// doubles the list to 94 entries.
+	/// and emptyLot at index 46. Each call rebuilds the list, discarding entries from earlier
+	/// calls.
 	/// </summary>
 	public void GetLots(){
 		// GameObject.Find returns null when no active object has this name. An inactive or missing
@@ -85,6 +85,7 @@ public class BankingLots : MonoBehaviour{
 		emptyLot = GameObject.Find ("Banking Main Lot");
 
 
+		lots.Clear();
 		// The order of these adds sets the indices. Lot N sits at index N only as long as the main
 		// lot stays first and no lot is skipped.
 		lots.Add (LotMain);

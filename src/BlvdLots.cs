@@ -23,8 +23,8 @@ public class BlvdLots : MonoBehaviour{
 		
 	/// <summary>
 	/// The list ends up with 45 entries: the main lot at index 0, lots 1 to 43 at indices 1 to 43,
-	/// and emptyLot at index 44. The list is not cleared first, so calling this again appends a
-	/// second set of 45.
+	/// and emptyLot at index 44. Each call rebuilds the list, discarding entries from earlier
+	/// calls.
 	/// </summary>
 	public void GetLots(){
 		// Any name that is not found, or belongs to an inactive object, yields null, and that null
@@ -82,6 +82,7 @@ public class BlvdLots : MonoBehaviour{
 		emptyLot = GameObject.Find ("Blvd Main Lot");
 
 
+		lots.Clear();
 		// Index N holds Lot N only while the main lot is added first and the numbering has no
 		// gaps.
 		lots.Add (LotMain);

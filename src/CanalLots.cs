@@ -23,8 +23,8 @@ public class CanalLots : MonoBehaviour{
 		
 	/// <summary>
 	/// The list ends up with 41 entries: the main lot at index 0, lots 1 to 39 at indices 1 to 39,
-	/// and emptyLot at index 40. Nothing clears the list first, so a repeat call appends 41 more
-	/// entries.
+	/// and emptyLot at index 40. Each call rebuilds the list, discarding entries from earlier
+	/// calls.
 	/// </summary>
 	public void GetLots(){
 		// An object that is missing or inactive gives null here, and that null is still stored in
@@ -77,6 +77,7 @@ public class CanalLots : MonoBehaviour{
 		emptyLot = GameObject.Find ("Canal Main Lot");
 
 
+		lots.Clear();
 		// Adding the main lot first keeps each Lot N at index N.
 		lots.Add (LotMain);
 		lots.Add (Lot1);

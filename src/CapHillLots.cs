@@ -23,8 +23,8 @@ public class CapHillLots : MonoBehaviour{
 		
 	/// <summary>
 	/// The list ends up with 50 entries: the main lot at index 0, lots 1 to 48 at indices 1 to 48,
-	/// and emptyLot at index 49. The list is never cleared, so each further call adds another 50
-	/// entries.
+	/// and emptyLot at index 49. Each call rebuilds the list, discarding entries from earlier
+	/// calls.
 	/// </summary>
 	public void GetLots(){
 		// GameObject.Find only sees active objects, so a lot that is missing or disabled becomes a
@@ -87,6 +87,7 @@ public class CapHillLots : MonoBehaviour{
 		emptyLot = GameObject.Find ("CapHill Main Lot");
 
 
+		lots.Clear();
 		// Adding the main lot first puts Lot N at index N. Inserting or removing an add shifts
 		// every index after it.
 		lots.Add (LotMain);

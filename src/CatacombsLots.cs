@@ -123,9 +123,9 @@ public class CatacombsLots : MonoBehaviour
         // again.
         emptyLot = GameObject.Find("Catacombs Main Lot");
        
-        // Each Add runs even when a lookup gave null, so every plot keeps its index. Lots is never
-        // cleared, so a second GetLots call appends another 45 entries: 90 in all, with the first
-        // entry of the second set at index 45.
+        lots.Clear();
+        // Each Add runs even when a lookup gave null, so every plot keeps its index. Each GetLots
+        // call rebuilds the list, so it always holds 45 entries.
         lots.Add(LotMain);
         lots.Add(Lot1);
         lots.Add(Lot2);

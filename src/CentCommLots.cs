@@ -115,8 +115,9 @@ public class CentCommLots : MonoBehaviour
         // This uses the same name as LotMain, so the last slot repeats the main lot object.
         emptyLot = GameObject.Find("CentComm Main Lot");
        
-        // Null results are still added, so indices stay aligned with plot numbers. Lots is never
-        // cleared, so a second call appends another 42 entries, 84 in all.
+        lots.Clear();
+        // Null results are still added, so indices stay aligned with plot numbers. Each call
+        // rebuilds the list, so it always holds 42 entries.
         lots.Add(LotMain);
         lots.Add(Lot1);
         lots.Add(Lot2);

@@ -117,8 +117,9 @@ public class ChampFaireLots : MonoBehaviour
         // Same name as LotMain, so the final slot repeats the main lot object.
         emptyLot = GameObject.Find("ChampFaire Main Lot");
        
-        // Adds run even for null lookups, keeping each plot at its numbered index. Lots is never
-        // cleared, so calling GetLots twice leaves 86 entries.
+        lots.Clear();
+        // Adds run even for null lookups, keeping each plot at its numbered index. Each call
+        // rebuilds the list, so it always holds 43 entries.
         lots.Add(LotMain);
         lots.Add(Lot1);
         lots.Add(Lot2);

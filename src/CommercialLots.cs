@@ -125,9 +125,9 @@ public class CommercialLots : MonoBehaviour
         // second time.
         emptyLot = GameObject.Find("Commercial Main Lot");
        
-        // Each Add runs even for a null lookup, so numbered lots keep their indices. Lots is never
-        // cleared, so a second GetLots call appends another 46 entries: 92 in all, with the second
-        // main lot at index 46.
+        lots.Clear();
+        // Each Add runs even for a null lookup, so numbered lots keep their indices. Each GetLots
+        // call rebuilds the list, so it always holds 46 entries.
         lots.Add(LotMain);
         lots.Add(Lot1);
         lots.Add(Lot2);

@@ -75,8 +75,7 @@ public class DeBeursLots : MonoBehaviour
     }
 
     /// <summary>
-    /// Each call appends to the list without clearing it, so a second call adds another 48 entries
-    /// after the first 48.
+    /// Each call rebuilds the list, so it always holds 48 entries.
     /// </summary>
     public void GetLots()
     {
@@ -132,6 +131,7 @@ public class DeBeursLots : MonoBehaviour
         // Looks up the same name as LotMain, so both ends of the list refer to the same object.
         emptyLot = GameObject.Find("DeBeurs Main Lot");
 
+        lots.Clear();
         // Null results are still added, so every plot keeps its position even when its lookup
         // fails.
         lots.Add(LotMain);

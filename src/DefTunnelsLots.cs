@@ -75,7 +75,7 @@ public class DefTunnelsLots : MonoBehaviour
     }
 
     /// <summary>
-    /// Appends without clearing, so calling this again doubles the list to 98 entries.
+    /// Each call rebuilds the list, so it always holds 49 entries.
     /// </summary>
     public void GetLots()
     {
@@ -132,6 +132,7 @@ public class DefTunnelsLots : MonoBehaviour
         // Uses the same name as LotMain, so the first and last entries are the same object.
         emptyLot = GameObject.Find("DefTunnels Main Lot");
 
+        lots.Clear();
         // Null lookups are added too, which keeps each plot at its numbered index.
         lots.Add(LotMain);
         lots.Add(Lot1);

@@ -67,7 +67,7 @@ public class DistrictLots : MonoBehaviour
     }
 
     /// <summary>
-    /// Appends on every call. Two calls give 84 entries, and the second set starts at index 42.
+    /// Each call rebuilds the list, so it always holds 42 entries.
     /// </summary>
     public void GetLots()
     {
@@ -117,6 +117,7 @@ public class DistrictLots : MonoBehaviour
         // Same name as LotMain, so index 0 and index 41 hold the same object.
         emptyLot = GameObject.Find(" Main Lot");
 
+        lots.Clear();
         // Null results are still added, so positions stay fixed even when lookups fail.
         lots.Add(LotMain);
         lots.Add(Lot1);

@@ -72,8 +72,7 @@ public class DowntownLots : MonoBehaviour
     }
 
     /// <summary>
-    /// The list is never cleared, so each extra call appends another 46 entries after the existing
-    /// ones.
+    /// Each call rebuilds the list, so it always holds 46 entries.
     /// </summary>
     public void GetLots()
     {
@@ -128,6 +127,7 @@ public class DowntownLots : MonoBehaviour
         // object.
         emptyLot = GameObject.Find("Downtown Main Lot");
 
+        lots.Clear();
         // Null lookups are added as well, which keeps each numbered plot at its own index.
         lots.Add(LotMain);
         lots.Add(Lot1);

@@ -68,8 +68,7 @@ public class EntLots : MonoBehaviour {
 	/// <summary>
 	/// GameObject.Find matches by exact name and only finds active objects. A renamed, missing or
 	/// inactive marker leaves its field null, and that null is still added, so the positions of
-	/// later lots do not shift. Each call appends to lots without clearing it, so a second call
-	/// doubles the length.
+	/// later lots do not shift. Each call rebuilds lots, discarding entries from earlier calls.
 	/// </summary>
 	public void GetLots () {
 		LotMain = GameObject.Find ("Ent Main Lot");
@@ -119,6 +118,7 @@ public class EntLots : MonoBehaviour {
 		// separate marker.
 		emptyLot = GameObject.Find ("Ent Main Lot");
 
+		lots.Clear();
 		// add lots into the array
 		lots.Add (LotMain);
 		lots.Add (Lot1);

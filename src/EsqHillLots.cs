@@ -71,8 +71,8 @@ public class EsqHillLots : MonoBehaviour {
 
 	/// <summary>
 	/// Each name must match the scene object exactly, and the object must be active, or Find
-	/// returns null. The null is still added, so index n keeps meaning lot n. Calling this again
-	/// appends another 48 entries, because lots is never cleared.
+	/// returns null. The null is still added, so index n keeps meaning lot n. Each call rebuilds
+	/// lots, so it always holds 48 entries.
 	/// </summary>
 	public void GetLots () {
 		LotMain = GameObject.Find ("EsqHill Main Lot");
@@ -125,6 +125,7 @@ public class EsqHillLots : MonoBehaviour {
 		// Same name as LotMain, so emptyLot is the same object as the main lot.
 		emptyLot = GameObject.Find ("EsqHill Main Lot");
 
+		lots.Clear();
 		// add lots into the array
 		lots.Add (LotMain);
 		lots.Add (Lot1);

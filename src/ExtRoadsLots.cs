@@ -70,8 +70,8 @@ public class ExtRoadsLots : MonoBehaviour {
 
 	/// <summary>
 	/// Find returns null for a marker that is absent, renamed or inactive. That null still goes
-	/// into the list, so the index of each lot is kept. Repeated calls keep appending, because
-	/// nothing resets lots first.
+	/// into the list, so the index of each lot is kept. Each call rebuilds lots, so it always
+	/// holds 47 entries.
 	/// </summary>
 	public void GetLots () {
 		LotMain = GameObject.Find ("ExtRoads Main Lot");
@@ -123,6 +123,7 @@ public class ExtRoadsLots : MonoBehaviour {
 		// This is the same lookup as LotMain, so the last list entry is the main lot object.
 		emptyLot = GameObject.Find ("ExtRoads Main Lot");
 
+		lots.Clear();
 		// add lots into the array
 		lots.Add (LotMain);
 		lots.Add (Lot1);

@@ -65,7 +65,8 @@ public class FieldMarsLots : MonoBehaviour {
 
 	/// <summary>
 	/// The names searched use the "Mars" prefix, not the class name. A marker that is missing or
-	/// inactive becomes a null entry at its own index. Each call appends 42 more entries.
+	/// inactive becomes a null entry at its own index. Each call rebuilds the list, so it always
+	/// holds 42 entries.
 	/// </summary>
 	public void GetLots () {
 		LotMain = GameObject.Find ("Mars Main Lot");
@@ -112,6 +113,7 @@ public class FieldMarsLots : MonoBehaviour {
 		// Same name as LotMain, so emptyLot and LotMain refer to one object.
 		emptyLot = GameObject.Find ("Mars Main Lot");
 
+		lots.Clear();
 		// add lots into the array
 		lots.Add (LotMain);
 		lots.Add (Lot1);

@@ -69,9 +69,7 @@ public class FieldsLots : MonoBehaviour
     }
 
     /// <summary>
-    /// Appends to lots without clearing it first. Calling it a second time leaves 76 entries, the
-    /// old set followed by the new one. Any code that relies on position would then read stale
-    /// entries after index 37.
+    /// Each call rebuilds lots, so it always holds 38 entries.
     /// </summary>
     public void GetLots()
     {
@@ -118,6 +116,7 @@ public class FieldsLots : MonoBehaviour
         FieldsLot36 = GameObject.Find("Fields Lot 36");
         FieldsLot37 = GameObject.Find("Fields Lot 37");
 
+        lots.Clear();
         // Position in the list encodes the lot number: index 0 is the main lot and index n is
         // "Fields Lot n", for example index 12 is lot 12. Reordering these Add calls changes which
         // lot a given index means.

@@ -67,8 +67,7 @@ public class FishLots : MonoBehaviour
     }
 
     /// <summary>
-    /// Appends without clearing lots, so a second call doubles the count to 78. The index-to-lot
-    /// mapping then holds only for the first 39 entries.
+    /// Each call rebuilds lots, so it always holds 39 entries.
     /// </summary>
     public void GetLots()
     {
@@ -116,6 +115,7 @@ public class FishLots : MonoBehaviour
         // refer to the same GameObject.
         emptyLot = GameObject.Find("Fish Main Lot");
 
+        lots.Clear();
         // Index 0 is the main lot and index n is "Fish Lot n", for example index 37 is lot 37.
         // Keep this order to preserve that mapping.
         lots.Add(LotMain);

@@ -76,8 +76,7 @@ public class ForeignLots : MonoBehaviour
     }
 
     /// <summary>
-    /// Appends without clearing lots, so calling it again grows the list to 94. Only the first 47
-    /// entries follow the index-to-lot mapping.
+    /// Each call rebuilds lots, so it always holds 47 entries.
     /// </summary>
     public void GetLots()
     {
@@ -133,6 +132,7 @@ public class ForeignLots : MonoBehaviour
         // same GameObject.
         emptyLot = GameObject.Find("Foreign Main Lot");
 
+        lots.Clear();
         // Index 0 is the main lot and index n is "Foreign Lot n" for n from 1 to 45, for example
         // index 45 is lot 45. Changing the order of these calls breaks that correspondence.
         lots.Add(LotMain);

@@ -64,7 +64,7 @@ public class ForestLots : MonoBehaviour
     }
 
     /// <summary>
-    /// Appends without clearing lots, so a repeat call yields 78 entries, with the stale set first.
+    /// Each call rebuilds lots, so it always holds 39 entries.
     /// </summary>
     public void GetLots()
     {
@@ -112,6 +112,7 @@ public class ForestLots : MonoBehaviour
         // object.
         emptyLot = GameObject.Find("Forest Main Lot");
 
+        lots.Clear();
         // Index 0 is the main lot and index n is "Forest Lot n", for example index 20 is lot 20.
         lots.Add(LotMain);
         lots.Add(Lot1);

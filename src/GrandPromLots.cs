@@ -84,8 +84,7 @@ public class GrandPromLots : MonoBehaviour
     }
 
     /// <summary>
-    /// Every call appends another 50 entries, because the list is never cleared. A second call
-    /// would put the main lot again at index 50, and index N would no longer be the only entry for
+    /// Each call rebuilds the list, so it always holds 50 entries and index N is the only entry for
     /// lot N.
     /// </summary>
     public void GetLots()
@@ -146,6 +145,7 @@ public class GrandPromLots : MonoBehaviour
         // object, or are both null.
         emptyLot = GameObject.Find("GrandProm Main Lot");
 
+        lots.Clear();
         // Null lookups are still added. This keeps each lot at its numbered index even when some
         // are absent from the scene.
         lots.Add(LotMain);

@@ -71,8 +71,7 @@ public class HighStLots : MonoBehaviour
     }
 
     /// <summary>
-    /// Appends without clearing the list. Calling this again adds 40 more entries after the first
-    /// set and shifts nothing already there.
+    /// Each call rebuilds the list, so it always holds 40 entries.
     /// </summary>
     public void GetLots()
     {
@@ -120,6 +119,7 @@ public class HighStLots : MonoBehaviour
         // Uses the main lot's name again, so the first and last entries are the same object.
         emptyLot = GameObject.Find("HS Main Lot");
 
+        lots.Clear();
         // Nulls are kept so that the index still equals the lot number.
         lots.Add(LotMain);
         lots.Add(Lot1);

@@ -83,8 +83,7 @@ public class HighwaysLots : MonoBehaviour
     }
 
     /// <summary>
-    /// The list is not cleared first, so each call adds another 49 entries. After two calls the
-    /// count is 98, and lot N appears at both N and N + 49.
+    /// Each call rebuilds the list, so it always holds 49 entries and lot N is only at index N.
     /// </summary>
     public void GetLots()
     {
@@ -142,6 +141,7 @@ public class HighwaysLots : MonoBehaviour
         // separate object.
         emptyLot = GameObject.Find("Highways Main Lot");
 
+        lots.Clear();
         // Added even when null, so that a lot's position in the list always equals its number.
         lots.Add(LotMain);
         lots.Add(Lot1);

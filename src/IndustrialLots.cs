@@ -78,8 +78,7 @@ public class IndustrialLots : MonoBehaviour
     }
 
     /// <summary>
-    /// Appends 46 entries on every call, with no clearing. A second call leaves 92 entries, with
-    /// the main lot at 0, 45, 46 and 91.
+    /// Each call rebuilds the list, so it always holds 46 entries, with the main lot at 0 and 45.
     /// </summary>
     public void GetLots()
     {
@@ -133,6 +132,7 @@ public class IndustrialLots : MonoBehaviour
         // Repeats the main lot's name, so the first and last entries hold the same object.
         emptyLot = GameObject.Find("Industrial Main Lot");
 
+        lots.Clear();
         // Null results are added too, so that list positions stay tied to lot numbers.
         lots.Add(LotMain);
         lots.Add(Lot1);

@@ -113,8 +113,8 @@ public class InnCourtLots : MonoBehaviour {
         // This is the same name as the main lot, so emptyLot refers to the same object as LotMain
         // whenever that name is unique in the scene.
         emptyLot = GameObject.Find("InnCourt Main Lot");
-        // The list is appended to and never cleared. A second call adds another 42 entries after
-        // the first set, and positions past the first set no longer match lot numbers.
+        lots.Clear();
+        // Each call rebuilds the list, so it always holds 42 entries in lot-number order.
         lots.Add(LotMain);
         lots.Add(Lot1);
         lots.Add(Lot2);

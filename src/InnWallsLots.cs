@@ -115,8 +115,8 @@ public class InnWallsLots : MonoBehaviour {
         // whenever that name is unique in the scene. The list therefore begins and ends with one
         // object.
         emptyLot = GameObject.Find("InnWalls Main Lot");
-        // The list is appended to and never cleared. A second call adds another 43 entries after
-        // the first set, and positions past the first set no longer match lot numbers.
+        lots.Clear();
+        // Each call rebuilds the list, so it always holds 43 entries in lot-number order.
         lots.Add(LotMain);
         lots.Add(Lot1);
         lots.Add(Lot2);

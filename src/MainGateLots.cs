@@ -67,8 +67,7 @@ public class MainGateLots : MonoBehaviour
     }
 
     /// <summary>
-    /// Appends without clearing, so a second call doubles the list to 80 entries and later indices
-    /// no longer match lot numbers.
+    /// Each call rebuilds the list, so it always holds 40 entries and indices match lot numbers.
     /// </summary>
     public void GetLots() {
         // GameObject.Find matches only active objects by full name; an inactive or renamed lot
@@ -114,6 +113,7 @@ public class MainGateLots : MonoBehaviour
         Lot38 = GameObject.Find("Main Gate Lot 38");
         emptyLot = GameObject.Find("Main Gate Main Lot");
 
+        lots.Clear();
         // Null results are still added, so a missing lot keeps its slot and the numbering after it
         // stays aligned.
         lots.Add(LotMain);

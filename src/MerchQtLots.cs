@@ -71,8 +71,7 @@ public class MerchQtLots : MonoBehaviour
     }
 
     /// <summary>
-    /// Appends without clearing, so a second call doubles the list to 88 entries and later indices
-    /// no longer match lot numbers.
+    /// Each call rebuilds the list, so it always holds 44 entries and indices match lot numbers.
     /// </summary>
     public void GetLots()
     {
@@ -123,6 +122,7 @@ public class MerchQtLots : MonoBehaviour
         Lot42 = GameObject.Find("MerchQt Lot 42");
         emptyLot = GameObject.Find("MerchQt Main Lot");
 
+        lots.Clear();
         // Null results are still added, so a missing lot keeps its slot and every later lot number
         // still equals its index.
         lots.Add(LotMain);

@@ -72,8 +72,7 @@ public class MidTownLots : MonoBehaviour
     }
 
     /// <summary>
-    /// Appends without clearing, so a second call doubles the list to 90 entries and later indices
-    /// no longer match lot numbers.
+    /// Each call rebuilds the list, so it always holds 45 entries and indices match lot numbers.
     /// </summary>
     public void GetLots()
     {
@@ -125,6 +124,7 @@ public class MidTownLots : MonoBehaviour
         Lot43 = GameObject.Find("MidTown Lot 43");
         emptyLot = GameObject.Find("MidTown Main Lot");
 
+        lots.Clear();
         // Null results are still added, so a missing lot keeps its slot and every later lot number
         // still equals its index.
         lots.Add(LotMain);

@@ -69,8 +69,7 @@ public class MilPortLots : MonoBehaviour
     }
 
     /// <summary>
-    /// Appends without clearing, so a second call doubles the list to 84 entries and later indices
-    /// no longer match lot numbers.
+    /// Each call rebuilds the list, so it always holds 42 entries and indices match lot numbers.
     /// </summary>
     public void GetLots()
     {
@@ -119,6 +118,7 @@ public class MilPortLots : MonoBehaviour
         Lot40 = GameObject.Find("MilPort Lot 40");
         emptyLot = GameObject.Find("MilPort Main Lot");
 
+        lots.Clear();
         // Null results are still added, so a missing lot keeps its slot and every later lot number
         // still equals its index.
         lots.Add(LotMain);

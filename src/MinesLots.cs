@@ -112,9 +112,9 @@ public class MinesLots : MonoBehaviour
         // This is the main lot again, which makes it both the first and the last entry.
         emptyLot = GameObject.Find("Mines Main Lot");
 
+        lots.Clear();
         // The list is index 0 for the main lot, indexes 1 to 38 for the matching lot numbers, and
-        // index 39 for emptyLot, 40 entries in all. The list is never cleared, so a second GetLots
-        // call appends another 40.
+        // index 39 for emptyLot, 40 entries in all. Each GetLots call rebuilds the list.
         lots.Add (LotMain);
         lots.Add (Lot1);
         lots.Add (Lot2);

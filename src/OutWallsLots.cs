@@ -24,8 +24,7 @@ public class OutWallsLots : MonoBehaviour {
 
 
 	/// <summary>
-	/// lots is never cleared, so calling this again appends a second full set of 47 entries.
-	/// Indices past 46 would then repeat the same plots.
+	/// Each call rebuilds lots, so it always holds 47 entries.
 	/// </summary>
 	public void GetLots()
 	{
@@ -85,6 +84,7 @@ public class OutWallsLots : MonoBehaviour {
 
 
 
+        lots.Clear();
         // The order of these Adds fixes the plot numbering. Inserting or removing one shifts every
         // later index. ArrayList accepts null, so a plot that was not found still keeps its slot.
         lots.Add(LotMain);

@@ -22,8 +22,7 @@ public class PalHillLots : MonoBehaviour {
 
 
 	/// <summary>
-	/// Nothing resets lots first, so a second call appends another 51 entries. Code that uses
-	/// lots.Count or the last index would then see the doubled list.
+	/// Each call rebuilds lots, so it always holds 51 entries.
 	/// </summary>
 	public void GetLots()
 	{
@@ -86,6 +85,7 @@ public class PalHillLots : MonoBehaviour {
         emptyLot = GameObject.Find("PalHill Main Lot");
 
 
+        lots.Clear();
         // Each Add position equals the plot number, so this order must match the numbering in the
         // scene names. A missing plot is stored as null rather than skipped, which keeps the later
         // indices aligned.

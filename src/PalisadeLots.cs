@@ -21,8 +21,7 @@ public class PalisadeLots : MonoBehaviour {
 
 
 	/// <summary>
-	/// Repeated calls keep appending, because lots is not cleared. After two calls the count would
-	/// be 78 instead of 39.
+	/// Each call rebuilds lots, so the count is always 39.
 	/// </summary>
 	public void GetLots()
 	{
@@ -72,6 +71,7 @@ public class PalisadeLots : MonoBehaviour {
         
         
 
+        lots.Clear();
         // The position of each Add defines the plot index, so keep this order in step with the Lot
         // n names. Null entries still occupy their index.
         lots.Add(LotMain);

@@ -22,7 +22,7 @@ public class ParadeGrdLots : MonoBehaviour {
 
 
 	/// <summary>
-	/// The list is not cleared, so each extra call adds another 43 entries after the existing ones.
+	/// Each call rebuilds the list, so it always holds 43 entries.
 	/// </summary>
 	public void GetLots()
 	{
@@ -79,6 +79,7 @@ public class ParadeGrdLots : MonoBehaviour {
         
 
 
+        lots.Clear();
         // The Add order sets the index each plot is addressed by later. Changing it renumbers
         // every following plot, and null entries keep their positions.
         lots.Add(LotMain);

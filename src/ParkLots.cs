@@ -68,8 +68,7 @@ public class ParkLots : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Appends to lots without clearing it first, so a second call adds another 41 entries after
-	/// the first set and the indexes above then hold only for the first set.
+	/// Each call rebuilds the list, so it always holds 41 entries in the order above.
 	/// </summary>
 	public void GetLots ()
 	{
@@ -116,6 +115,7 @@ public class ParkLots : MonoBehaviour {
 		// Looks up the same name as LotMain, so emptyLot and index 0 refer to the same object, or
 		// are both null when it is missing.
 		emptyLot = GameObject.Find ("Park Main Lot");
+		lots.Clear();
 		lots.Add(LotMain);
 		lots.Add(Lot1);
 		lots.Add(Lot2);

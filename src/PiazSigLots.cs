@@ -79,8 +79,7 @@ public class PiazSigLots : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Appends without clearing lots first, so calling it again adds another 51 entries after the
-	/// first set and the indexes above hold only for the first set.
+	/// Each call rebuilds the list, so it always holds 51 entries in the order above.
 	/// </summary>
 	public void GetLots ()
 	{
@@ -137,6 +136,7 @@ public class PiazSigLots : MonoBehaviour {
 		// Uses the same name as LotMain, so the last entry is the same object as entry 0, or null
 		// when no object of that name is active.
 		emptyLot = GameObject.Find ("PiazSig Main Lot");
+		lots.Clear();
 		lots.Add(LotMain);
 		lots.Add(Lot1);
 		lots.Add(Lot2);

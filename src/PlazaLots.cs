@@ -68,8 +68,7 @@ public class PlazaLots : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Appends without clearing lots first, so calling it again adds another 41 entries and the
-	/// indexes above hold only for the first set.
+	/// Each call rebuilds the list, so it always holds 41 entries in the order above.
 	/// </summary>
 	public void GetLots ()
 	{
@@ -116,6 +115,7 @@ public class PlazaLots : MonoBehaviour {
 		// Uses the same name as LotMain, so emptyLot and entry 0 are the same object, or both null
 		// when it is missing.
 		emptyLot = GameObject.Find ("Plaza Main Lot");
+		lots.Clear();
 		lots.Add(LotMain);
 		lots.Add(Lot1);
 		lots.Add(Lot2);

@@ -71,8 +71,7 @@ public class PoorQtLots : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Appends without clearing lots first, so calling it again adds another 43 entries after the
-	/// first set and the indexes above hold only for the first set.
+	/// Each call rebuilds the list, so it always holds 43 entries in the order above.
 	/// </summary>
 	public void GetLots ()
 	{
@@ -121,6 +120,7 @@ public class PoorQtLots : MonoBehaviour {
 		// Uses the same name as LotMain, so the last entry is the same object as entry 0, or null
 		// when no object of that name is active.
 		emptyLot = GameObject.Find ("PoorQt Main Lot");
+		lots.Clear();
 		lots.Add(LotMain);
 		lots.Add(Lot1);
 		lots.Add(Lot2);

@@ -69,8 +69,7 @@ public class PortLots : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Each call appends to the list and never clears it. A second call adds another 42 entries, so
-	/// index 42 would be the main lot again instead of being out of range.
+	/// Each call rebuilds the list, so it always holds 42 entries and index 42 stays out of range.
 	/// </summary>
 	public void GetLots(){
 		LotMain = GameObject.Find("Port Main Lot");
@@ -118,6 +117,7 @@ public class PortLots : MonoBehaviour
 		// starts with, for example lots[0] == lots[41].
 		emptyLot = GameObject.Find("Port Main Lot");
 
+		lots.Clear();
 		// A lot that was not found is still added as null. This keeps every later index lined up
 		// with its lot number.
 		lots.Add(LotMain);

@@ -76,8 +76,7 @@ public class PrintingLots : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Appends without clearing. Calling this again after Start doubles the list to 98 entries, and
-	/// lookups by lot number still hit the first copy.
+	/// Each call rebuilds the list, so calling this again after Start still leaves 49 entries.
 	/// </summary>
 	public void GetLots(){
 		LotMain = GameObject.Find("Printing Main Lot");
@@ -132,6 +131,7 @@ public class PrintingLots : MonoBehaviour
 		// both null.
 		emptyLot = GameObject.Find("Printing Main Lot");
 
+		lots.Clear();
 		// Null results are kept on purpose by ArrayList.Add. If they were dropped, every later lot
 		// would shift down one index.
 		lots.Add(LotMain);

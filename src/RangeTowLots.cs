@@ -71,7 +71,7 @@ public class RangeTowLots : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Appending only: after two calls Count is 90, and indices 45 to 89 repeat 0 to 44.
+	/// Each call rebuilds the list, so Count is 45 however often it is called.
 	/// </summary>
 	public void GetLots(){
 		LotMain = GameObject.Find("RangeTow Main Lot");
@@ -122,6 +122,7 @@ public class RangeTowLots : MonoBehaviour
 		// are both null.
 		emptyLot = GameObject.Find("RangeTow Main Lot");
 
+		lots.Clear();
 		// Null lots are still added, so lots[n] is always lot n for n from 1 to 43, even when some
 		// of them are missing.
 		lots.Add(LotMain);

@@ -50,8 +50,7 @@ public class ResLots : MonoBehaviour {
 	public GameObject emptyLot;
 
 	/// <summary>
-	/// Filled only by GetLots and never cleared, so each call appends another 39 entries after the
-	/// existing ones.
+	/// Filled only by GetLots, which rebuilds it on each call, so it always holds 39 entries.
 	/// </summary>
 	public ArrayList lots = new ArrayList();
 
@@ -111,6 +110,7 @@ public class ResLots : MonoBehaviour {
 		// separate plot.
 		emptyLot = GameObject.Find ("Res Main Lot");
 
+		lots.Clear();
 		// ArrayList.Add accepts null, so a plot that was not found still takes its slot and the
 		// numbering of later plots does not shift.
 		lots.Add (LotMain);

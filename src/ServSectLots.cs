@@ -56,8 +56,7 @@ public class ServSectLots : MonoBehaviour {
 	public GameObject emptyLot;
 
 	/// <summary>
-	/// Filled only by GetLots and never cleared. A second call appends another 44 entries, so
-	/// indexes from 44 onward then repeat the list.
+	/// Filled only by GetLots, which rebuilds it on each call, so it always holds 44 entries.
 	/// </summary>
 	public ArrayList lots = new ArrayList();
 
@@ -121,6 +120,7 @@ public class ServSectLots : MonoBehaviour {
 		// The same name as LotMain, so index 43 refers to the same object as index 0.
 		emptyLot = GameObject.Find ("ServSect Main Lot");
 
+		lots.Clear();
 		// The order of these Add calls defines the plot numbering. ArrayList.Add accepts null, so
 		// a missing plot still occupies its index.
 		lots.Add (LotMain);

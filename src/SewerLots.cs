@@ -57,8 +57,7 @@ public class SewerLots : MonoBehaviour {
 	public GameObject emptyLot;
 
 	/// <summary>
-	/// Filled only by GetLots and never cleared. A second call appends another 45 entries, so the
-	/// count becomes 90.
+	/// Filled only by GetLots, which rebuilds it on each call, so it always holds 45 entries.
 	/// </summary>
 	public ArrayList lots = new ArrayList();
 
@@ -124,6 +123,7 @@ public class SewerLots : MonoBehaviour {
 		// The same name as LotMain, so index 44 refers to the same object as index 0.
 		emptyLot = GameObject.Find ("Sewer Main Lot");
 
+		lots.Clear();
 		// The order of these Add calls defines the plot numbering. ArrayList.Add accepts null, so
 		// a plot that was not found keeps its index.
 		lots.Add (LotMain);

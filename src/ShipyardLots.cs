@@ -60,8 +60,7 @@ public class ShipyardLots : MonoBehaviour {
 	public GameObject emptyLot;
 
 	/// <summary>
-	/// Filled only by GetLots and never cleared. A second call appends another 48 entries, so the
-	/// count becomes 96 and the main plot then appears four times.
+	/// Filled only by GetLots, which rebuilds it on each call, so it always holds 48 entries.
 	/// </summary>
 	public ArrayList lots = new ArrayList();
 
@@ -130,6 +129,7 @@ public class ShipyardLots : MonoBehaviour {
 		// The same name as LotMain, so index 47 refers to the same object as index 0.
 		emptyLot = GameObject.Find ("Shipyard Main Lot");
 
+		lots.Clear();
 		// The order of these Add calls defines the plot numbering. ArrayList.Add accepts null, so
 		// a missing plot still holds its slot and later numbers stay aligned.
 		lots.Add (LotMain);

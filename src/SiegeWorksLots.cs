@@ -70,8 +70,7 @@ public class SiegeWorksLots : MonoBehaviour
     }
 
     /// <summary>
-    /// Each call appends to lots and never clears it. A second call leaves 88 entries, and the
-    /// second pass starts at index 44.
+    /// Each call rebuilds lots, so a second call still leaves 44 entries.
     /// </summary>
     public void GetLots()
     {
@@ -124,6 +123,7 @@ public class SiegeWorksLots : MonoBehaviour
         // or null if LotMain is null.
         emptyLot = GameObject.Find("SiegeWorks Main Lot");
 
+        lots.Clear();
         // Null results are still added, so a missing plot keeps its slot and later indices do not
         // shift.
         lots.Add(LotMain);

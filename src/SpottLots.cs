@@ -67,8 +67,7 @@ public class SpottLots : MonoBehaviour
     }
 
     /// <summary>
-    /// Appends without clearing. Calling this again adds another 41 entries after the first set, so
-    /// counts and indices past 40 change.
+    /// Each call rebuilds the list, so calling this again still leaves 41 entries.
     /// </summary>
     public void GetLots()
     {
@@ -117,6 +116,7 @@ public class SpottLots : MonoBehaviour
         // Same name as the main plot, so the last entry refers to the same object as LotMain.
         emptyLot = GameObject.Find("Spotting Main Lot");
 
+        lots.Clear();
         // The order of these Add calls defines each plot's index. Inserting a plot mid-list shifts
         // every later index by one.
         lots.Add(LotMain);

@@ -77,8 +77,7 @@ public class StarFortLots : MonoBehaviour
     }
 
     /// <summary>
-    /// Appends to lots and never clears it. Each extra call adds 51 more entries after the existing
-    /// ones, so lots.Count grows 51, 102, 153 and so on.
+    /// Each call rebuilds lots, so lots.Count stays 51 however often it is called.
     /// </summary>
     public void GetLots()
     {
@@ -137,6 +136,7 @@ public class StarFortLots : MonoBehaviour
         // Looked up by the main plot's name, so the list begins and ends with the same object.
         emptyLot = GameObject.Find("StarFort Main Lot");
 
+        lots.Clear();
         // Entries are added even when null, keeping index n tied to plot n. Adding plot 50 needs a
         // field, a Find call and an Add placed before emptyLot, otherwise the main plot stops
         // being last.

@@ -72,8 +72,7 @@ public class SteamLots : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Every call adds the whole set again, because lots is never cleared. A second call leaves 98
-	/// entries, and any lookup by index still hits the first set.
+	/// Each call rebuilds the list, so a second call still leaves 49 entries.
 	/// </summary>
 	public void GetLots()
 	{
@@ -131,6 +130,7 @@ public class SteamLots : MonoBehaviour {
 		// LotMain.
 		emptyLot = GameObject.Find("Steam Main Lot");
 		
+		lots.Clear();
 		// Order sets the index. The main plot is at 0, "Steam Lot N" is at N for N from 1 to 47,
 		// and emptyLot is at 48. Changing this order moves every index after the change.
 		lots.Add(LotMain);

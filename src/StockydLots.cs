@@ -59,8 +59,7 @@ public class StockydLots : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// lots is never cleared, so each call appends all 40 entries again, and earlier entries keep
-	/// their indices.
+	/// Each call rebuilds lots, so it always holds 40 entries.
 	/// </summary>
 	public void GetLots()
 	{
@@ -109,6 +108,7 @@ public class StockydLots : MonoBehaviour {
 		Lot38 = GameObject.Find("StkYd Lot 38");
 		emptyLot = GameObject.Find("Stockyd Main Lot");
 		
+		lots.Clear();
 		// LotMain is at index 0, Lot1 to Lot38 are at 1 to 38, and emptyLot, the main plot again,
 		// is at 39. Null results still take their slot, so the count is always 40 per call.
 		lots.Add(LotMain);

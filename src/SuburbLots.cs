@@ -66,7 +66,7 @@ public class SuburbLots : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Each call adds another 47 entries, since lots keeps whatever it held before.
+	/// Each call rebuilds lots, so it always holds 47 entries.
 	/// </summary>
 	public void GetLots()
 	{
@@ -122,6 +122,7 @@ public class SuburbLots : MonoBehaviour {
 		// ends.
 		emptyLot = GameObject.Find("Suburb Main Lot");
 		
+		lots.Clear();
 		// LotMain is at 0, "Suburb Lot N" is at N for 1 to 45, and emptyLot is at 46. ArrayList
 		// accepts null, so a missing plot keeps its slot and the total stays at 47.
 		lots.Add(LotMain);

@@ -60,7 +60,7 @@ public class TempleLots : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Calling this again appends another 41 entries, because lots is never emptied.
+	/// Each call rebuilds lots, so calling this again still leaves 41 entries.
 	/// </summary>
 	public void GetLots()
 	{
@@ -109,6 +109,7 @@ public class TempleLots : MonoBehaviour {
 		// This lookup uses the main plot's name, so emptyLot and LotMain are the same object.
 		emptyLot = GameObject.Find("Temple Main Lot");
 		
+		lots.Clear();
 		// LotMain is at 0, "Temple Lot N" is at N for 1 to 39, and emptyLot is at 40. Null entries
 		// keep their slot, so the count is always 41 per call.
 		lots.Add(LotMain);

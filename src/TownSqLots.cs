@@ -114,8 +114,8 @@ public class TownSqLots : MonoBehaviour
 		// main lot.
 		emptyLot = GameObject.Find("TS Main Lot");
 
-		// Entries are appended without clearing first. Calling GetLots a second time adds another
-		// 40 entries, and the old ones stay.
+		lots.Clear();
+		// Each call rebuilds the list, so calling GetLots a second time still leaves 40 entries.
 		lots.Add(LotMain);
 		lots.Add(Lot1);
 		lots.Add(Lot2);

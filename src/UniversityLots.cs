@@ -132,9 +132,8 @@ public class UniversityLots : MonoBehaviour
 		// supplies the closing entry of the list.
 		emptyLot = GameObject.Find("University Main Lot");
 
-		// The list is not cleared before these adds. A second call to GetLots appends a further 48
-		// entries after the first set. The earlier entries stay, so indexes 0 to 47 keep their
-		// meaning.
+		lots.Clear();
+		// Each call rebuilds the list, so it always holds 48 entries at indexes 0 to 47.
 		lots.Add(LotMain);
 		lots.Add(Lot1);
 		lots.Add(Lot2);

@@ -137,8 +137,8 @@ public class VatHillLots : MonoBehaviour
 		// final entry of the list.
 		emptyLot = GameObject.Find("VatHill Main Lot");
 
-		// Nothing clears the list first. Calling GetLots again appends another 51 entries after
-		// the existing ones. Indexes 0 to 50 still point to the first set.
+		lots.Clear();
+		// Each call rebuilds the list, so calling GetLots again still leaves 51 entries.
 		lots.Add(LotMain);
 		lots.Add(Lot1);
 		lots.Add(Lot2);

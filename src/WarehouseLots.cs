@@ -78,8 +78,8 @@ public class WarehouseLots : MonoBehaviour
 
 	/// <summary>
 	/// GameObject.Find only sees active objects, so a missing or inactive lot is stored as null but
-	/// keeps its slot, and the indices stay the same. Each call appends without clearing lots, so a
-	/// second call leaves 100 entries.
+	/// keeps its slot, and the indices stay the same. Each call rebuilds lots, so a second call
+	/// still leaves 50 entries.
 	/// </summary>
 	public void GetLots(){
 		LotMain = GameObject.Find("Warehouse Main Lot");
@@ -134,6 +134,7 @@ public class WarehouseLots : MonoBehaviour
 		// Looks up the same name as LotMain, so both fields hold the same object.
 		emptyLot = GameObject.Find("Warehouse Main Lot");
 
+		lots.Clear();
 		lots.Add( LotMain );
 		lots.Add( Lot1 );
 		lots.Add( Lot2 );

@@ -79,6 +79,20 @@ public class DistrictsAndBuildingsTests : GameTest {
 	}
 
 	[Fact]
+	public void DistrictWhoseLotsWereHiddenAtTheStartPlacesItsBuildingsWhenTurnedOn() {
+		SettTempSave save = StreamingScene(typeof(MktPlaceLots));
+		save.mktPlc = 12;
+		GameObject district = District("Marketplace", "Mkt", Vector3.zero, typeof(DistTrigger));
+		foreach (Transform lot in district.transform) lot.gameObject.SetActive(false);
+		GameObject player = TaggedPlayer(new Vector3(0, 0, 1000));
+		Host.Frames(10);
+
+		player.transform.position = new Vector3(0, 0, 100);
+		Host.RunFor(5);
+		Assert.Equal(new[] { "General Store 0", "Granary 1" }, GameObject.FindGameObjectsWithTag("MktPlc").Select(g => g.name));
+	}
+
+	[Fact]
 	public void DistrictsWhoseBuildingsTheLoadPlacedShowThemOnceAndHideThemAsThePlayerLeaves() {
 		StreamingScene(typeof(MktPlaceLots), typeof(ExtRoadsLots), typeof(PalisadeLots), typeof(RailNetLots), typeof(IntRoadsLots));
 		District("Marketplace", "Mkt", Vector3.zero, typeof(DistTrigger));
