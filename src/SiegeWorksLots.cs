@@ -70,8 +70,7 @@ public class SiegeWorksLots : MonoBehaviour
     }
 
     /// <summary>
-    /// Each call appends to lots and never clears it. A second call leaves 88 entries, and the
-    /// second pass starts at index 44.
+    /// Each call rebuilds lots, so a second call still leaves 44 entries.
     /// </summary>
     public void GetLots()
     {
@@ -115,7 +114,7 @@ public class SiegeWorksLots : MonoBehaviour
         Lot35 = GameObject.Find("SiegeWorks Lot 35");
         Lot36 = GameObject.Find("SiegeWorks Lot 36");
         Lot37 = GameObject.Find("SiegeWorks Lot 37");
-        Lot38 = GameObject.Find("SiegeWork sLot 38");
+        Lot38 = GameObject.Find("SiegeWorks Lot 38");
         Lot39 = GameObject.Find("SiegeWorks Lot 39");
         Lot40 = GameObject.Find("SiegeWorks Lot 40");
         Lot41 = GameObject.Find("SiegeWorks Lot 41");
@@ -124,6 +123,7 @@ public class SiegeWorksLots : MonoBehaviour
         // or null if LotMain is null.
         emptyLot = GameObject.Find("SiegeWorks Main Lot");
 
+        lots.Clear();
         // Null results are still added, so a missing plot keeps its slot and later indices do not
         // shift.
         lots.Add(LotMain);

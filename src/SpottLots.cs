@@ -67,8 +67,7 @@ public class SpottLots : MonoBehaviour
     }
 
     /// <summary>
-    /// Appends without clearing. Calling this again adds another 41 entries after the first set, so
-    /// counts and indices past 40 change.
+    /// Each call rebuilds the list, so calling this again still leaves 41 entries.
     /// </summary>
     public void GetLots()
     {
@@ -112,11 +111,12 @@ public class SpottLots : MonoBehaviour
         Lot35 = GameObject.Find("Spotting Lot 35");
         Lot36 = GameObject.Find("Spotting Lot 36");
         Lot37 = GameObject.Find("Spotting Lot 37");
-        Lot38 = GameObject.Find("Spotting sLot 38");
+        Lot38 = GameObject.Find("Spotting Lot 38");
         Lot39 = GameObject.Find("Spotting Lot 39");
         // Same name as the main plot, so the last entry refers to the same object as LotMain.
         emptyLot = GameObject.Find("Spotting Main Lot");
 
+        lots.Clear();
         // The order of these Add calls defines each plot's index. Inserting a plot mid-list shifts
         // every later index by one.
         lots.Add(LotMain);

@@ -59,8 +59,7 @@ public class StockydLots : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// lots is never cleared, so each call appends all 40 entries again, and earlier entries keep
-	/// their indices.
+	/// Each call rebuilds lots, so it always holds 40 entries.
 	/// </summary>
 	public void GetLots()
 	{
@@ -106,9 +105,10 @@ public class StockydLots : MonoBehaviour {
 		Lot37 = GameObject.Find("StkYd Lot 37");
 		// Only an object with exactly this name is found here. If none matches, Lot38 is null and
 		// slot 38 holds null.
-		Lot38 = GameObject.Find("StkYd sLot 38");
+		Lot38 = GameObject.Find("StkYd Lot 38");
 		emptyLot = GameObject.Find("Stockyd Main Lot");
 		
+		lots.Clear();
 		// LotMain is at index 0, Lot1 to Lot38 are at 1 to 38, and emptyLot, the main plot again,
 		// is at 39. Null results still take their slot, so the count is always 40 per call.
 		lots.Add(LotMain);

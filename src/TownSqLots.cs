@@ -106,7 +106,7 @@ public class TownSqLots : MonoBehaviour
 		Lot32 = GameObject.Find("TS Lot 32");
 		Lot33 = GameObject.Find("TS Lot 33");
 		Lot34 = GameObject.Find("TS Lot 34");
-		Lot35 = GameObject.Find("TSe Lot 35");
+		Lot35 = GameObject.Find("TS Lot 35");
 		Lot36 = GameObject.Find("TS Lot 36");
 		Lot37 = GameObject.Find("TS Lot 37");
 		Lot38 = GameObject.Find("TS Lot 38");
@@ -114,8 +114,8 @@ public class TownSqLots : MonoBehaviour
 		// main lot.
 		emptyLot = GameObject.Find("TS Main Lot");
 
-		// Entries are appended without clearing first. Calling GetLots a second time adds another
-		// 40 entries, and the old ones stay.
+		lots.Clear();
+		// Each call rebuilds the list, so calling GetLots a second time still leaves 40 entries.
 		lots.Add(LotMain);
 		lots.Add(Lot1);
 		lots.Add(Lot2);

@@ -82,8 +82,12 @@ public class DistrictActionsAndDesksTests : GameTest {
 		Assert.Null(GameObject.Find(da + "/ActionsMenu/Button3"));
 		Click(da + "/ActionsMenu/ForwardTab");
 		Assert.Equal("Header 06", Shown(da + "/RankHeader"));
+		Assert.Equal("DA_ForwardTabHL", Shown(da + "/ActionsMenu/ForwardTab"));
 		Click(da + "/ActionsMenu/BackTab");
 		Assert.Equal("Header 05", Shown(da + "/RankHeader"));
+		Host.Hover(GameObject.Find(da + "/ActionsMenu/MenuTab"));
+		Host.Frame();
+		Assert.Equal("DA_MenuTabHL", Shown(da + "/ActionsMenu/MenuTab"));
 		Click(da + "/ActionsMenu/MenuTab");
 		Assert.Null(GameObject.Find(da + "/ActionsMenu"));
 		Assert.Equal("Header 00", Shown(da + "/RankHeader"));
@@ -202,6 +206,8 @@ public class DistrictActionsAndDesksTests : GameTest {
 	public void DeskOpensAtTheHotspotShowsTheDistrictPageAndGoesBack() {
 		Host.Reset("SettlementScene");
 		DeskCamSwitch cams = Desk("Acropolis");
+		Make("Rank 1 Acropolis Tower", typeof(BuildingData)).GetComponent<BuildingData>().dID = 13;
+		Make("Rank 1 Acropolis Tower/Desk Hotspot", typeof(ActivateAcropolis));
 		Transform cam = cams.playerCam.transform;
 		Host.Frame();
 		Assert.Null(GameObject.Find("Acropolis Desk"));
@@ -220,6 +226,11 @@ public class DistrictActionsAndDesksTests : GameTest {
 		Assert.Null(GameObject.Find("Acropolis Desk"));
 		Assert.Equal(new Vector3(10, 5.9f, 20), cam.position);
 		Assert.Equal(1000f, cam.GetComponent<Camera>().farClipPlane);
+
+		// A second building of the district opens the same desk on its own district's page.
+		Click("Rank 1 Acropolis Tower/Desk Hotspot");
+		Click("Acropolis Desk/DeskMenu/Filigree Web");
+		Assert.Equal("http://game.example/set_did/13", cams.webView.GetComponent<CoherentUIView>().View.URL);
 	}
 
 	[Fact]
