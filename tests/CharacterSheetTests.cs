@@ -5,7 +5,7 @@ using Stubs;
 using UnityEngine;
 using Xunit;
 
-// Jobs 17 to 22: the character sheet on the first-person player, its pages, tabs and web pages,
+// The character sheet on the first-person player, its pages, tabs and web pages,
 // the announcements sign and the hour of day.
 public class CharacterSheetTests : GameTest {
 	const string Sheet = "Wilderness Character/Character Sheet";

@@ -5,14 +5,14 @@ using NoUnusedDistricts;
 using UnityEngine;
 using Xunit;
 
-// Jobs 23 to 25: district actions, desks and the help menu.
+// District actions, desks and the help menu.
 public class DistrictActionsAndDesksTests : GameTest {
 	const string Rig = "Oculus Player Sing/OVRPlayerController1/OVRCameraRig/RightEyeAnchor";
 	static readonly Type[] DistrictButtons = { typeof(DistrictButton1), typeof(DistrictButton2), typeof(DistrictButton3), typeof(DistrictButton4), typeof(DistrictButton5) };
 
 	// The player's character sheet under the given root, with its district actions sheet, and the
 	// settlement objects the sheet looks up: "Play Assets" (OffUnusedDistricts holding the districts
-	// in use, its map work left to job 12; ChatHack), "ActionHolder" and "HoldingtheID" (district 12).
+	// in use, its map work left to the map's tests; ChatHack), "ActionHolder" and "HoldingtheID" (district 12).
 	static OffUnusedDistricts Settlement(string root) {
 		string sheet = root + "/Character Sheet", da = sheet + "/DistrictActionsSheet";
 		Make(sheet + "/Tabs/DistActionsTab", typeof(TabToDistActions));

@@ -6,7 +6,7 @@ using NoUnusedDistricts;
 using UnityEngine;
 using Xunit;
 
-// Jobs 7 to 11: district streaming, flags, building info, building upgrade, neighbouring settlements.
+// District streaming, flags, building info, building upgrade, neighbouring settlements.
 public class DistrictsAndBuildingsTests : GameTest {
 	// A building as the settlement builder leaves it: a root object carrying its BuildingData.
 	static BuildingData Building(string name) {
@@ -50,7 +50,6 @@ public class DistrictsAndBuildingsTests : GameTest {
 		return district;
 	}
 
-	// Job 7.
 	[Fact]
 	public void DistrictNearThePlayerFetchesItsBuildingsOnceAndHidesThemFarAway() {
 		SettTempSave save = StreamingScene(typeof(MktPlaceLots));
@@ -243,7 +242,6 @@ public class DistrictsAndBuildingsTests : GameTest {
 		Assert.All(new[] { "BuildingSilhouette", "BuildingOutline", "BuildingHighlight", "Walls" }, part => Assert.Null(GameObject.Find("Granary 0/" + part)));
 	}
 
-	// Job 8.
 	[Fact]
 	public void FlagsShowTheImageTheServerNamesElseNoFlag() {
 		Serve("districts");
@@ -273,7 +271,6 @@ public class DistrictsAndBuildingsTests : GameTest {
 		Assert.Equal("NoFlag", Shown(sovereign));
 	}
 
-	// Job 9.
 	[Fact]
 	public void ClickedBuildingFillsTheScrollWithItsLevelNameOwnerAndAddress() {
 		GameObject player = TaggedPlayer(Vector3.zero);
@@ -362,7 +359,6 @@ public class DistrictsAndBuildingsTests : GameTest {
 		Assert.Null(GameObject.Find("Holding_dID(Clone)"));
 	}
 
-	// Job 10.
 	[Fact]
 	public void BuildingBecomesItsNextRankAfterItsWait() {
 		GameObject mill = Make("Rank 1 Windmill", typeof(BuildingManager));
@@ -392,7 +388,6 @@ public class DistrictsAndBuildingsTests : GameTest {
 		Assert.Contains("Rank 1 Windmill", Host.Log);
 	}
 
-	// Job 11.
 	static GimmeURL.URLtoSettID Holder(int settID) {
 		// The holder comes from the login scene with its work done there.
 		GimmeURL.URLtoSettID holder = Make("HoldingtheID", typeof(GimmeURL.URLtoSettID)).GetComponent<GimmeURL.URLtoSettID>();

@@ -7,7 +7,7 @@ using Stubs;
 using UnityEngine;
 using Xunit;
 
-// Job 28: the contact e-mail, sent over SMTP with STARTTLS to a stand-in mail server on this machine.
+// The contact e-mail, sent over SMTP with STARTTLS to a stand-in mail server on this machine.
 // The code's port (587), TLS and certificate check stay as written: the stand-in's certificate is made
 // for "localhost" here and, where a test says so, trusted by this user for the test's length.
 public class EmailTests : GameTest {

@@ -5,7 +5,7 @@ using NoUnusedDistricts;
 using UnityEngine;
 using Xunit;
 
-// Jobs 12 to 16: the settlement map, the 3D menus, the gamepad map menu, steam works and teleports.
+// The settlement map, the 3D menus, the gamepad map menu, steam works and teleports.
 public class MapsAndTravelTests : GameTest {
 	const string Pieces = "Fields Fish Forest Residential Palisade TownSq HighSt Mines StockYd MainGate MktPlc Temple Plaza Spott Canal InnCourt CentComm MilPort Port FieldMars IntRoads ChampFaire PoorQt InnWalls ParadeGrd ServSect Ent Park MerchQt SiegeWorks MidTown Blvd RangeTow Downtown Commercial Industrial Leisure MilitiaComp ExtRoads OutWalls Banking Foreign Suburb Acropolis DeBeurs EsqHill Shipyard University DefTunnels Highways Printing RailNet Steam CapHill ArtTow GrandProm Monument Warehouse PalHill AveHill PiazSig StarFort VatHill";
 

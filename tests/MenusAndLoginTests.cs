@@ -3,7 +3,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// Jobs 3, 4 and 5: the 3D menu items and doors, the login through the web view and the typed
+// The 3D menu items and doors, the login through the web view and the typed
 // settlement name.
 public class MenusAndLoginTests : GameTest {
 	static Collider Collider(string name) { return new GameObject(name).AddComponent<Collider>(); }
@@ -32,7 +32,6 @@ public class MenusAndLoginTests : GameTest {
 
 	static void Open(GameObject view, string url) { view.GetComponent<CoherentUIView>().View.Load(url); }
 
-	// Job 3
 	[Fact]
 	public void MenuItemShowsItsLabelOnHoverAndLoadsItsSceneOnClick() {
 		Host.Reset("MainMenuOc");
@@ -106,7 +105,6 @@ public class MenusAndLoginTests : GameTest {
 		Assert.Equal(new[] { "OcUpdaterScene" }, Host.LoadedScenes);
 	}
 
-	// Job 4
 	[Fact]
 	public void SettlementPageEndingInAnIdRecordsTheLoginAndLoadsTheFieldsScene() {
 		GameObject view = LoginScene("SettCallView_Full", typeof(GimmeURL.URLtoSettID), typeof(CurrentPage));
@@ -195,7 +193,7 @@ public class MenusAndLoginTests : GameTest {
 		Assert.Single(Host.LoadedScenes);
 	}
 
-	// Job 5: the typing scene keeps the carrier of the id, beside the URLtoSettID_Oc that the next
+	// The typing scene keeps the carrier of the id, beside the URLtoSettID_Oc that the next
 	// scene's settlement builder reads.
 	GameObject TypingScene(string scene) {
 		if (server == null) Serve("setts");

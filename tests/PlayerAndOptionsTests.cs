@@ -2,7 +2,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// Jobs 26, 27, 29 and 30: walking and looking, the sound options, the loading overlays and timers,
+// Walking and looking, the sound options, the loading overlays and timers,
 // the leftovers and the scene roster.
 public class PlayerAndOptionsTests : GameTest {
 	static void Near(Vector3 expected, Vector3 actual) {

@@ -7,7 +7,7 @@ using NoUnusedDistricts;
 using UnityEngine;
 using Xunit;
 
-// Job 6: the settlement built from the game server's districts and buildings, on both of the game's
+// The settlement built from the game server's districts and buildings, on both of the game's
 // paths (tests/data/settlement: settlement 49 has Fields, De Beurs and Grand Promenade).
 public class SettlementTests : GameTest {
 	static readonly (string name, string lotName, Type lots)[] Districts = {

@@ -2,7 +2,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// Jobs 1 and 2: the start, the licence agreement and the IMGUI menus.
+// The start, the licence agreement and the IMGUI menus.
 public class StartAndMenusTests : GameTest {
 	[Fact]
 	public void StartMovesOnToTheAgreementOrIntoTheWorldAfterItsWait() {
