@@ -85,7 +85,7 @@ public class BankingLots : MonoBehaviour{
 		emptyLot = GameObject.Find ("Banking Main Lot");
 
 
-		lots.Clear();
+		lots.Clear ();
 		// The order of these adds sets the indices. Lot N sits at index N only as long as the main
 		// lot stays first and no lot is skipped.
 		lots.Add (LotMain);

@@ -82,7 +82,7 @@ public class BlvdLots : MonoBehaviour{
 		emptyLot = GameObject.Find ("Blvd Main Lot");
 
 
-		lots.Clear();
+		lots.Clear ();
 		// Index N holds Lot N only while the main lot is added first and the numbering has no
 		// gaps.
 		lots.Add (LotMain);

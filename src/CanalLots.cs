@@ -77,7 +77,7 @@ public class CanalLots : MonoBehaviour{
 		emptyLot = GameObject.Find ("Canal Main Lot");
 
 
-		lots.Clear();
+		lots.Clear ();
 		// Adding the main lot first keeps each Lot N at index N.
 		lots.Add (LotMain);
 		lots.Add (Lot1);

@@ -87,7 +87,7 @@ public class CapHillLots : MonoBehaviour{
 		emptyLot = GameObject.Find ("CapHill Main Lot");
 
 
-		lots.Clear();
+		lots.Clear ();
 		// Adding the main lot first puts Lot N at index N. Inserting or removing an add shifts
 		// every index after it.
 		lots.Add (LotMain);

@@ -118,7 +118,7 @@ public class EntLots : MonoBehaviour {
 		// separate marker.
 		emptyLot = GameObject.Find ("Ent Main Lot");
 
-		lots.Clear();
+		lots.Clear ();
 		// add lots into the array
 		lots.Add (LotMain);
 		lots.Add (Lot1);

@@ -125,7 +125,7 @@ public class EsqHillLots : MonoBehaviour {
 		// Same name as LotMain, so emptyLot is the same object as the main lot.
 		emptyLot = GameObject.Find ("EsqHill Main Lot");
 
-		lots.Clear();
+		lots.Clear ();
 		// add lots into the array
 		lots.Add (LotMain);
 		lots.Add (Lot1);

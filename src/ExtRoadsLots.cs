@@ -123,7 +123,7 @@ public class ExtRoadsLots : MonoBehaviour {
 		// This is the same lookup as LotMain, so the last list entry is the main lot object.
 		emptyLot = GameObject.Find ("ExtRoads Main Lot");
 
-		lots.Clear();
+		lots.Clear ();
 		// add lots into the array
 		lots.Add (LotMain);
 		lots.Add (Lot1);

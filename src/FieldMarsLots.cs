@@ -113,7 +113,7 @@ public class FieldMarsLots : MonoBehaviour {
 		// Same name as LotMain, so emptyLot and LotMain refer to one object.
 		emptyLot = GameObject.Find ("Mars Main Lot");
 
-		lots.Clear();
+		lots.Clear ();
 		// add lots into the array
 		lots.Add (LotMain);
 		lots.Add (Lot1);

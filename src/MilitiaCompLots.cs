@@ -127,7 +127,7 @@ public class MilitiaCompLots : MonoBehaviour
         // This is the same object as LotMain, so the main lot appears at both ends of the list.
         emptyLot = GameObject.Find("MilitiaComp Main Lot");
 
-        lots.Clear();
+        lots.Clear ();
         // The order is part of the layout: index 0 is the main lot, index n is lot n (1 to 44),
         // and index 45 is emptyLot. That makes 46 entries, for example lots[44] is lot 44.
         lots.Add (LotMain);

@@ -112,7 +112,7 @@ public class MinesLots : MonoBehaviour
         // This is the main lot again, which makes it both the first and the last entry.
         emptyLot = GameObject.Find("Mines Main Lot");
 
-        lots.Clear();
+        lots.Clear ();
         // The list is index 0 for the main lot, indexes 1 to 38 for the matching lot numbers, and
         // index 39 for emptyLot, 40 entries in all. Each GetLots call rebuilds the list.
         lots.Add (LotMain);

@@ -113,7 +113,7 @@ public class MktPlaceLots : MonoBehaviour
         // The same lookup as LotMain, so the list starts and ends with the main lot.
         emptyLot = GameObject.Find("Mkt Main Lot");
 
-        lots.Clear();
+        lots.Clear ();
         // The list is index 0 for the main lot, index n for lot n (1 to 39), and index 40 for
         // emptyLot, 41 entries in all. Each GetLots call rebuilds the list.
         lots.Add (LotMain);

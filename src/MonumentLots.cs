@@ -136,7 +136,7 @@ public class MonumentLots : MonoBehaviour
         // This repeats the LotMain lookup, so the first and last list entries are the same object.
         emptyLot = GameObject.Find("Monument Main Lot");
 
-        lots.Clear();
+        lots.Clear ();
         // The list is index 0 for the main lot, index n for lot n (1 to 48), and index 49 for
         // emptyLot, 50 entries in all. Inserting a lot anywhere except just before emptyLot shifts
         // the indexes of every later lot.

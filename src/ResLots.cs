@@ -110,7 +110,7 @@ public class ResLots : MonoBehaviour {
 		// separate plot.
 		emptyLot = GameObject.Find ("Res Main Lot");
 
-		lots.Clear();
+		lots.Clear ();
 		// ArrayList.Add accepts null, so a plot that was not found still takes its slot and the
 		// numbering of later plots does not shift.
 		lots.Add (LotMain);

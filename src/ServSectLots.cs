@@ -120,7 +120,7 @@ public class ServSectLots : MonoBehaviour {
 		// The same name as LotMain, so index 43 refers to the same object as index 0.
 		emptyLot = GameObject.Find ("ServSect Main Lot");
 
-		lots.Clear();
+		lots.Clear ();
 		// The order of these Add calls defines the plot numbering. ArrayList.Add accepts null, so
 		// a missing plot still occupies its index.
 		lots.Add (LotMain);

@@ -123,7 +123,7 @@ public class SewerLots : MonoBehaviour {
 		// The same name as LotMain, so index 44 refers to the same object as index 0.
 		emptyLot = GameObject.Find ("Sewer Main Lot");
 
-		lots.Clear();
+		lots.Clear ();
 		// The order of these Add calls defines the plot numbering. ArrayList.Add accepts null, so
 		// a plot that was not found keeps its index.
 		lots.Add (LotMain);

@@ -129,7 +129,7 @@ public class ShipyardLots : MonoBehaviour {
 		// The same name as LotMain, so index 47 refers to the same object as index 0.
 		emptyLot = GameObject.Find ("Shipyard Main Lot");
 
-		lots.Clear();
+		lots.Clear ();
 		// The order of these Add calls defines the plot numbering. ArrayList.Add accepts null, so
 		// a missing plot still holds its slot and later numbers stay aligned.
 		lots.Add (LotMain);
