@@ -92,10 +92,10 @@ public class BuildDistrict : MonoBehaviour {
 		lvlResourceLoadString = String.Empty;
 		lvlResourceTerrainLoadString = String.Empty;
 
-		// Lot 0 is taken as the start of a district. Clear only affects whatever list lots points
-		// to at this moment, which after an earlier call is that district's component list.
+		// Lot 0 is taken as the start of a district: lots starts from a new list, so the previous
+		// district's component list, which it points to after an earlier call, keeps its lots.
 		if (lot == 0){
-		lots.Clear();
+		lots = new System.Collections.ArrayList();
 		}
 		// data must contain "id", "name", "level", "type", "district", "owner" and
 		// "under_construction"; a missing key in a Hashtable yields null, and "owner" must itself

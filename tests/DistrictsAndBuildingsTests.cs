@@ -79,12 +79,15 @@ public class DistrictsAndBuildingsTests : GameTest {
 
 	[Fact]
 	public void DistrictWhoseLotsWereHiddenAtTheStartPlacesItsBuildingsWhenTurnedOn() {
-		SettTempSave save = StreamingScene(typeof(MktPlaceLots));
-		save.mktPlc = 12;
+		StreamingScene(typeof(MktPlaceLots));
 		GameObject district = District("Marketplace", "Mkt", Vector3.zero, typeof(DistTrigger));
 		foreach (Transform lot in district.transform) lot.gameObject.SetActive(false);
 		GameObject player = TaggedPlayer(new Vector3(0, 0, 1000));
 		Host.Frames(10);
+		// The settlement's load reaches the district while its lots are hidden: nothing is placed.
+		GameObject.Find("Json Instructions").GetComponent<BuildComplete>().StartCoroutine("GetBuildingData", 12);
+		Host.RunFor(1);
+		Assert.Empty(GameObject.FindGameObjectsWithTag("MktPlc"));
 
 		player.transform.position = new Vector3(0, 0, 100);
 		Host.RunFor(5);
