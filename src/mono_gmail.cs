@@ -41,8 +41,6 @@ public class mono_gmail : MonoBehaviour {
 	public void GetBody(){
 	//get text from textfield and store as 'body' for email send method
 	newBody = hasBodyscript.stringToEdit;
-	// The field is replaced before sending, so the typed text is gone even if the send throws.
-	hasBodyscript.stringToEdit = "Message has been sent. Thankyou for your feedback. :)";
 	this.getSystemInfo();
 	}
 	
@@ -100,6 +98,8 @@ public class mono_gmail : MonoBehaviour {
 
 			Debug.Log(newBody +  " Has been sent to support@studio.example");
 
+			// The field is replaced only once the mail is sent, so a failed send keeps the typed text.
+			hasBodyscript.stringToEdit = "Message has been sent. Thankyou for your feedback. :)";
 			buttonScript.MessageSent();
 
 		}

@@ -117,7 +117,7 @@ public class EmailTests : GameTest {
 	[Fact]
 	public void MailServerWhoseCertificateThisUserDoesNotTrustGetsNothing() {
 		StartMailServer(false);
-		Make("TextEntry", typeof(EmailBodyTextEntry));
+		EmailBodyTextEntry field = Make("TextEntry", typeof(EmailBodyTextEntry)).GetComponent<EmailBodyTextEntry>();
 		GameObject send = Make("Send", typeof(MeshRenderer), typeof(SendButton), typeof(mono_gmail));
 		Texture sent = send.GetComponent<SendButton>().messageSent = new Texture2D(2, 2);
 		Host.Frame();
@@ -128,5 +128,6 @@ public class EmailTests : GameTest {
 		Assert.Empty(smtp.Messages);
 		Assert.Contains(Host.Errors, e => e.StartsWith("AuthenticationException"));
 		Assert.NotSame(sent, send.GetComponent<MeshRenderer>().material.mainTexture);
+		Assert.Equal("Enter report here or email us directly at support@studio.example", field.stringToEdit);
 	}
 }
