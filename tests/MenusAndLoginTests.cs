@@ -77,17 +77,22 @@ public class MenusAndLoginTests : GameTest {
 	}
 
 	[Fact]
-	public void TestMenuHidesItsLabelAfterItsWaitAndHoverShowsItAgain() {
+	public void TestMenuHidesItsLabelAfterItsWaitAndHoverShowsItAgainWithTheLotLitUntilThePointerLeaves() {
 		Host.Reset("TestMenu");
 		GameObject label = Make("buildingText", typeof(TextMesh));
-		GameObject highlight = Make("Lot/Highlight", typeof(MeshRenderer), typeof(TestMenu));
+		GameObject highlight = Make("Lot/Highlight", typeof(MeshRenderer), typeof(TestMenu), typeof(Highlight));
 		highlight.GetComponent<TestMenu>().building1 = Make("Building");
+		Material lot = highlight.GetComponent<MeshRenderer>().material;
+		lot.color = Color.white;
 		Host.RunFor(2.1f);
 		Assert.False(label.activeSelf);
 
 		Host.Hover(highlight);
 		Host.Frame();
 		Assert.True(label.activeSelf);
+		Assert.Equal(Color.red, lot.color);
+		Host.Hover(null);
+		Assert.Equal(Color.white, lot.color);
 		Assert.Empty(Host.Errors);
 	}
 
