@@ -95,6 +95,20 @@ public class DistrictsAndBuildingsTests : GameTest {
 	}
 
 	[Fact]
+	public void SettlementMapTurnsOffEveryDistrictTheLoadLeftUnused() {
+		Host.Reset("Terrain Map 2");
+		Make("MapSheet", typeof(MapSheet)).GetComponent<MapSheet>().enabled = false;
+		string[] names = { "Fields", "Steamworks", "Defensive Tunnels", "Capitoline Hill", "Vatican Hill" };
+		foreach (string name in names) Make(name);
+		OffUnusedDistricts inUse = Make("Play Assets").AddComponent<OffUnusedDistricts>();
+		foreach (var f in typeof(OffUnusedDistricts).GetFields().Where(f => f.FieldType == typeof(bool))) f.SetValue(inUse, true);
+		inUse.steam = inUse.capHill = inUse.vatHill = false;
+		Host.RunFor(16);
+		Assert.Equal(new[] { "Fields", "Defensive Tunnels" }, names.Where(n => GameObject.Find(n) != null));
+		Assert.Empty(Host.Errors);
+	}
+
+	[Fact]
 	public void DistrictsWhoseBuildingsTheLoadPlacedShowThemOnceAndHideThemAsThePlayerLeaves() {
 		StreamingScene(typeof(MktPlaceLots), typeof(ExtRoadsLots), typeof(PalisadeLots), typeof(RailNetLots), typeof(IntRoadsLots));
 		District("Marketplace", "Mkt", Vector3.zero, typeof(DistTrigger));

@@ -217,16 +217,16 @@ namespace NoUnusedDistricts
 			printingDist = GameObject.Find ("Printing District");
 			railNetDist = GameObject.Find ("Rail Network");
 			steamDist = GameObject.Find ("Steamworks");
-			capHillDist = GameObject.Find ("Defensive Tunnels");
-			highwaysDist = GameObject.Find ("Highways");
-			printingDist = GameObject.Find ("Printing District");
-			railNetDist = GameObject.Find ("Rail Network");
-			steamDist = GameObject.Find ("Steamworks");
-			defTunnelsDist = GameObject.Find ("Defensive Tunnels");
-			highwaysDist = GameObject.Find ("Highways");
-			printingDist = GameObject.Find ("Printing District");
-			railNetDist = GameObject.Find ("Rail Network");
-			steamDist = GameObject.Find ("Steamworks");
+			capHillDist = GameObject.Find ("Capitoline Hill");
+			artTowDist = GameObject.Find ("Artillery Towers");
+			grandPromDist = GameObject.Find ("Grand Promenade");
+			monumentDist = GameObject.Find ("Monument District");
+			warehouseDist = GameObject.Find ("Warehouse District");
+			palHillDist = GameObject.Find ("Palatine Hill");
+			AveHillDist = GameObject.Find ("Aventine Hill");
+			piazSigDist = GameObject.Find ("Piazza della Signoria");
+			starFortDist = GameObject.Find ("Star Fortifications");
+			vatHillDist = GameObject.Find ("Vatican Hill");
 			// There must be an active object named "MapSheet" with a MapSheet component, or the
 			// lookup of mapScript throws and nothing after it in Start runs.
 			MapSheet = GameObject.Find("MapSheet");
@@ -402,9 +402,7 @@ namespace NoUnusedDistricts
 
 			Debug.Log ("Ending District Cleanup Wait");
 			Debug.Log("Start Cancelling");
-				// Each district whose flag is false is deactivated. This loop covers fields
-				// through fieldMars only, so districts after Field of Mars stay active whatever
-				// their flag.
+				// Each district whose flag is false is deactivated.
 				if (!fields){fieldsDist.SetActive (false);Debug.Log ("Fields Deactivated");}
 				if (!fish){fishDist.SetActive (false);Debug.Log ("Fish Deactivated");}
 				if (!forest){forestDist.SetActive (false);Debug.Log ("Forest Deactivated");}
@@ -427,6 +425,51 @@ namespace NoUnusedDistricts
 				// Deactivated objects are not reactivated anywhere in this class, so setting a
 				// flag to true afterwards does not bring the district back.
 				if (!fieldMars){fieldMarsDist.SetActive (false);Debug.Log ("Field of Mars Deactivated");}
+				if (!intRoads){intRoadsDist.SetActive (false);Debug.Log ("Internal Roads Deactivated");}
+				if (!champFaire){champFaireDist.SetActive (false);Debug.Log ("Champaign Faire Deactivated");}
+				if (!poorQt){poorQtDist.SetActive (false);Debug.Log ("Poor Quarter Deactivated");}
+				if (!innWalls){innWallsDist.SetActive (false);Debug.Log ("Inner Walls Deactivated");}
+				if (!paradeGrd){paradeGrdDist.SetActive (false);Debug.Log ("Parade Grounds Deactivated");}
+				if (!servSect){servSectDist.SetActive (false);Debug.Log ("Service Sector Deactivated");}
+				if (!ent){entDist.SetActive (false);Debug.Log ("Entertainment Deactivated");}
+				if (!park){parkDist.SetActive (false);Debug.Log ("Park Deactivated");}
+				if (!merchQt){merchQtDist.SetActive (false);Debug.Log ("Merchant Quarter Deactivated");}
+				if (!siegeWorks){siegeWorksDist.SetActive (false);Debug.Log ("SiegeWorks Deactivated");}
+				if (!midTown){midTownDist.SetActive (false);Debug.Log ("Mid Town Deactivated");}
+				if (!blvd){blvdDist.SetActive (false);Debug.Log ("Boulevard Deactivated");}
+				if (!catacombs){catacombsDist.SetActive (false);Debug.Log ("Catacombs Deactivated");}
+				if (!rangeTow){rangeTowDist.SetActive (false);Debug.Log ("Ranged Towers Deactivated");}
+				if (!sewer){sewerDist.SetActive (false);Debug.Log ("Sewer Deactivated");}
+				if (!downtown){downtownDist.SetActive (false);Debug.Log ("Downtown Deactivated");}
+				if (!commercial){commercialDist.SetActive (false);Debug.Log ("Commercial Deactivated");}
+				if (!industrial){industrialDist.SetActive (false);Debug.Log ("Industrial Deactivated");}
+				if (!leisure){leisureDist.SetActive (false);Debug.Log ("Leisure Deactivated");}
+				if (!militiaComp){militiaCompDist.SetActive (false);Debug.Log ("Militia Compound Deactivated");}
+				if (!extRoads){extRoadsDist.SetActive (false);Debug.Log ("External Roads Deactivated");}
+				if (!outWalls){outWallsDist.SetActive (false);Debug.Log ("Outer Walls Deactivated");}
+				if (!banking){bankingDist.SetActive (false);Debug.Log ("Banking Deactivated");}
+				if (!foreign){foreignDist.SetActive (false);Debug.Log ("Foreign Deactivated");}
+				if (!suburb){suburbDist.SetActive (false);Debug.Log ("Suburban Deactivated");}
+				if (!acropolis){acropolisDist.SetActive (false);Debug.Log ("Acropolis Deactivated");}
+				if (!deBeurs){deBeursDist.SetActive (false);Debug.Log ("De Beurs Deactivated");}
+				if (!esqHill){esqHillDist.SetActive (false);Debug.Log ("Esquiline Hill Deactivated");}
+				if (!shipyard){shipyardDist.SetActive (false);Debug.Log ("Shipyard Deactivated");}
+				if (!university){universityDist.SetActive (false);Debug.Log ("University Deactivated");}
+				if (!defTunnels){defTunnelsDist.SetActive (false);Debug.Log ("Defensive Tunnels Deactivated");}
+				if (!highways){highwaysDist.SetActive (false);Debug.Log ("Highways Deactivated");}
+				if (!printing){printingDist.SetActive (false);Debug.Log ("Printing Deactivated");}
+				if (!railNet){railNetDist.SetActive (false);Debug.Log ("Rail Network Deactivated");}
+				if (!steam){steamDist.SetActive (false);Debug.Log ("Steamworks Deactivated");}
+				if (!capHill){capHillDist.SetActive (false);Debug.Log ("Capitoline Hill Deactivated");}
+				if (!artTow){artTowDist.SetActive (false);Debug.Log ("Artillery Towers Deactivated");}
+				if (!grandProm){grandPromDist.SetActive (false);Debug.Log ("Grand Promenade Deactivated");}
+				if (!monument){monumentDist.SetActive (false);Debug.Log ("Monument Deactivated");}
+				if (!warehouse){warehouseDist.SetActive (false);Debug.Log ("Warehouse Deactivated");}
+				if (!palHill){palHillDist.SetActive (false);Debug.Log ("Palatine Hill Deactivated");}
+				if (!aveHill){AveHillDist.SetActive (false);Debug.Log ("Aventine Hill Deactivated");}
+				if (!piazSig){piazSigDist.SetActive (false);Debug.Log ("Piazza della Signoria Deactivated");}
+				if (!starFort){starFortDist.SetActive (false);Debug.Log ("Star Fortifications Deactivated");}
+				if (!vatHill){vatHillDist.SetActive (false);Debug.Log ("Vatican Hill Deactivated");}
 		}
 	}
 }
