@@ -352,9 +352,9 @@ public class DistrictActionsMenu : MonoBehaviour
 
         //Arrangind headers alphabetically and associating textures with texture array
         HeaderFolder = Resources.LoadAll("DistrictActions/Rank Headers", typeof(Texture));
-        // Texture slots are filled in the order the folder array holds them. Each rank's
-        // hard-coded index in Update depends on that order.
-        HeaderFolder.OrderBy(go => go.name);
+        // Texture slots are filled in name order. Each rank's hard-coded index in Update depends
+        // on that order.
+        HeaderFolder = HeaderFolder.OrderBy(go => go.name).ToArray();
         // With n textures loaded, slots 0 to n-1 are filled and any higher slots stay null. For
         // example, 10 headers leave HeaderTextures[10] to [13] null, so ranks 6 to 9 would get a
         // null header texture.
@@ -367,7 +367,7 @@ public class DistrictActionsMenu : MonoBehaviour
 
         //Arrangind RankTextFolder alphabetically and associating textures with texture array
         RankTextFolder = Resources.LoadAll("DistrictActions/RankText", typeof(Texture));
-        RankTextFolder.OrderBy(go => go.name);
+        RankTextFolder = RankTextFolder.OrderBy(go => go.name).ToArray();
         int j = 0;
         foreach (Texture go in RankTextFolder)
         {
@@ -377,7 +377,7 @@ public class DistrictActionsMenu : MonoBehaviour
 
         //Arrangind DistPanelFolder alphabetically and associating textures with texture array
         DistPanelFolder = Resources.LoadAll("DistrictActions/District Slides", typeof(Texture));
-        DistPanelFolder.OrderBy(go => go.name);
+        DistPanelFolder = DistPanelFolder.OrderBy(go => go.name).ToArray();
         int k = 0;
         foreach (Texture go in DistPanelFolder)
         {
@@ -387,7 +387,7 @@ public class DistrictActionsMenu : MonoBehaviour
 
         //Arrangind ActionTextFolder alphabetically and associating textures with texture array
         ActionTextFolder = Resources.LoadAll("DistrictActions/Action Names", typeof(Texture));
-        ActionTextFolder.OrderBy(go => go.name);
+        ActionTextFolder = ActionTextFolder.OrderBy(go => go.name).ToArray();
         int n = 0;
         foreach (Texture go in ActionTextFolder)
         {
