@@ -97,7 +97,9 @@ public class CharSheetMain : MonoBehaviour {
 		hasCharID = this.transform.parent.gameObject;
 		charID = hasCharID.GetComponent<RetrieveCharID> ().charID;
 		Debug.Log ("Got the Char ID " + charID);
-		StartCoroutine (CallCharInfo ());
+		// The request runs on the parent, which stays active, so CharSheetControl hiding Sheet1
+		// two seconds in does not end it.
+		hasCharID.GetComponent<RetrieveCharID> ().StartCoroutine (CallCharInfo ());
 	}
 
 	void Update () {
