@@ -225,6 +225,7 @@ public class MenusAndLoginTests : GameTest {
 		Input.inputString = "Rivermouth";
 		Input.TapKey(KeyCode.Return);
 		Host.Frame();
+		Assert.False(entry.tryThatAgain.activeSelf);
 		Assert.True(Host.RunUntil(() => entry.victoryObject.activeSelf, 100));
 		Assert.False(entry.tryThatAgain.activeSelf);
 		Assert.Empty(Host.LoadedScenes);

@@ -57,11 +57,6 @@ namespace SettText {
 			if (settText!=string.Empty&&(Event.current.keyCode==KeyCode.Return)) {
 				Debug.Log ("Loading " + whatsTyped);
 				StartCoroutine (CheckSettID (whatsTyped));
-				// settID is checked before the lookup coroutine has finished, so this only
-				// reflects an earlier lookup.
-				if (settID == 0) {
-					tryAgain = true;
-				}
 			}
 
 
@@ -69,9 +64,6 @@ namespace SettText {
 			if (GUI.Button (new Rect (setX-110, setY+100, 500, 150), string.Empty, thisButton)) {
 				Debug.Log ("Loading " + whatsTyped);
 				StartCoroutine (CheckSettID (whatsTyped));
-				if (settID == 0) {
-					tryAgain = true;
-				}
 			} 
 			if (victoryText) {
 				victoryObject.SetActive (true);
@@ -115,6 +107,7 @@ namespace SettText {
 			if (!www.isDone || !string.IsNullOrEmpty(www.error))
 			{
 				Debug.LogError(string.Format("Fail Whale!\n{0}", www.error));
+				tryAgain = true;
 				yield break;
 			}
 
@@ -163,6 +156,10 @@ namespace SettText {
 			// When nothing matched, newSettID stays at 0 unless an earlier lookup had set it.
 			getScript.sett_ID = newSettID;
 			getScript.sett_name = newNameSett;
+			// Asked only once the lookup is done, so the prompt answers this name.
+			if (newSettID == 0) {
+				tryAgain = true;
+			}
 			Debug.Log (getScript.sett_ID);
 		}
 		public IEnumerator WaitaBitBefore() {
