@@ -107,6 +107,18 @@ public class SettlementTests : GameTest {
 		Assert.Equal((3, 803), (rank3.dataLevel, rank3.dataID));
 	}
 
+	[Fact]
+	public void AClickOnTheSettlementModelFetchesTheSessionsSettlement() {
+		Serve("settlement");
+		GameObject model = Make("Model", typeof(BuildModelSett.GetSettID));
+		Host.Hover(model);
+		Input.Click();
+		Host.Frames(3);
+
+		Assert.Equal(new[] { "/unity/session_sett_id" }, server.Gets);
+		Assert.Equal(1, model.GetComponent<BuildModelSett.GetSettID>().settID);
+	}
+
 	// The start (example/): its settlement scene holds what the scene's own code looks up.
 	[Fact]
 	public void TheStartPrintsEachBuildingOnceAndLogsNoMissingObject() {

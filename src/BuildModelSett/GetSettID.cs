@@ -25,7 +25,7 @@ namespace BuildModelSett
         }
   
         public IEnumerator GetSettData() {
-    var w = new WWW("game.example/unity/session_sett_id");
+    var w = new WWW("http://game.example/unity/session_sett_id");
     
     float elapsedTime = 0.0f;
  
