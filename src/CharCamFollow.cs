@@ -20,8 +20,13 @@ public class CharCamFollow : MonoBehaviour {
 	public bool camSpin;
 
 	void Start () {
-		// The target is found by name, so this throws if no object is called "FemCaster".
-		target = GameObject.Find ("FemCaster").transform;
+		// The target is the first body found by name; this throws if neither "FemCaster" nor
+		// "MaleCommander" exists.
+		GameObject body = GameObject.Find ("FemCaster");
+		if (body == null) {
+			body = GameObject.Find ("MaleCommander");
+		}
+		target = body.transform;
 		menuFreeze = false;
 	}
 

@@ -34,6 +34,9 @@ public class CompassSpin : MonoBehaviour {
 		} else if (parent.transform.name == "ThrdPCamera") {
 			//It's the tower cam (rtsl)
 			player = GameObject.Find ("FemCaster");
+			if (player == null) {
+				player = GameObject.Find ("MaleCommander");
+			}
 		}else if(parent.transform.name == "Main Camera"){
 			Player p = ClientAPI.GetPlayerObject();
 			player = p.GameObject;

@@ -101,6 +101,9 @@ public class SteamAboveBelow : MonoBehaviour {
 		Debug.Log ("Finding Everyone");
 		player1st = GameObject.Find ("Wilderness Character");
 		player3rd = GameObject.Find ("FemCaster");
+		if (player3rd == null) {
+			player3rd = GameObject.Find ("MaleCommander");
+		}
 		// Left null if no object is tagged OculusPlayer.
 		GameObject oc = GameObject.FindWithTag ("OculusPlayer");
 		playerOc = oc != null ? oc.transform : null;

@@ -398,11 +398,11 @@ public class MapsAndTravelTests : GameTest {
 		Assert.Empty(Host.LoadedScenes);
 
 		// The controller goes on into the sewers; there the ladder loads the steam scene, where the
-		// next ladder moves the player below.
+		// next ladder moves the players below (there the third person is the male body).
 		Host.OnSceneLoad = scene => {
 			if (scene == "SteamScene") {
 				first = Make("Wilderness Character");
-				Make("FemCaster");
+				third = Make("MaleCommander");
 				Make("Below Steam").transform.position = new Vector3(0f, -8f, 2f);
 			}
 			Make("Ladder", typeof(MeshRenderer), typeof(ToSteamDown));
@@ -419,6 +419,7 @@ public class MapsAndTravelTests : GameTest {
 		}
 		Assert.Equal(new[] { "SewerScene", "SteamScene" }, Host.LoadedScenes);
 		Assert.Equal(new Vector3(0f, -8f, 2f), first.transform.position);
+		Assert.Equal(new Vector3(0f, -8f, 2f), third.transform.position);
 	}
 
 	[Fact]

@@ -63,6 +63,22 @@ public class PlayerAndOptionsTests : GameTest {
 	}
 
 	[Fact]
+	public void WithTheMaleBodyTheCameraFollowsItAndTheTowerCompassFacesNorth() {
+		Make("ThrdPCamera/PointerCam/Pointer");
+		GameObject compass = Make("ThrdPCamera/Hud/Compass", typeof(CompassSpin));
+		Make("North").transform.position = new Vector3(100, 0, 0);
+		GameObject cam = Make("ThrdPersonCam", typeof(CharCamFollow));
+		GameObject body = Make("MaleCommander", typeof(Animator), typeof(CharAnim), typeof(RewiredThirdP));
+		Host.Frame();
+		Near(new Vector3(1, 0, 0), compass.transform.forward);
+		Input.PressKey(KeyCode.W);
+		Host.RunFor(1f);
+		Assert.Equal(5.0, body.transform.position.z, 0.2);
+		Assert.Equal(-5.0, cam.transform.position.z, 0.2);
+		Assert.Empty(Host.Errors);
+	}
+
+	[Fact]
 	public void OculusRigTurnsWalksTheBodyAndSwitchesModes() {
 		GameObject rig = Make("Oculus Player/OVRPlayerController1", typeof(Collider), typeof(CharacterModes.CharacterBinder), typeof(OVRPlayerController_R));
 		GameObject pointer = Make("Oculus Player/OVRPlayerController1/OVRCameraRig/RightEyeAnchor/Pointer");
